@@ -1,0 +1,1488 @@
+using System;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Drawing;
+using System.Data;
+using System.Windows.Forms;
+using System.IO;
+using System.Data.SQLite;
+using Microsoft.Win32;
+
+public sealed class AttachmentPanel : UserControl
+{
+	#region membri
+	private readonly ActiveMode.QueryRunner query = new ActiveMode.QueryRunner();
+	public SQLiteConnection connection = new SQLiteConnection();
+	public int ownerId = -1;
+	public int selectedFileId = -1;
+	private bool __cellMouseDown = false;
+	private bool __cellMouseHeldDown = false;
+	private bool __readOnly = false;
+	private bool __showPreview = true;
+	private bool __allowAttach = false;
+	private bool __includeUnassigned = false;
+	private event AttachedHandler attached;
+	private event DeletedHandler deleted;
+	private event EventHandler saved;
+	private event EventHandler removed;
+	#endregion
+
+	#region costruttore
+	public AttachmentPanel()
+	{
+		InitializeComponent();
+		SetStyle(ControlStyles.DoubleBuffer, true);
+		SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+		SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+		SetStyle(ControlStyles.UserPaint, true);
+		SetStyle(ControlStyles.ResizeRedraw, true);
+		Tag = 1;
+	}
+	#endregion
+
+	#region public methods
+	public string GetCaption()
+	{
+		return title.Text;
+	}
+
+	public void SetCaption(string caption)
+	{
+		this.title.Text = caption;
+	}
+
+	public bool IsReadOnly()
+	{
+		return __readOnly;
+	}
+
+	public void SetReadOnly(bool readOnly)
+	{
+		__readOnly = readOnly;
+		// Buttons
+		lnkInsert.Visible = !readOnly;
+		lnkDelete.Visible = !readOnly;
+		miInsert.Visible = !readOnly;
+		miDelete.Visible = !readOnly;
+		toolStripMenuItem1.Visible = !readOnly;
+	}
+
+	public bool GetShowPreview()
+	{
+		return __showPreview;
+	}
+
+	public void SetShowPreview(bool show)
+	{
+		__showPreview = show;
+		lnkPreview.Visible = __showPreview;
+	}
+
+	public bool GetAllowAttach()
+	{
+		return __allowAttach;
+	}
+
+	public void SetAllowAttach(bool allow)
+	{
+		__allowAttach = allow;
+	}
+
+	public bool GetIncludeUnassigned()
+	{
+		return __includeUnassigned;
+	}
+
+	public void SetIncludeUnassigned(bool include)
+	{
+		__includeUnassigned = include;
+	}
+
+	protected override void OnLoad(EventArgs e)
+	{
+		base.OnLoad(e);
+		lnkPreview.Visible = __showPreview;
+		DataGridSetControls();
+	}
+
+	protected override void OnResize(EventArgs e)
+	{
+		base.OnResize(e);
+		if (grdData.Columns.Count > 0)
+		{
+			grdData.Columns[ResourceStrings.GetString(2118635366)].Width = (grdData.DisplayRectangle.Width - grdData.Columns[ResourceStrings.GetString(2118544325)].Width - grdData.Columns[ResourceStrings.GetString(2118544374)].Width) / 2;
+			grdData.Columns[ResourceStrings.GetString(2118544359)].Width = grdData.Columns[ResourceStrings.GetString(2118635366)].Width;
+		}
+	}
+
+	private void DataGridSetControls()
+	{
+		if (this.selectedFileId == -1 && !GetAllowAttach())
+		{
+			lnkInsert.Enabled = false;
+		}
+		else
+		{
+			lnkInsert.Enabled = true;
+		}
+		if (grdData.Rows.Count > 0)
+		{
+			lnkDelete.Enabled = true;
+			lnkOpen.Enabled = true;
+			lnkSaveAs.Enabled = true;
+			lnkPreview.Enabled = true;
+		}
+		else
+		{
+			lnkDelete.Enabled = false;
+			lnkOpen.Enabled = false;
+			lnkSaveAs.Enabled = false;
+			lnkPreview.Enabled = false;
+		}
+	}
+
+	/// <summary>
+	/// Prepara il ContextMenuStrip
+	/// </summary>
+	private void DataGridMenuOpening(object sender, CancelEventArgs e)
+	{
+		miInsert.Enabled = lnkInsert.Enabled;
+		miModify.Enabled = lnkDelete.Enabled;
+		miDelete.Enabled = lnkOpen.Enabled;
+		miModify.Enabled = lnkOpen.Enabled;
+		miSaveAs.Enabled = lnkSaveAs.Enabled;
+		miPreview.Enabled = lnkPreview.Enabled;
+		miPreview.Visible = __showPreview;
+	}
+
+	/// <summary>
+	/// Torno il filename del file selezionato
+	/// </summary>
+	/// <returns></returns>
+	public string GetSelectedFileName()
+	{
+		string str = string.Empty;
+		if (grdData.SelectedRows.Count > 0)
+		{
+			str = grdData.SelectedRows[0].Cells[ResourceStrings.GetString(2118635366)].Value.ToString();
+		}
+		return str;
+	}
+
+	public static void DeleteAttachmentFiles(int recordId, int ownerId)
+	{
+		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
+		u.jfb();
+		if (!u.msd())
+		{
+			do
+			{
+				FileAttributeHelper.luh(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
+				u.jfh();
+			} while (!u.jet);
+		}
+		u.jfc();
+		u.Dispose();
+		ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
+	}
+
+	public static void CopyAttachmentFiles(int sourceId, int targetId, int ownerId)
+	{
+		int i = -1;
+		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118544548) + sourceId.ToString());
+		u.jfb();
+		if (!u.msd())
+		{
+			do
+			{
+				i = ActiveMode.SequenceStore.jgc(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.msk(ResourceStrings.GetString(2118611159))));
+				ActiveMode.ValueStore.jer(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
+				FileAttributeHelper.fek(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.jds() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
+				u.jfh();
+			} while (!u.jet);
+		}
+		u.jfc();
+		u.Dispose();
+	}
+
+	public void Refresh(int attachment)
+	{
+		ReloadGrid(attachment);
+	}
+
+	private void grdData_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+	{
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
+		{
+			if (grdData.Visible && e.RowIndex >= 0)
+			{
+				e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+				e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+				e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+				e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+				int fileId = -1;
+				if (grdData.Rows[e.RowIndex].Cells[ResourceStrings.GetString(2118611159)].Value != DBNull.Value)
+				{
+					fileId = Convert.ToInt32(grdData.Rows[e.RowIndex].Cells[ResourceStrings.GetString(2118611159)].Value);
+				}
+				if (grdData.Columns[ResourceStrings.GetString(2118544325)].Index == e.ColumnIndex)
+				{
+					e.Handled = false;
+					Image icon = ActiveMode.ValueStore.msb(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118544325), fileId);
+					if (icon != null)
+					{
+						e.Graphics.DrawImage(icon, e.CellBounds.Left, e.CellBounds.Top);
+					}
+					e.Handled = true;
+				}
+			}
+		}
+	}
+
+	private void grdData_DoubleClick(object sender, EventArgs e)
+	{
+		miModifyClick(sender, e);
+	}
+
+	/// <summary>
+	/// Creates all columns.
+	/// </summary>
+	public void InitializeGrid()
+	{
+		if (query.jex.gfe.Count == 0)
+		{
+			grdData.Visible = false;
+			query.jex.gfe.Add(ResourceStrings.GetString(2118543472));
+			query.jex.gfe.Add(ResourceStrings.GetString(2118543614));
+			query.jex.gfe.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+			query.jfb();
+			grdData.DataSource = query.jey.Tables[0];
+			GridHelper.iia(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
+			// Colonna 1
+			grdData.Columns[ResourceStrings.GetString(2118544325)].HeaderText = string.Empty;
+			grdData.Columns[ResourceStrings.GetString(2118544325)].Width = 20;
+			// Colonna 2
+			grdData.Columns[ResourceStrings.GetString(2118544374)].HeaderText = ResourceStrings.GetString(2118543713);
+			grdData.Columns[ResourceStrings.GetString(2118544374)].Width = 60;
+			grdData.Columns[ResourceStrings.GetString(2118544374)].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			// Colonna 3
+			grdData.Columns[ResourceStrings.GetString(2118635366)].HeaderText = ResourceStrings.GetString(2118583806);
+			grdData.Columns[ResourceStrings.GetString(2118635366)].Width = (grdData.DisplayRectangle.Width - grdData.Columns[ResourceStrings.GetString(2118544325)].Width - grdData.Columns[ResourceStrings.GetString(2118544374)].Width) / 2;
+			// Colonna 4
+			grdData.Columns[ResourceStrings.GetString(2118544359)].HeaderText = ResourceStrings.GetString(2118543724);
+			grdData.Columns[ResourceStrings.GetString(2118544359)].Width = grdData.Columns[ResourceStrings.GetString(2118635366)].Width;
+			// Sort
+			grdData.Sort(grdData.Columns[ResourceStrings.GetString(2118544359)], ListSortDirection.Ascending);
+			grdData.RowTemplate.Height = 20;
+			GridHelper.iia(grdData, new[]
+					{
+						ResourceStrings.GetString(2118544325),
+						ResourceStrings.GetString(2118544374),
+						ResourceStrings.GetString(2118635366),
+						ResourceStrings.GetString(2118544359)
+					});
+			grdData.ShowCellToolTips = false;
+			grdData.Visible = true;
+		}
+	}
+
+	public void ReloadGrid(int attachment)
+	{
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
+		{
+			if (query.jey.Tables.Count == 0)
+			{
+				InitializeGrid();
+			}
+			if (query.jey.Tables.Count > 0)
+			{
+				grdData.Visible = false;
+				query.jfb(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+				query.jfd();
+				GridHelper.iia(grdData, attachment);
+				grdData.Visible = true;
+			}
+		}
+		DataGridSetControls();
+	}
+
+	public int GetSelectedId()
+	{
+		return GridHelper.iia(grdData);
+	}
+
+	/// <summary>
+	/// Aggiunge un nuovo attachment
+	/// </summary>
+	private void miInsertClick(object sender, EventArgs e)
+	{
+		if (!__readOnly)
+		{
+			var o = new OpenFileDialog();
+			o.Title = ResourceStrings.GetString(2118543755);
+			o.Filter = ResourceStrings.GetString(2118640136);
+			o.FileName = ResourceStrings.GetString(2118618312);
+			o.FilterIndex = 1;
+			o.RestoreDirectory = true;
+			if (o.ShowDialog() == DialogResult.OK)
+			{
+				string str = Path.GetFileName(o.FileName);
+				string description = ResourceStrings.GetString(2118543785);
+				string kind = ResourceStrings.GetString(2118605928);
+				var fi = new FileInfo(o.FileName);
+				if (fi != null)
+				{
+					string Extension = fi.Extension;
+					RegistryKey rk = Registry.ClassesRoot.OpenSubKey(Extension);
+					if (rk != null)
+					{
+						object s = rk.GetValue(string.Empty);
+						if (s != null)
+						{
+							rk = Registry.ClassesRoot.OpenSubKey(s.ToString());
+							if (rk != null)
+							{
+								if (rk.GetValue(string.Empty) != null)
+								{
+									description = rk.GetValue(string.Empty).ToString();
+								}
+							}
+						}
+					}
+					string format = string.Empty;
+					float len = fi.Length;
+					const int flag = 1024;
+					if (len < flag)
+					{
+						format = ResourceStrings.GetString(2118543835);
+					}
+					else if ((len / flag) < 1000f)
+					{
+						format = ResourceStrings.GetString(2118543812);
+						len /= flag;
+					}
+					else if ((len / flag) >= 1000f)
+					{
+						format = ResourceStrings.GetString(2118543862);
+						len /= (float)flag * flag;
+					}
+					kind = len.ToString(format);
+				}
+				Image img = multiplePictureBox.Image;
+				Icon iconForFile = Icon.ExtractAssociatedIcon(o.FileName);
+				if (iconForFile != null)
+				{
+					img = ThumbnailFactory.cov(Color.White, 21, 21, string.Empty, iconForFile.ToBitmap());
+				}
+				try
+				{
+					var msPhoto = new MemoryStream();
+					img.Save(msPhoto, System.Drawing.Imaging.ImageFormat.Bmp);
+					byte[] pictureData = msPhoto.GetBuffer();
+					var command = new SQLiteCommand(ResourceStrings.GetString(2118543847) + PathFormatter.gfa(str) + ResourceStrings.GetString(2118542975) + PathFormatter.gfa(description) + ResourceStrings.GetString(2118542975) + kind + ResourceStrings.GetString(2118544681) + this.Tag.ToString() + ResourceStrings.GetString(2118582448) + selectedFileId + ResourceStrings.GetString(2118582448) + ownerId + ResourceStrings.GetString(2118605731), this.connection);
+					command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
+					command.ExecuteNonQuery();
+					command.Dispose();
+					int a = ActiveMode.AttachmentStore.jee(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
+					ZipHelper.CompressFile(o.FileName, AppPaths.jds() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
+				}
+				finally
+				{
+					this.Refresh(-1);
+				}
+				RaiseSaved(new EventArgs());
+			}
+			o.Dispose();
+			RaiseAttached(e);
+		}
+	}
+
+	/// <summary>
+	/// Cancella un attachment
+	/// </summary>
+	private void miDeleteClick(object sender, EventArgs e)
+	{
+		if (!__readOnly)
+		{
+			if (MessageBox.Show(ResourceStrings.GetString(2118542996), ResourceStrings.GetString(2118605098), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), GetSelectedId());
+				string FileToDel = AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
+				if (File.Exists(FileToDel))
+				{
+					File.Delete(FileToDel);
+				}
+				this.Refresh(-1);
+				RaiseRemoved(new EventArgs());
+			}
+			RaiseDeleted(e);
+		}
+	}
+
+	/// <summary>
+	/// Apro un attachment
+	/// </summary>
+	private void miModifyClick(object sender, EventArgs e)
+	{
+		if (lnkOpen.Enabled)
+		{
+			string FileToView = Path.GetTempPath() + GetSelectedFileName();
+			if (FileToView != string.Empty)
+			{
+				if (File.Exists(FileToView))
+				{
+					File.SetAttributes(FileToView, FileAttributes.Normal);
+					File.Delete(FileToView);
+				}
+				ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), FileToView, true);
+				File.SetAttributes(FileToView, FileAttributes.ReadOnly);
+			}
+			if (File.Exists(FileToView))
+			{
+				var p = Process.Start(new ProcessStartInfo(FileToView));
+				if (p != null)
+				{
+					if (!p.HasExited)
+					{
+						p.WaitForExit(); // Waits here for the process to exit.
+					}
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Salva un allegato su una cartella
+	/// </summary>
+	private void miSaveAsClick(object sender, EventArgs e)
+	{
+		string DestinationFileName = GetSelectedFileName();
+		DestinationFileName = AccessGuard.fdx(ResourceStrings.GetString(2118543009), ResourceStrings.GetString(2118543043), Environment.GetFolderPath(Environment.SpecialFolder.Personal), DestinationFileName);
+		if (DestinationFileName != string.Empty)
+		{
+			ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), DestinationFileName, true);
+		}
+	}
+
+	private void grdData_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		__cellMouseDown = false;
+		__cellMouseHeldDown = false;
+	}
+
+	private void grdData_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		DataGridSetControls();
+	}
+
+	private void grdData_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if ((e.Button == MouseButtons.Left) && (__cellMouseHeldDown))
+		{
+			grdData.DoDragDrop(ResourceStrings.GetString(2118543052) + GetSelectedId().ToString() + ResourceStrings.GetString(2118543100), DragDropEffects.Copy);
+			__cellMouseHeldDown = false;
+		}
+		else if ((e.Button == MouseButtons.Left) && (__cellMouseDown) && (!__cellMouseHeldDown))
+		{
+			__cellMouseHeldDown = true;
+		}
+		else if ((e.Button == MouseButtons.Left) && (!__cellMouseDown))
+		{
+			__cellMouseDown = true;
+		}
+	}
+
+	#region eventi
+	public delegate void AttachedHandler(object sender, EventArgs e);
+	public delegate void DeletedHandler(object sender, EventArgs e);
+
+	public void AddAttachedHandler(AttachedHandler handler)
+	{
+		attached += handler;
+	}
+
+	public void RemoveAttachedHandler(AttachedHandler handler)
+	{
+		attached -= handler;
+	}
+
+	protected void RaiseAttached(EventArgs e)
+	{
+		if ((attached != null))
+		{
+			attached(this, e);
+		}
+	}
+
+	public void AddDeletedHandler(DeletedHandler handler)
+	{
+		deleted += handler;
+	}
+
+	public void RemoveDeletedHandler(DeletedHandler handler)
+	{
+		deleted -= handler;
+	}
+
+	protected void RaiseDeleted(EventArgs e)
+	{
+		if ((deleted != null))
+		{
+			deleted(this, e);
+		}
+	}
+
+	public void AddSavedHandler(EventHandler handler)
+	{
+		saved += handler;
+	}
+
+	public void RemoveSavedHandler(EventHandler handler)
+	{
+		saved -= handler;
+	}
+
+	protected void RaiseSaved(EventArgs e)
+	{
+		if ((saved != null))
+		{
+			saved(this, e);
+		}
+	}
+
+	public void AddRemovedHandler(EventHandler handler)
+	{
+		removed += handler;
+	}
+
+	public void RemoveRemovedHandler(EventHandler handler)
+	{
+		removed -= handler;
+	}
+
+	protected void RaiseRemoved(EventArgs e)
+	{
+		if ((removed != null))
+		{
+			removed(this, e);
+		}
+	}
+	#endregion
+	#endregion
+
+	#region private methods
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		this.components = new System.ComponentModel.Container();
+		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AttachmentPanel));
+		DataGridViewCellStyle gridColumnStyle = new DataGridViewCellStyle();
+		this.ctxMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+		this.miInsert = new System.Windows.Forms.ToolStripMenuItem();
+		this.miDelete = new System.Windows.Forms.ToolStripMenuItem();
+		this.miModify = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+		this.miSaveAs = new System.Windows.Forms.ToolStripMenuItem();
+		this.miPreview = new System.Windows.Forms.ToolStripMenuItem();
+		this.pnlButtons = new System.Windows.Forms.Panel();
+		this.pnlSpacer = new System.Windows.Forms.Panel();
+		this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+		this.multiplePictureBox = new System.Windows.Forms.PictureBox();
+		this.grdData = new StyledDataGridView();
+		this.group1 = new SideStrip();
+		this.pnlControlsStack = new CaptionLabel();
+		this.btnMulti = new FlatImageButton();
+		this.btnSaveAs = new FlatImageButton();
+		this.btnModify = new FlatImageButton();
+		this.pnlMultiple = new System.Windows.Forms.Panel();
+		this.btnDelete = new FlatImageButton();
+		this.btnInsert = new FlatImageButton();
+		this.mnuToolStrip = new ActionBar();
+		this.lnkDelete = new ActionLink();
+		this.lnkInsert = new ActionLink();
+		this.lnkOpen = new ActionLink();
+		this.lnkSaveAs = new ActionLink();
+		this.lnkPreview = new ActionLink();
+		this.title = new StatusBanner();
+		this.ctxMenu.SuspendLayout();
+		this.pnlButtons.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.multiplePictureBox)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.grdData)).BeginInit();
+		this.pnlControlsStack.SuspendLayout();
+		this.mnuToolStrip.SuspendLayout();
+		this.SuspendLayout();
+		// 
+		// ctxMenu
+		// 
+		this.ctxMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.miInsert,
+        this.miDelete,
+        this.miModify,
+        this.toolStripMenuItem1,
+        this.miSaveAs,
+        this.miPreview});
+		this.ctxMenu.Name = ResourceStrings.GetString(2118605307);
+		this.ctxMenu.Size = new System.Drawing.Size(170, 120);
+		this.ctxMenu.Opening += new System.ComponentModel.CancelEventHandler(this.DataGridMenuOpening);
+		// 
+		// miInsert
+		// 
+		this.miInsert.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.GetString(2118543076))));
+		this.miInsert.ImageTransparentColor = System.Drawing.Color.Transparent;
+		this.miInsert.Name = ResourceStrings.GetString(2118543109);
+		this.miInsert.Size = new System.Drawing.Size(169, 22);
+		this.miInsert.Text = ResourceStrings.GetString(2118585756);
+		this.miInsert.Click += new System.EventHandler(this.miInsertClick);
+		// 
+		// miDelete
+		// 
+		this.miDelete.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.GetString(2118543164))));
+		this.miDelete.ImageTransparentColor = System.Drawing.Color.Transparent;
+		this.miDelete.Name = ResourceStrings.GetString(2118543170);
+		this.miDelete.Size = new System.Drawing.Size(169, 22);
+		this.miDelete.Text = ResourceStrings.GetString(2118544888);
+		this.miDelete.Click += new System.EventHandler(this.miDeleteClick);
+		// 
+		// miModify
+		// 
+		this.miModify.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.GetString(2118543230))));
+		this.miModify.ImageTransparentColor = System.Drawing.Color.Transparent;
+		this.miModify.Name = ResourceStrings.GetString(2118543263);
+		this.miModify.Size = new System.Drawing.Size(169, 22);
+		this.miModify.Text = ResourceStrings.GetString(2118543286);
+		this.miModify.Click += new System.EventHandler(this.miModifyClick);
+		// 
+		// toolStripMenuItem1
+		// 
+		this.toolStripMenuItem1.Name = ResourceStrings.GetString(2118543270);
+		this.toolStripMenuItem1.Size = new System.Drawing.Size(166, 6);
+		// 
+		// miSaveAs
+		// 
+		this.miSaveAs.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.GetString(2118543324))));
+		this.miSaveAs.ImageTransparentColor = System.Drawing.Color.Transparent;
+		this.miSaveAs.Name = ResourceStrings.GetString(2118543356);
+		this.miSaveAs.Size = new System.Drawing.Size(169, 22);
+		this.miSaveAs.Text = ResourceStrings.GetString(2118608268);
+		this.miSaveAs.Click += new System.EventHandler(this.miSaveAsClick);
+		// 
+		// miPreview
+		// 
+		this.miPreview.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.GetString(2118542362))));
+		this.miPreview.ImageTransparentColor = System.Drawing.Color.Transparent;
+		this.miPreview.Name = ResourceStrings.GetString(2118542393);
+		this.miPreview.Size = new System.Drawing.Size(169, 22);
+		this.miPreview.Text = ResourceStrings.GetString(2118607389);
+		// 
+		// pnlButtons
+		// 
+		this.pnlButtons.Controls.Add(this.pnlControlsStack);
+		this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Right;
+		this.pnlButtons.Location = new System.Drawing.Point(475, 22);
+		this.pnlButtons.Name = ResourceStrings.GetString(2118612551);
+		this.pnlButtons.Size = new System.Drawing.Size(25, 278);
+		this.pnlButtons.TabIndex = 3;
+		this.pnlButtons.Visible = false;
+		// 
+		// pnlSpacer
+		// 
+		this.pnlSpacer.Dock = System.Windows.Forms.DockStyle.Right;
+		this.pnlSpacer.Location = new System.Drawing.Point(473, 22);
+		this.pnlSpacer.Name = ResourceStrings.GetString(2118542422);
+		this.pnlSpacer.Size = new System.Drawing.Size(2, 278);
+		this.pnlSpacer.TabIndex = 126;
+		this.pnlSpacer.Visible = false;
+		// 
+		// multiplePictureBox
+		// 
+		this.multiplePictureBox.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.GetString(2118542401))));
+		this.multiplePictureBox.Location = new System.Drawing.Point(137, 72);
+		this.multiplePictureBox.Name = ResourceStrings.GetString(2118542458);
+		this.multiplePictureBox.Size = new System.Drawing.Size(50, 50);
+		this.multiplePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+		this.multiplePictureBox.TabIndex = 157;
+		this.multiplePictureBox.TabStop = false;
+		this.multiplePictureBox.Visible = false;
+		// 
+		// grdData
+		// 
+		this.grdData.AllowDrop = true;
+		this.grdData.AllowUserToAddRows = false;
+		this.grdData.AllowUserToDeleteRows = false;
+		this.grdData.AllowUserToResizeColumns = false;
+		this.grdData.AllowUserToResizeRows = false;
+		gridColumnStyle.BackColor = System.Drawing.Color.FromArgb(226, 235, 243);
+		gridColumnStyle.SelectionBackColor = System.Drawing.Color.LightSkyBlue;
+		gridColumnStyle.SelectionForeColor = System.Drawing.Color.White;
+		this.grdData.AlternatingRowsDefaultCellStyle = gridColumnStyle;
+		this.grdData.BackgroundColor = System.Drawing.Color.White;
+		this.grdData.BorderStyle = System.Windows.Forms.BorderStyle.None;
+		this.grdData.CausesValidation = false;
+		this.grdData.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
+		this.grdData.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
+		this.grdData.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+		this.grdData.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+		this.grdData.ContextMenuStrip = this.ctxMenu;
+		this.grdData.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.grdData.GridColor = System.Drawing.Color.WhiteSmoke;
+		this.grdData.Location = new System.Drawing.Point(22, 22);
+		this.grdData.MultiSelect = false;
+		this.grdData.Name = ResourceStrings.GetString(2118622603);
+		this.grdData.ReadOnly = true;
+		this.grdData.RowHeadersVisible = false;
+		this.grdData.RowHeadersWidth = 20;
+		this.grdData.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+		this.grdData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		this.grdData.SetPaintEnabled(true);
+		this.grdData.Size = new System.Drawing.Size(451, 278);
+		this.grdData.TabIndex = 156;
+		this.grdData.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdData_CellMouseUp);
+		this.grdData.DoubleClick += new System.EventHandler(this.grdData_DoubleClick);
+		this.grdData.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdData_CellMouseDown);
+		this.grdData.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdData_CellMouseMove);
+		this.grdData.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.grdData_CellPainting);
+		// 
+		// group1
+		// 
+		this.group1.BackColor = System.Drawing.SystemColors.Control;
+		this.group1.fdl(15);
+		this.group1.Dock = System.Windows.Forms.DockStyle.Left;
+		this.group1.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.group1.ForeColor = System.Drawing.Color.White;
+		this.group1.Location = new System.Drawing.Point(0, 22);
+		this.group1.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
+		this.group1.Name = ResourceStrings.GetString(2118542441);
+		this.group1.Size = new System.Drawing.Size(22, 278);
+		this.group1.fdl(System.Drawing.Color.Silver);
+		this.group1.TabIndex = 125;
+		this.group1.TabStop = false;
+		this.group1.Text = ResourceStrings.GetString(2118542468);
+		this.group1.Visible = false;
+		// 
+		// pnlControlsStack
+		// 
+		this.pnlControlsStack.cma(ButtonShape.Rounded);
+		this.pnlControlsStack.BackColor = System.Drawing.Color.Silver;
+		this.pnlControlsStack.cme(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.pnlControlsStack.cmf(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.pnlControlsStack.cmc(0);
+		this.pnlControlsStack.cmd(5);
+		this.pnlControlsStack.cmg(System.Drawing.Color.FromArgb(218, 242, 252));
+		this.pnlControlsStack.cmh(System.Drawing.Color.FromArgb(218, 242, 252));
+		this.pnlControlsStack.cmb(0);
+		this.pnlControlsStack.cmc(System.Drawing.Color.Silver);
+		this.pnlControlsStack.cmd(System.Drawing.Color.Gainsboro);
+		this.pnlControlsStack.cmd(true);
+		this.pnlControlsStack.cma(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.pnlControlsStack.Controls.Add(this.btnMulti);
+		this.pnlControlsStack.Controls.Add(this.btnSaveAs);
+		this.pnlControlsStack.Controls.Add(this.btnModify);
+		this.pnlControlsStack.Controls.Add(this.pnlMultiple);
+		this.pnlControlsStack.Controls.Add(this.btnDelete);
+		this.pnlControlsStack.Controls.Add(this.btnInsert);
+		this.pnlControlsStack.cma(0);
+		this.pnlControlsStack.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.pnlControlsStack.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.pnlControlsStack.cma((Bitmap)null);
+		this.pnlControlsStack.cme(0);
+		this.pnlControlsStack.cmb(false);
+		this.pnlControlsStack.cmi(700);
+		this.pnlControlsStack.Location = new System.Drawing.Point(0, 0);
+		this.pnlControlsStack.Name = ResourceStrings.GetString(2118644981);
+		this.pnlControlsStack.cma(FrameStyle.None);
+		this.pnlControlsStack.Size = new System.Drawing.Size(25, 278);
+		this.pnlControlsStack.cma(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.pnlControlsStack.cma(FrameStyle2.None);
+		this.pnlControlsStack.cma(string.Empty);
+		this.pnlControlsStack.cmi(System.Drawing.Color.Black);
+		this.pnlControlsStack.cma(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.pnlControlsStack.TabIndex = 45;
+		this.pnlControlsStack.cmf(0);
+		this.pnlControlsStack.cma(false);
+		this.pnlControlsStack.cmh(700);
+		this.pnlControlsStack.cma(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.pnlControlsStack.cma(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.pnlControlsStack.cmj(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.pnlControlsStack.cmg(0);
+		this.pnlControlsStack.cma(System.Drawing.Color.WhiteSmoke);
+		this.pnlControlsStack.cmb(System.Drawing.Color.LightGray);
+		this.pnlControlsStack.cmc(true);
+		this.pnlControlsStack.Visible = false;
+		// 
+		// btnMulti
+		// 
+		this.btnMulti.bzd(ButtonShape.Rounded);
+		this.btnMulti.BackColor = System.Drawing.Color.Transparent;
+		this.btnMulti.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnMulti.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnMulti.bzf(1);
+		this.btnMulti.bzg(5);
+		this.btnMulti.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnMulti.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnMulti.bze(1);
+		this.btnMulti.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnMulti.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnMulti.bzg(true);
+		this.btnMulti.bzh(true);
+		this.btnMulti.bze(string.Empty);
+		this.btnMulti.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnMulti.bzd(0);
+		this.btnMulti.bzd(CursorStyle.Hand);
+		this.btnMulti.bze((Bitmap)null);
+		this.btnMulti.Dock = System.Windows.Forms.DockStyle.Top;
+		this.btnMulti.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.btnMulti.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnMulti.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542526))));
+		this.btnMulti.bzh(0);
+		this.btnMulti.bze(false);
+		this.btnMulti.bzl(700);
+		this.btnMulti.Location = new System.Drawing.Point(0, 130);
+		this.btnMulti.Name = ResourceStrings.GetString(2118542555);
+		this.btnMulti.bzd(FrameStyle.None);
+		this.btnMulti.bzd(BorderStyleOption.Flat);
+		this.btnMulti.Size = new System.Drawing.Size(25, 30);
+		this.btnMulti.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnMulti.bzd(FrameStyle2.None);
+		this.btnMulti.bzd(string.Empty);
+		this.btnMulti.bzm(System.Drawing.Color.Black);
+		this.btnMulti.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnMulti.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnMulti.bzi(0);
+		this.btnMulti.TabIndex = 38;
+		this.btnMulti.TabStop = false;
+		this.btnMulti.bzj(0);
+		this.btnMulti.bzd(false);
+		this.btnMulti.bzk(700);
+		this.btnMulti.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnMulti.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnMulti.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnMulti.bzm(0);
+		this.btnMulti.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnMulti.bze(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnMulti.bzf(true);
+		this.btnMulti.bzf(string.Empty);
+		this.btnMulti.bzf((Bitmap)null);
+		// 
+		// btnSaveAs
+		// 
+		this.btnSaveAs.bzd(ButtonShape.Rounded);
+		this.btnSaveAs.BackColor = System.Drawing.Color.Transparent;
+		this.btnSaveAs.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnSaveAs.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnSaveAs.bzf(1);
+		this.btnSaveAs.bzg(5);
+		this.btnSaveAs.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnSaveAs.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnSaveAs.bze(1);
+		this.btnSaveAs.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnSaveAs.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnSaveAs.bzg(true);
+		this.btnSaveAs.bzh(true);
+		this.btnSaveAs.bze(string.Empty);
+		this.btnSaveAs.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnSaveAs.bzd(0);
+		this.btnSaveAs.bzd(CursorStyle.Hand);
+		this.btnSaveAs.bze((Bitmap)null);
+		this.btnSaveAs.Dock = System.Windows.Forms.DockStyle.Top;
+		this.btnSaveAs.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.btnSaveAs.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnSaveAs.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542542))));
+		this.btnSaveAs.bzh(0);
+		this.btnSaveAs.bze(false);
+		this.btnSaveAs.bzl(700);
+		this.btnSaveAs.Location = new System.Drawing.Point(0, 100);
+		this.btnSaveAs.Name = ResourceStrings.GetString(2118542564);
+		this.btnSaveAs.bzd(FrameStyle.None);
+		this.btnSaveAs.bzd(BorderStyleOption.Flat);
+		this.btnSaveAs.Size = new System.Drawing.Size(25, 30);
+		this.btnSaveAs.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnSaveAs.bzd(FrameStyle2.None);
+		this.btnSaveAs.bzd(string.Empty);
+		this.btnSaveAs.bzm(System.Drawing.Color.Black);
+		this.btnSaveAs.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnSaveAs.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnSaveAs.bzi(0);
+		this.btnSaveAs.TabIndex = 36;
+		this.btnSaveAs.TabStop = false;
+		this.btnSaveAs.bzj(0);
+		this.btnSaveAs.bzd(false);
+		this.btnSaveAs.bzk(700);
+		this.btnSaveAs.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnSaveAs.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnSaveAs.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnSaveAs.bzm(0);
+		this.btnSaveAs.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnSaveAs.bze(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnSaveAs.bzf(true);
+		this.btnSaveAs.bzf(string.Empty);
+		this.btnSaveAs.bzf((Bitmap)null);
+		this.btnSaveAs.Click += new System.EventHandler(this.miSaveAsClick);
+		// 
+		// btnModify
+		// 
+		this.btnModify.bzd(ButtonShape.Rounded);
+		this.btnModify.BackColor = System.Drawing.Color.Transparent;
+		this.btnModify.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnModify.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnModify.bzf(1);
+		this.btnModify.bzg(5);
+		this.btnModify.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnModify.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnModify.bze(1);
+		this.btnModify.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnModify.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnModify.bzg(true);
+		this.btnModify.bzh(true);
+		this.btnModify.bze(string.Empty);
+		this.btnModify.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnModify.bzd(0);
+		this.btnModify.bzd(CursorStyle.Hand);
+		this.btnModify.bze((Bitmap)null);
+		this.btnModify.Dock = System.Windows.Forms.DockStyle.Top;
+		this.btnModify.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.btnModify.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnModify.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542616))));
+		this.btnModify.bzh(0);
+		this.btnModify.bze(false);
+		this.btnModify.bzl(700);
+		this.btnModify.Location = new System.Drawing.Point(0, 70);
+		this.btnModify.Name = ResourceStrings.GetString(2118542647);
+		this.btnModify.bzd(FrameStyle.None);
+		this.btnModify.bzd(BorderStyleOption.Flat);
+		this.btnModify.Size = new System.Drawing.Size(25, 30);
+		this.btnModify.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnModify.bzd(FrameStyle2.None);
+		this.btnModify.bzd(string.Empty);
+		this.btnModify.bzm(System.Drawing.Color.Black);
+		this.btnModify.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnModify.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnModify.bzi(0);
+		this.btnModify.TabIndex = 39;
+		this.btnModify.TabStop = false;
+		this.btnModify.bzj(0);
+		this.btnModify.bzd(false);
+		this.btnModify.bzk(700);
+		this.btnModify.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnModify.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnModify.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnModify.bzm(0);
+		this.btnModify.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnModify.bze(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnModify.bzf(true);
+		this.btnModify.bzf(string.Empty);
+		this.btnModify.bzf((Bitmap)null);
+		this.btnModify.Click += new System.EventHandler(this.miModifyClick);
+		// 
+		// pnlMultiple
+		// 
+		this.pnlMultiple.BackColor = System.Drawing.Color.Transparent;
+		this.pnlMultiple.Dock = System.Windows.Forms.DockStyle.Top;
+		this.pnlMultiple.Location = new System.Drawing.Point(0, 60);
+		this.pnlMultiple.Name = ResourceStrings.GetString(2118613895);
+		this.pnlMultiple.Size = new System.Drawing.Size(25, 10);
+		this.pnlMultiple.TabIndex = 40;
+		// 
+		// btnDelete
+		// 
+		this.btnDelete.bzd(ButtonShape.Rounded);
+		this.btnDelete.BackColor = System.Drawing.Color.Transparent;
+		this.btnDelete.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnDelete.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnDelete.bzf(1);
+		this.btnDelete.bzg(5);
+		this.btnDelete.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnDelete.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnDelete.bze(1);
+		this.btnDelete.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnDelete.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnDelete.bzg(true);
+		this.btnDelete.bzh(true);
+		this.btnDelete.bze(string.Empty);
+		this.btnDelete.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnDelete.bzd(0);
+		this.btnDelete.bzd(CursorStyle.Hand);
+		this.btnDelete.bze((Bitmap)null);
+		this.btnDelete.Dock = System.Windows.Forms.DockStyle.Top;
+		this.btnDelete.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.btnDelete.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnDelete.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542628))));
+		this.btnDelete.bzh(0);
+		this.btnDelete.bze(false);
+		this.btnDelete.bzl(700);
+		this.btnDelete.Location = new System.Drawing.Point(0, 30);
+		this.btnDelete.Name = ResourceStrings.GetString(2118542656);
+		this.btnDelete.bzd(FrameStyle.None);
+		this.btnDelete.bzd(BorderStyleOption.Flat);
+		this.btnDelete.Size = new System.Drawing.Size(25, 30);
+		this.btnDelete.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnDelete.bzd(FrameStyle2.None);
+		this.btnDelete.bzd(string.Empty);
+		this.btnDelete.bzm(System.Drawing.Color.Black);
+		this.btnDelete.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnDelete.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnDelete.bzi(0);
+		this.btnDelete.TabIndex = 37;
+		this.btnDelete.TabStop = false;
+		this.btnDelete.bzj(0);
+		this.btnDelete.bzd(false);
+		this.btnDelete.bzk(700);
+		this.btnDelete.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnDelete.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnDelete.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnDelete.bzm(0);
+		this.btnDelete.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnDelete.bze(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnDelete.bzf(true);
+		this.btnDelete.bzf(string.Empty);
+		this.btnDelete.bzf((Bitmap)null);
+		this.btnDelete.Click += new System.EventHandler(this.miDeleteClick);
+		// 
+		// btnInsert
+		// 
+		this.btnInsert.bzd(ButtonShape.Rounded);
+		this.btnInsert.BackColor = System.Drawing.Color.Transparent;
+		this.btnInsert.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnInsert.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnInsert.bzf(1);
+		this.btnInsert.bzg(5);
+		this.btnInsert.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnInsert.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnInsert.bze(1);
+		this.btnInsert.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnInsert.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnInsert.bzg(true);
+		this.btnInsert.bzh(true);
+		this.btnInsert.bze(string.Empty);
+		this.btnInsert.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnInsert.bzd(0);
+		this.btnInsert.bzd(CursorStyle.Hand);
+		this.btnInsert.bze((Bitmap)null);
+		this.btnInsert.Dock = System.Windows.Forms.DockStyle.Top;
+		this.btnInsert.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.btnInsert.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnInsert.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542714))));
+		this.btnInsert.bzh(0);
+		this.btnInsert.bze(false);
+		this.btnInsert.bzl(700);
+		this.btnInsert.Location = new System.Drawing.Point(0, 0);
+		this.btnInsert.Name = ResourceStrings.GetString(2118542737);
+		this.btnInsert.bzd(FrameStyle.None);
+		this.btnInsert.bzd(BorderStyleOption.Flat);
+		this.btnInsert.Size = new System.Drawing.Size(25, 30);
+		this.btnInsert.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnInsert.bzd(FrameStyle2.None);
+		this.btnInsert.bzd(string.Empty);
+		this.btnInsert.bzm(System.Drawing.Color.Black);
+		this.btnInsert.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnInsert.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnInsert.bzi(0);
+		this.btnInsert.TabIndex = 35;
+		this.btnInsert.TabStop = false;
+		this.btnInsert.bzj(0);
+		this.btnInsert.bzd(false);
+		this.btnInsert.bzk(700);
+		this.btnInsert.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnInsert.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnInsert.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnInsert.bzm(0);
+		this.btnInsert.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnInsert.bze(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnInsert.bzf(true);
+		this.btnInsert.bzf(string.Empty);
+		this.btnInsert.bzf((Bitmap)null);
+		this.btnInsert.Click += new System.EventHandler(this.miInsertClick);
+		// 
+		// mnuToolStrip
+		// 
+		this.mnuToolStrip.BackColor = System.Drawing.Color.FromArgb(107, 173, 246);
+		this.mnuToolStrip.jkt(System.Drawing.Color.Silver);
+		this.mnuToolStrip.jks(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.mnuToolStrip.Controls.Add(this.lnkDelete);
+		this.mnuToolStrip.Controls.Add(this.lnkInsert);
+		this.mnuToolStrip.Controls.Add(this.lnkOpen);
+		this.mnuToolStrip.Controls.Add(this.lnkSaveAs);
+		this.mnuToolStrip.Controls.Add(this.lnkPreview);
+		this.mnuToolStrip.Controls.Add(this.title);
+		this.mnuToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
+		this.mnuToolStrip.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.mnuToolStrip.mtu().kmn(System.Drawing.Color.WhiteSmoke);
+		this.mnuToolStrip.mtu().kmo(System.Drawing.Color.Silver);
+		this.mnuToolStrip.mtu().kmn(true);
+		this.mnuToolStrip.mtu().kmn(Ctrls.Properties.GradientBackground.Mode.CenterHorizontal);
+		this.mnuToolStrip.mtu().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.mnuToolStrip.Location = new System.Drawing.Point(0, 0);
+		this.mnuToolStrip.Name = ResourceStrings.GetString(2118593938);
+		this.mnuToolStrip.Padding = new System.Windows.Forms.Padding(5, 0, 0, 0);
+		this.mnuToolStrip.jkv((Bitmap)null);
+		this.mnuToolStrip.jkt(0);
+		this.mnuToolStrip.jkw((Bitmap)null);
+		this.mnuToolStrip.jkx((Bitmap)null);
+		this.mnuToolStrip.jla((Bitmap)null);
+		this.mnuToolStrip.jky((Bitmap)null);
+		this.mnuToolStrip.jku(0);
+		this.mnuToolStrip.jkz((Bitmap)null);
+		this.mnuToolStrip.jld((Bitmap)null);
+		this.mnuToolStrip.jlb((Bitmap)null);
+		this.mnuToolStrip.jkv(0);
+		this.mnuToolStrip.jlc((Bitmap)null);
+		this.mnuToolStrip.jks((Bitmap)null);
+		this.mnuToolStrip.jks(0);
+		this.mnuToolStrip.jkt((Bitmap)null);
+		this.mnuToolStrip.jku((Bitmap)null);
+		this.mnuToolStrip.Size = new System.Drawing.Size(500, 22);
+		this.mnuToolStrip.jks(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.mnuToolStrip.TabIndex = 155;
+		this.mnuToolStrip.jks(System.Drawing.Color.White);
+		// 
+		// lnkDelete
+		// 
+		this.lnkDelete.BackColor = System.Drawing.Color.Transparent;
+		this.lnkDelete.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.lnkDelete.ili(-100);
+		this.lnkDelete.Dock = System.Windows.Forms.DockStyle.Left;
+		this.lnkDelete.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.lnkDelete.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584476))));
+		this.lnkDelete.ikz(-20);
+		this.lnkDelete.ikx(new System.Drawing.Point(1, 3));
+		this.lnkDelete.iky(-150);
+		this.lnkDelete.ikx(1);
+		this.lnkDelete.Location = new System.Drawing.Point(30, 0);
+		this.lnkDelete.Margin = new System.Windows.Forms.Padding(0);
+		this.lnkDelete.Name = ResourceStrings.GetString(2118584501);
+		this.lnkDelete.iky((Bitmap)null);
+		this.lnkDelete.ild(0);
+		this.lnkDelete.iky(new System.Drawing.Point(0, 2));
+		this.lnkDelete.ilc(-150);
+		this.lnkDelete.ilb(2);
+		this.lnkDelete.ikz((Bitmap)null);
+		this.lnkDelete.ilg(0);
+		this.lnkDelete.ikz(new System.Drawing.Point(1, 3));
+		this.lnkDelete.ilf(-150);
+		this.lnkDelete.ile(0);
+		this.lnkDelete.ila((Bitmap)null);
+		this.lnkDelete.ikz(false);
+		this.lnkDelete.ilh(700);
+		this.lnkDelete.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkDelete.iky(true);
+		this.lnkDelete.Size = new System.Drawing.Size(25, 22);
+		this.lnkDelete.ila(false);
+		this.lnkDelete.TabIndex = 153;
+		this.lnkDelete.TabStop = false;
+		this.lnkDelete.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkDelete.ilb(false);
+		this.lnkDelete.ilk(700);
+		this.lnkDelete.ikx(System.Drawing.Color.Black);
+		this.lnkDelete.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkDelete.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkDelete.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkDelete.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkDelete.ilj(1);
+		this.lnkDelete.ilc(true);
+		this.lnkDelete.ikz(System.Drawing.Color.Red);
+		this.lnkDelete.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkDelete.ill(1);
+		this.lnkDelete.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.toolTip.SetToolTip(this.lnkDelete, ResourceStrings.GetString(2118584484));
+		this.lnkDelete.Click += new System.EventHandler(this.miDeleteClick);
+		// 
+		// lnkInsert
+		// 
+		this.lnkInsert.BackColor = System.Drawing.Color.Transparent;
+		this.lnkInsert.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.lnkInsert.ili(-100);
+		this.lnkInsert.Dock = System.Windows.Forms.DockStyle.Left;
+		this.lnkInsert.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.lnkInsert.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584553))));
+		this.lnkInsert.ikz(-20);
+		this.lnkInsert.ikx(new System.Drawing.Point(1, 3));
+		this.lnkInsert.iky(-150);
+		this.lnkInsert.ikx(1);
+		this.lnkInsert.Location = new System.Drawing.Point(5, 0);
+		this.lnkInsert.Margin = new System.Windows.Forms.Padding(0);
+		this.lnkInsert.Name = ResourceStrings.GetString(2118584605);
+		this.lnkInsert.iky((Bitmap)null);
+		this.lnkInsert.ild(0);
+		this.lnkInsert.iky(new System.Drawing.Point(0, 2));
+		this.lnkInsert.ilc(-150);
+		this.lnkInsert.ilb(2);
+		this.lnkInsert.ikz((Bitmap)null);
+		this.lnkInsert.ilg(0);
+		this.lnkInsert.ikz(new System.Drawing.Point(1, 3));
+		this.lnkInsert.ilf(-150);
+		this.lnkInsert.ile(0);
+		this.lnkInsert.ila((Bitmap)null);
+		this.lnkInsert.ikz(false);
+		this.lnkInsert.ilh(700);
+		this.lnkInsert.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkInsert.iky(true);
+		this.lnkInsert.Size = new System.Drawing.Size(25, 22);
+		this.lnkInsert.ila(false);
+		this.lnkInsert.TabIndex = 155;
+		this.lnkInsert.TabStop = false;
+		this.lnkInsert.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkInsert.ilb(false);
+		this.lnkInsert.ilk(700);
+		this.lnkInsert.ikx(System.Drawing.Color.Black);
+		this.lnkInsert.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkInsert.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkInsert.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkInsert.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkInsert.ilj(1);
+		this.lnkInsert.ilc(true);
+		this.lnkInsert.ikz(System.Drawing.Color.Red);
+		this.lnkInsert.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkInsert.ill(1);
+		this.lnkInsert.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.toolTip.SetToolTip(this.lnkInsert, ResourceStrings.GetString(2118584591));
+		this.lnkInsert.Click += new System.EventHandler(this.miInsertClick);
+		// 
+		// lnkOpen
+		// 
+		this.lnkOpen.BackColor = System.Drawing.Color.Transparent;
+		this.lnkOpen.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.lnkOpen.ili(-100);
+		this.lnkOpen.Dock = System.Windows.Forms.DockStyle.Right;
+		this.lnkOpen.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.lnkOpen.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542726))));
+		this.lnkOpen.ikz(-20);
+		this.lnkOpen.ikx(new System.Drawing.Point(1, 3));
+		this.lnkOpen.iky(-150);
+		this.lnkOpen.ikx(1);
+		this.lnkOpen.Location = new System.Drawing.Point(435, 0);
+		this.lnkOpen.Margin = new System.Windows.Forms.Padding(0);
+		this.lnkOpen.Name = ResourceStrings.GetString(2118542778);
+		this.lnkOpen.iky((Bitmap)null);
+		this.lnkOpen.ild(0);
+		this.lnkOpen.iky(new System.Drawing.Point(0, 2));
+		this.lnkOpen.ilc(-150);
+		this.lnkOpen.ilb(2);
+		this.lnkOpen.ikz((Bitmap)null);
+		this.lnkOpen.ilg(0);
+		this.lnkOpen.ikz(new System.Drawing.Point(1, 3));
+		this.lnkOpen.ilf(-150);
+		this.lnkOpen.ile(0);
+		this.lnkOpen.ila((Bitmap)null);
+		this.lnkOpen.ikz(false);
+		this.lnkOpen.ilh(700);
+		this.lnkOpen.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkOpen.iky(true);
+		this.lnkOpen.Size = new System.Drawing.Size(25, 22);
+		this.lnkOpen.ila(false);
+		this.lnkOpen.TabIndex = 156;
+		this.lnkOpen.TabStop = false;
+		this.lnkOpen.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkOpen.ilb(false);
+		this.lnkOpen.ilk(700);
+		this.lnkOpen.ikx(System.Drawing.Color.Black);
+		this.lnkOpen.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkOpen.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkOpen.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkOpen.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkOpen.ilj(1);
+		this.lnkOpen.ilc(true);
+		this.lnkOpen.ikz(System.Drawing.Color.Red);
+		this.lnkOpen.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkOpen.ill(1);
+		this.lnkOpen.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.toolTip.SetToolTip(this.lnkOpen, ResourceStrings.GetString(2118542756));
+		this.lnkOpen.Click += new System.EventHandler(this.miModifyClick);
+		// 
+		// lnkSaveAs
+		// 
+		this.lnkSaveAs.BackColor = System.Drawing.Color.Transparent;
+		this.lnkSaveAs.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.lnkSaveAs.ili(-100);
+		this.lnkSaveAs.Dock = System.Windows.Forms.DockStyle.Right;
+		this.lnkSaveAs.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.lnkSaveAs.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118590033))));
+		this.lnkSaveAs.ikz(-20);
+		this.lnkSaveAs.ikx(new System.Drawing.Point(1, 3));
+		this.lnkSaveAs.iky(-150);
+		this.lnkSaveAs.ikx(1);
+		this.lnkSaveAs.Location = new System.Drawing.Point(460, 0);
+		this.lnkSaveAs.Margin = new System.Windows.Forms.Padding(0);
+		this.lnkSaveAs.Name = ResourceStrings.GetString(2118590020);
+		this.lnkSaveAs.iky((Bitmap)null);
+		this.lnkSaveAs.ild(0);
+		this.lnkSaveAs.iky(new System.Drawing.Point(0, 2));
+		this.lnkSaveAs.ilc(-150);
+		this.lnkSaveAs.ilb(2);
+		this.lnkSaveAs.ikz((Bitmap)null);
+		this.lnkSaveAs.ilg(0);
+		this.lnkSaveAs.ikz(new System.Drawing.Point(1, 3));
+		this.lnkSaveAs.ilf(-150);
+		this.lnkSaveAs.ile(0);
+		this.lnkSaveAs.ila((Bitmap)null);
+		this.lnkSaveAs.ikz(false);
+		this.lnkSaveAs.ilh(700);
+		this.lnkSaveAs.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkSaveAs.iky(true);
+		this.lnkSaveAs.Size = new System.Drawing.Size(20, 22);
+		this.lnkSaveAs.ila(false);
+		this.lnkSaveAs.TabIndex = 158;
+		this.lnkSaveAs.TabStop = false;
+		this.lnkSaveAs.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkSaveAs.ilb(false);
+		this.lnkSaveAs.ilk(700);
+		this.lnkSaveAs.ikx(System.Drawing.Color.Black);
+		this.lnkSaveAs.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkSaveAs.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkSaveAs.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkSaveAs.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkSaveAs.ilj(1);
+		this.lnkSaveAs.ilc(true);
+		this.lnkSaveAs.ikz(System.Drawing.Color.Red);
+		this.lnkSaveAs.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkSaveAs.ill(1);
+		this.lnkSaveAs.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.toolTip.SetToolTip(this.lnkSaveAs, ResourceStrings.GetString(2118542805));
+		this.lnkSaveAs.Click += new System.EventHandler(this.miSaveAsClick);
+		// 
+		// lnkPreview
+		// 
+		this.lnkPreview.BackColor = System.Drawing.Color.Transparent;
+		this.lnkPreview.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.lnkPreview.ili(-100);
+		this.lnkPreview.Dock = System.Windows.Forms.DockStyle.Right;
+		this.lnkPreview.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.lnkPreview.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542798))));
+		this.lnkPreview.ikz(-20);
+		this.lnkPreview.ikx(new System.Drawing.Point(1, 3));
+		this.lnkPreview.iky(-150);
+		this.lnkPreview.ikx(1);
+		this.lnkPreview.Location = new System.Drawing.Point(480, 0);
+		this.lnkPreview.Margin = new System.Windows.Forms.Padding(0);
+		this.lnkPreview.Name = ResourceStrings.GetString(2118542816);
+		this.lnkPreview.iky((Bitmap)null);
+		this.lnkPreview.ild(0);
+		this.lnkPreview.iky(new System.Drawing.Point(0, 2));
+		this.lnkPreview.ilc(-150);
+		this.lnkPreview.ilb(2);
+		this.lnkPreview.ikz((Bitmap)null);
+		this.lnkPreview.ilg(0);
+		this.lnkPreview.ikz(new System.Drawing.Point(1, 3));
+		this.lnkPreview.ilf(-150);
+		this.lnkPreview.ile(0);
+		this.lnkPreview.ila((Bitmap)null);
+		this.lnkPreview.ikz(false);
+		this.lnkPreview.ilh(700);
+		this.lnkPreview.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkPreview.iky(true);
+		this.lnkPreview.Size = new System.Drawing.Size(20, 22);
+		this.lnkPreview.ila(false);
+		this.lnkPreview.TabIndex = 157;
+		this.lnkPreview.TabStop = false;
+		this.lnkPreview.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkPreview.ilb(false);
+		this.lnkPreview.ilk(700);
+		this.lnkPreview.ikx(System.Drawing.Color.Black);
+		this.lnkPreview.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkPreview.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkPreview.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkPreview.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkPreview.ilj(1);
+		this.lnkPreview.ilc(true);
+		this.lnkPreview.ikz(System.Drawing.Color.Red);
+		this.lnkPreview.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkPreview.ill(1);
+		this.lnkPreview.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.toolTip.SetToolTip(this.lnkPreview, ResourceStrings.GetString(2118541840));
+		// 
+		// title
+		// 
+		this.title.alh(false);
+		this.title.alf(200);
+		this.title.alg(10);
+		this.title.BackColor = System.Drawing.Color.Transparent;
+		this.title.ale(System.Drawing.Color.FromArgb(107, 173, 246));
+		this.title.ale(1);
+		this.title.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.title.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.title.ForeColor = System.Drawing.Color.White;
+		this.title.kob().kmn(System.Drawing.Color.Blue);
+		this.title.kob().kmo(System.Drawing.Color.White);
+		this.title.kob().kmn(false);
+		this.title.kob().kmn(Ctrls.Properties.GradientBackground.Mode.Horizontal);
+		this.title.kob().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.title.alj(false);
+		this.title.ald(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
+		this.title.alf(System.Drawing.Color.Gold);
+		this.title.Location = new System.Drawing.Point(5, 0);
+		this.title.Margin = new System.Windows.Forms.Padding(0);
+		this.title.Name = ResourceStrings.GetString(2118583074);
+		this.title.Padding = new System.Windows.Forms.Padding(0, 2, 0, 0);
+		this.title.alg(false);
+		this.title.ald(false);
+		this.title.ale(false);
+		this.title.alf(false);
+		this.title.Size = new System.Drawing.Size(495, 22);
+		this.title.TabIndex = 129;
+		this.title.Text = ResourceStrings.GetString(2118541839);
+		this.title.ald(System.Drawing.ContentAlignment.MiddleCenter);
+		this.title.ali(false);
+		this.title.alh(700);
+		this.title.ald(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.title.ald(System.Drawing.Color.FromArgb(30, 0, 0, 0));
+		this.title.ald(1);
+		this.title.ald(System.Drawing.StringTrimming.EllipsisCharacter);
+		// 
+		// AttachmentPanel
+		// 
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+		this.Controls.Add(this.multiplePictureBox);
+		this.Controls.Add(this.grdData);
+		this.Controls.Add(this.pnlSpacer);
+		this.Controls.Add(this.group1);
+		this.Controls.Add(this.pnlButtons);
+		this.Controls.Add(this.mnuToolStrip);
+		this.Name = ResourceStrings.GetString(2118541886);
+		this.Size = new System.Drawing.Size(500, 300);
+		this.ctxMenu.ResumeLayout(false);
+		this.pnlButtons.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)(this.multiplePictureBox)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.grdData)).EndInit();
+		this.pnlControlsStack.ResumeLayout(false);
+		this.mnuToolStrip.ResumeLayout(false);
+		this.ResumeLayout(false);
+	}
+	#endregion
+
+	#region membri componenti
+	private System.ComponentModel.IContainer components = null;
+	private System.Windows.Forms.ContextMenuStrip ctxMenu;
+	private System.Windows.Forms.ToolStripMenuItem miInsert;
+	private System.Windows.Forms.ToolStripMenuItem miDelete;
+	private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+	private System.Windows.Forms.ToolStripMenuItem miModify;
+	private System.Windows.Forms.ToolStripMenuItem miSaveAs;
+	private System.Windows.Forms.ToolStripMenuItem miPreview;
+	private System.Windows.Forms.Panel pnlButtons;
+	private SideStrip group1;
+	private System.Windows.Forms.Panel pnlSpacer;
+	private CaptionLabel pnlControlsStack;
+	private FlatImageButton btnMulti;
+	private FlatImageButton btnDelete;
+	private FlatImageButton btnSaveAs;
+	private FlatImageButton btnModify;
+	private System.Windows.Forms.Panel pnlMultiple;
+	private FlatImageButton btnInsert;
+	private ActionBar mnuToolStrip;
+	private ActionLink lnkDelete;
+	private ActionLink lnkInsert;
+	private ActionLink lnkOpen;
+	private ActionLink lnkSaveAs;
+	private ActionLink lnkPreview;
+	private StatusBanner title;
+	private StyledDataGridView grdData;
+	private System.Windows.Forms.ToolTip toolTip;
+	private System.Windows.Forms.PictureBox multiplePictureBox;
+	#endregion
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+using ftx = System.Text;
+
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Drawing.Printing;
+using System.Management;
+using System.Net.Sockets;
+using System.Security.Principal;
+
+using zs = System.IO.Compression;
+
+    public sealed class ControlGeometry{
+		public ControlGeometry() { }
+		public static Rectangle GetControlBounds(Control control, Form form){
+			Int32 left = form.Left + WindowMetrics.GetBorderWidth(form) + control.FindForm().PointToClient(control.Parent.PointToScreen(control.Location)).X;
+			Int32 top = form.Top + WindowMetrics.GetCaptionHeight(form) + control.FindForm().PointToClient(control.Parent.PointToScreen(control.Location)).Y;
+			Rectangle bounds = new Rectangle(left, top, control.Width, control.Height);
+			return bounds;
+		}
+    }

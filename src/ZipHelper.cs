@@ -1,0 +1,341 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+
+public sealed class ZipHelper
+{
+	public static bool CompressFile(string fileName, string zipFileName, int level, bool bShowProgress)
+	{
+		bool flag = true;
+		ProgressForm fprogress = new ProgressForm();
+		try
+		{
+			if (bShowProgress)
+			{
+				fprogress.Text = "Компрессия";
+				fprogress.jao.Visible = true;
+				fprogress.jak.Visible = true;
+				fprogress.jal.Visible = false;
+				fprogress.jap.Visible = true;
+				fprogress.jaq.Visible = false;
+				fprogress.jaj.Visible = false;
+				fprogress.jam.Visible = false;
+				fprogress.jan.Visible = false;
+				fprogress.jah.Minimum = 0;
+				fprogress.jah.Value = 0;
+				fprogress.Show();
+				fprogress.Refresh();
+			}
+			using (ZipOutputStream zipOutputStream = new ZipOutputStream(File.Create(zipFileName)))
+			{
+				zipOutputStream.SetLevel(level);
+				byte[] array = new byte[10240];
+				ZipEntry zipEntry = new ZipEntry(Path.GetFileName(fileName));
+				zipEntry.DateTime = DateTime.Now;
+				zipOutputStream.PutNextEntry(zipEntry);
+				using (FileStream fileStream = File.OpenRead(fileName))
+				{
+					fprogress.jah.Minimum = 0;
+					fprogress.jah.Maximum = (int)(fileStream.Length / (long)array.Length) + 1;
+					fprogress.jah.Value = 0;
+					int num;
+					do
+					{
+						if (fprogress.jah.Value < fprogress.jah.Maximum)
+						{
+							fprogress.jah.Value++;
+						}
+						num = fileStream.Read(array, 0, array.Length);
+						zipOutputStream.Write(array, 0, num);
+						Application.DoEvents();
+						fprogress.Refresh();
+					}
+					while (num > 0);
+				}
+				zipOutputStream.Finish();
+				zipOutputStream.Close();
+			}
+		}
+		catch (Exception ex)
+		{
+			flag = false;
+			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+		finally
+		{
+			fprogress.Dispose();
+		}
+		return flag;
+	}
+
+	public static bool CompressFiles(string[] fileNames, int level, string zipFileName, bool bShowProgress)
+	{
+		bool flag = true;
+		ProgressForm fprogress = new ProgressForm();
+		try
+		{
+			string[] array = fileNames;
+			if (bShowProgress)
+			{
+				fprogress.Text = "Компрессия в архив";
+				fprogress.jao.Visible = true;
+				fprogress.jak.Visible = true;
+				fprogress.jal.Visible = false;
+				fprogress.jap.Visible = true;
+				fprogress.jaq.Visible = false;
+				fprogress.jaj.Visible = true;
+				fprogress.jam.Visible = true;
+				fprogress.jan.Visible = false;
+				fprogress.jah.Minimum = 0;
+				fprogress.jah.Maximum = array.Length;
+				fprogress.jah.Value = 0;
+				fprogress.Show();
+				fprogress.Refresh();
+			}
+			using (ZipOutputStream zipOutputStream = new ZipOutputStream(File.Create(zipFileName)))
+			{
+				zipOutputStream.SetLevel(level);
+				byte[] array2 = new byte[10240];
+				string[] array3 = array;
+				int i = 0;
+				while (i < array3.Length)
+				{
+					string text = array3[i];
+					if (bShowProgress)
+					{
+						if (fprogress.jah.Value < fprogress.jah.Maximum)
+						{
+							fprogress.jah.Value++;
+						}
+						fprogress.jam.Text = "Добавление файла: " + Path.GetFileName(text);
+						Application.DoEvents();
+						fprogress.Refresh();
+					}
+					ZipEntry zipEntry = new ZipEntry(Path.GetFileName(text));
+					zipEntry.DateTime = DateTime.Now;
+					zipOutputStream.PutNextEntry(zipEntry);
+					using (FileStream fileStream = File.OpenRead(text))
+					{
+						fprogress.jai.Minimum = 0;
+						fprogress.jai.Maximum = (int)(fileStream.Length / (long)array2.Length) + 1;
+						fprogress.jai.Value = 0;
+						int num;
+						do
+						{
+							if (fprogress.jai.Value < fprogress.jai.Maximum)
+							{
+								fprogress.jai.Value++;
+							}
+							num = fileStream.Read(array2, 0, array2.Length);
+							zipOutputStream.Write(array2, 0, num);
+							Application.DoEvents();
+						}
+						while (num > 0);
+					}
+					i++;
+				}
+				zipOutputStream.Finish();
+				zipOutputStream.Close();
+			}
+		}
+		catch (Exception ex)
+		{
+			flag = false;
+			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+		finally
+		{
+			fprogress.Dispose();
+		}
+		if (flag)
+		{
+			MessageBox.Show("Архив успешно создан!", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
+		return flag;
+	}
+
+	public static bool ExtractArchive(string zipFile, string destFileName, bool bShowProgress)
+	{
+		bool flag = true;
+		ProgressForm fprogress = new ProgressForm();
+		try
+		{
+			int num = 0;
+			using (ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(zipFile)))
+			{
+				while (zipInputStream.GetNextEntry() != null)
+				{
+					num++;
+				}
+			}
+			if (bShowProgress)
+			{
+				fprogress.Text = "Декомпрессия";
+				fprogress.jao.Visible = true;
+				fprogress.jak.Visible = true;
+				fprogress.jal.Visible = false;
+				fprogress.jap.Visible = true;
+				fprogress.jaq.Visible = false;
+				fprogress.jaj.Visible = false;
+				fprogress.jam.Visible = false;
+				fprogress.jan.Visible = false;
+				fprogress.jah.Minimum = 0;
+				fprogress.jah.Maximum = num;
+				fprogress.jah.Value = 0;
+				fprogress.Show();
+				fprogress.Refresh();
+			}
+			using (ZipInputStream zipInputStream2 = new ZipInputStream(File.OpenRead(zipFile)))
+			{
+				ZipEntry nextEntry;
+				while ((nextEntry = zipInputStream2.GetNextEntry()) != null)
+				{
+					if (destFileName != string.Empty)
+					{
+						using (FileStream fileStream = File.Create(destFileName))
+						{
+							int num2 = 10240;
+							byte[] array = new byte[10240];
+							fprogress.jah.Minimum = 0;
+							fprogress.jah.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
+							fprogress.jah.Value = 0;
+							fprogress.jah.Refresh();
+							Application.DoEvents();
+							while (true)
+							{
+								if (fprogress.jah.Value < fprogress.jah.Maximum)
+								{
+									fprogress.jah.Value++;
+								}
+								num2 = zipInputStream2.Read(array, 0, array.Length);
+								if (num2 <= 0)
+								{
+									break;
+								}
+								fileStream.Write(array, 0, num2);
+								Application.DoEvents();
+							}
+						}
+					}
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			flag = false;
+			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+		finally
+		{
+			fprogress.Dispose();
+		}
+		return flag;
+	}
+
+	public static bool ExtractArchiveToDirectory(string inputPathName, string outputDirName, bool bShowProgress)
+	{
+		bool result = true;
+		if (!Directory.Exists(outputDirName))
+		{
+			Directory.CreateDirectory(outputDirName);
+		}
+		ProgressForm fprogress = new ProgressForm();
+		try
+		{
+			int num = 0;
+			using (ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(inputPathName)))
+			{
+				while (zipInputStream.GetNextEntry() != null)
+				{
+					num++;
+				}
+			}
+			if (bShowProgress)
+			{
+				fprogress.Text = "Декомпрессия в папку";
+				fprogress.jao.Visible = true;
+				fprogress.jak.Visible = true;
+				fprogress.jal.Visible = false;
+				fprogress.jap.Visible = true;
+				fprogress.jaq.Visible = false;
+				fprogress.jaj.Visible = true;
+				fprogress.jam.Visible = true;
+				fprogress.jan.Visible = false;
+				fprogress.jah.Minimum = 0;
+				fprogress.jah.Maximum = num;
+				fprogress.jah.Value = 0;
+				fprogress.Show();
+				fprogress.Refresh();
+			}
+			using (ZipInputStream zipInputStream2 = new ZipInputStream(File.OpenRead(inputPathName)))
+			{
+				ZipEntry nextEntry;
+				while ((nextEntry = zipInputStream2.GetNextEntry()) != null)
+				{
+					fprogress.jai.Value = 0;
+					if (fprogress.jah.Value < fprogress.jah.Maximum)
+					{
+						fprogress.jah.Value++;
+					}
+					fprogress.jam.Text = "Извлечение файла: " + Path.GetFileName(nextEntry.Name);
+					Application.DoEvents();
+					fprogress.Refresh();
+					string directoryName = Path.GetDirectoryName(nextEntry.Name);
+					string fileName = Path.GetFileName(nextEntry.Name);
+					if (!ZipHelper.IsInsideFolder(outputDirName, outputDirName + nextEntry.Name) || (directoryName.Length > 0 && !ZipHelper.IsInsideFolder(outputDirName, outputDirName + directoryName)))
+					{
+						continue;
+					}
+					if (directoryName.Length > 0)
+					{
+						Directory.CreateDirectory(outputDirName + directoryName);
+					}
+					if (fileName != string.Empty)
+					{
+						using (FileStream fileStream = File.Create(outputDirName + nextEntry.Name))
+						{
+							int num2 = 10240;
+							byte[] array = new byte[10240];
+							fprogress.jai.Minimum = 0;
+							fprogress.jai.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
+							fprogress.jai.Value = 0;
+							fprogress.jai.Refresh();
+							Application.DoEvents();
+							while (true)
+							{
+								if (fprogress.jai.Value < fprogress.jai.Maximum)
+								{
+									fprogress.jai.Value++;
+								}
+								num2 = zipInputStream2.Read(array, 0, array.Length);
+								if (num2 <= 0)
+								{
+									break;
+								}
+								fileStream.Write(array, 0, num2);
+								Application.DoEvents();
+							}
+						}
+					}
+				}
+			}
+		}
+		catch (Exception)
+		{
+			result = false;
+		}
+		finally
+		{
+			fprogress.Dispose();
+		}
+		return result;
+	}
+
+	private static bool IsInsideFolder(string baseDir, string path)
+	{
+		string fullBase = Path.GetFullPath(baseDir);
+		string fullPath = Path.GetFullPath(path);
+		return fullPath.StartsWith(fullBase, StringComparison.OrdinalIgnoreCase);
+	}
+}
