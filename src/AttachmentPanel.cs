@@ -148,7 +148,7 @@ public sealed class AttachmentPanel : UserControl
 	{
 		miInsert.Enabled = lnkInsert.Enabled;
 		miModify.Enabled = lnkDelete.Enabled;
-		miDelete.Enabled = lnkOpen.Enabled;
+		miDelete.Enabled = lnkDelete.Enabled;
 		miModify.Enabled = lnkOpen.Enabled;
 		miSaveAs.Enabled = lnkSaveAs.Enabled;
 		miPreview.Enabled = lnkPreview.Enabled;
@@ -172,36 +172,36 @@ public sealed class AttachmentPanel : UserControl
 	public static void DeleteAttachmentFiles(int recordId, int ownerId)
 	{
 		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
-		u.jfb();
-		if (!u.msd())
+		u.Open();
+		if (!u.IsEmpty())
 		{
 			do
 			{
-				FileAttributeHelper.luh(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
-				u.jfh();
-			} while (!u.jet);
+				FileAttributeHelper.DeleteFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.Field(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
+				u.MoveNext();
+			} while (!u.Eof);
 		}
-		u.jfc();
+		u.Close();
 		u.Dispose();
-		ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
+		ActiveMode.AttachmentStore.Delete(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
 	}
 
 	public static void CopyAttachmentFiles(int sourceId, int targetId, int ownerId)
 	{
 		int i = -1;
 		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118544548) + sourceId.ToString());
-		u.jfb();
-		if (!u.msd())
+		u.Open();
+		if (!u.IsEmpty())
 		{
 			do
 			{
-				i = ActiveMode.SequenceStore.jgc(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.msk(ResourceStrings.GetString(2118611159))));
-				ActiveMode.ValueStore.jer(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
-				FileAttributeHelper.fek(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.jds() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
-				u.jfh();
-			} while (!u.jet);
+				i = ActiveMode.SequenceStore.CopyRow(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.Field(ResourceStrings.GetString(2118611159))));
+				ActiveMode.ValueStore.SetValue(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
+				FileAttributeHelper.CopyFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.Field(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
+				u.MoveNext();
+			} while (!u.Eof);
 		}
-		u.jfc();
+		u.Close();
 		u.Dispose();
 	}
 
@@ -212,7 +212,7 @@ public sealed class AttachmentPanel : UserControl
 
 	private void grdData_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 	{
-		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.IsActive())
 		{
 			if (grdData.Visible && e.RowIndex >= 0)
 			{
@@ -228,7 +228,7 @@ public sealed class AttachmentPanel : UserControl
 				if (grdData.Columns[ResourceStrings.GetString(2118544325)].Index == e.ColumnIndex)
 				{
 					e.Handled = false;
-					Image icon = ActiveMode.ValueStore.msb(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118544325), fileId);
+					Image icon = ActiveMode.ValueStore.GetImage(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118544325), fileId);
 					if (icon != null)
 					{
 						e.Graphics.DrawImage(icon, e.CellBounds.Left, e.CellBounds.Top);
@@ -249,15 +249,15 @@ public sealed class AttachmentPanel : UserControl
 	/// </summary>
 	public void InitializeGrid()
 	{
-		if (query.jex.gfe.Count == 0)
+		if (query.Statement.Fragments.Count == 0)
 		{
 			grdData.Visible = false;
-			query.jex.gfe.Add(ResourceStrings.GetString(2118543472));
-			query.jex.gfe.Add(ResourceStrings.GetString(2118543614));
-			query.jex.gfe.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
-			query.jfb();
-			grdData.DataSource = query.jey.Tables[0];
-			GridHelper.iia(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
+			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543472));
+			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543614));
+			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+			query.Open();
+			grdData.DataSource = query.Data.Tables[0];
+			GridHelper.ApplyStyle(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
 			// Colonna 1
 			grdData.Columns[ResourceStrings.GetString(2118544325)].HeaderText = string.Empty;
 			grdData.Columns[ResourceStrings.GetString(2118544325)].Width = 20;
@@ -274,7 +274,7 @@ public sealed class AttachmentPanel : UserControl
 			// Sort
 			grdData.Sort(grdData.Columns[ResourceStrings.GetString(2118544359)], ListSortDirection.Ascending);
 			grdData.RowTemplate.Height = 20;
-			GridHelper.iia(grdData, new[]
+			GridHelper.ShowColumns(grdData, new[]
 					{
 						ResourceStrings.GetString(2118544325),
 						ResourceStrings.GetString(2118544374),
@@ -288,18 +288,18 @@ public sealed class AttachmentPanel : UserControl
 
 	public void ReloadGrid(int attachment)
 	{
-		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.IsActive())
 		{
-			if (query.jey.Tables.Count == 0)
+			if (query.Data.Tables.Count == 0)
 			{
 				InitializeGrid();
 			}
-			if (query.jey.Tables.Count > 0)
+			if (query.Data.Tables.Count > 0)
 			{
 				grdData.Visible = false;
-				query.jfb(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
-				query.jfd();
-				GridHelper.iia(grdData, attachment);
+				query.Open(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+				query.Requery();
+				GridHelper.SelectRow(grdData, attachment);
 				grdData.Visible = true;
 			}
 		}
@@ -308,7 +308,7 @@ public sealed class AttachmentPanel : UserControl
 
 	public int GetSelectedId()
 	{
-		return GridHelper.iia(grdData);
+		return GridHelper.GetSelectedId(grdData);
 	}
 
 	/// <summary>
@@ -372,7 +372,7 @@ public sealed class AttachmentPanel : UserControl
 				Icon iconForFile = Icon.ExtractAssociatedIcon(o.FileName);
 				if (iconForFile != null)
 				{
-					img = ThumbnailFactory.cov(Color.White, 21, 21, string.Empty, iconForFile.ToBitmap());
+					img = ThumbnailFactory.Create(Color.White, 21, 21, string.Empty, iconForFile.ToBitmap());
 				}
 				try
 				{
@@ -383,8 +383,8 @@ public sealed class AttachmentPanel : UserControl
 					command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
 					command.ExecuteNonQuery();
 					command.Dispose();
-					int a = ActiveMode.AttachmentStore.jee(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
-					ZipHelper.CompressFile(o.FileName, AppPaths.jds() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
+					int a = ActiveMode.AttachmentStore.LastId(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
+					ZipHelper.CompressFile(o.FileName, AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
 				}
 				finally
 				{
@@ -406,8 +406,8 @@ public sealed class AttachmentPanel : UserControl
 		{
 			if (MessageBox.Show(ResourceStrings.GetString(2118542996), ResourceStrings.GetString(2118605098), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), GetSelectedId());
-				string FileToDel = AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
+				ActiveMode.AttachmentStore.Delete(ResourceStrings.GetString(2118615354), GetSelectedId());
+				string FileToDel = AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
 				if (File.Exists(FileToDel))
 				{
 					File.Delete(FileToDel);
@@ -427,14 +427,14 @@ public sealed class AttachmentPanel : UserControl
 		if (lnkOpen.Enabled)
 		{
 			string FileToView = Path.GetTempPath() + GetSelectedFileName();
-			if (FileToView != string.Empty)
+			if (GetSelectedFileName() != string.Empty)
 			{
 				if (File.Exists(FileToView))
 				{
 					File.SetAttributes(FileToView, FileAttributes.Normal);
 					File.Delete(FileToView);
 				}
-				ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), FileToView, true);
+				ZipHelper.ExtractArchive(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), FileToView, true);
 				File.SetAttributes(FileToView, FileAttributes.ReadOnly);
 			}
 			if (File.Exists(FileToView))
@@ -460,7 +460,7 @@ public sealed class AttachmentPanel : UserControl
 		DestinationFileName = AccessGuard.fdx(ResourceStrings.GetString(2118543009), ResourceStrings.GetString(2118543043), Environment.GetFolderPath(Environment.SpecialFolder.Personal), DestinationFileName);
 		if (DestinationFileName != string.Empty)
 		{
-			ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), DestinationFileName, true);
+			ZipHelper.ExtractArchive(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), DestinationFileName, true);
 		}
 	}
 
@@ -753,7 +753,7 @@ public sealed class AttachmentPanel : UserControl
 		// group1
 		// 
 		this.group1.BackColor = System.Drawing.SystemColors.Control;
-		this.group1.fdl(15);
+		this.group1.SetStripWidth(15);
 		this.group1.Dock = System.Windows.Forms.DockStyle.Left;
 		this.group1.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.group1.ForeColor = System.Drawing.Color.White;
@@ -761,7 +761,7 @@ public sealed class AttachmentPanel : UserControl
 		this.group1.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
 		this.group1.Name = ResourceStrings.GetString(2118542441);
 		this.group1.Size = new System.Drawing.Size(22, 278);
-		this.group1.fdl(System.Drawing.Color.Silver);
+		this.group1.SetStripColor(System.Drawing.Color.Silver);
 		this.group1.TabIndex = 125;
 		this.group1.TabStop = false;
 		this.group1.Text = ResourceStrings.GetString(2118542468);
@@ -769,216 +769,216 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		// pnlControlsStack
 		// 
-		this.pnlControlsStack.cma(ButtonShape.Rounded);
+		this.pnlControlsStack.SetShape(ButtonShape.Rounded);
 		this.pnlControlsStack.BackColor = System.Drawing.Color.Silver;
-		this.pnlControlsStack.cme(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.pnlControlsStack.cmf(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.pnlControlsStack.cmc(0);
-		this.pnlControlsStack.cmd(5);
-		this.pnlControlsStack.cmg(System.Drawing.Color.FromArgb(218, 242, 252));
-		this.pnlControlsStack.cmh(System.Drawing.Color.FromArgb(218, 242, 252));
-		this.pnlControlsStack.cmb(0);
-		this.pnlControlsStack.cmc(System.Drawing.Color.Silver);
-		this.pnlControlsStack.cmd(System.Drawing.Color.Gainsboro);
-		this.pnlControlsStack.cmd(true);
-		this.pnlControlsStack.cma(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.pnlControlsStack.SetGlossStartColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.pnlControlsStack.SetGlossEndColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.pnlControlsStack.SetGlossInset(0);
+		this.pnlControlsStack.SetCornerRadius(5);
+		this.pnlControlsStack.SetGradientStartColor(System.Drawing.Color.FromArgb(218, 242, 252));
+		this.pnlControlsStack.SetGradientEndColor(System.Drawing.Color.FromArgb(218, 242, 252));
+		this.pnlControlsStack.SetBorderWidth(0);
+		this.pnlControlsStack.SetBorderColor(System.Drawing.Color.Silver);
+		this.pnlControlsStack.SetInnerBorderColor(System.Drawing.Color.Gainsboro);
+		this.pnlControlsStack.SetShowGloss(true);
+		this.pnlControlsStack.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.pnlControlsStack.Controls.Add(this.btnMulti);
 		this.pnlControlsStack.Controls.Add(this.btnSaveAs);
 		this.pnlControlsStack.Controls.Add(this.btnModify);
 		this.pnlControlsStack.Controls.Add(this.pnlMultiple);
 		this.pnlControlsStack.Controls.Add(this.btnDelete);
 		this.pnlControlsStack.Controls.Add(this.btnInsert);
-		this.pnlControlsStack.cma(0);
+		this.pnlControlsStack.SetGradientAngle(0);
 		this.pnlControlsStack.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.pnlControlsStack.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.pnlControlsStack.cma((Bitmap)null);
-		this.pnlControlsStack.cme(0);
-		this.pnlControlsStack.cmb(false);
-		this.pnlControlsStack.cmi(700);
+		this.pnlControlsStack.SetImage((Bitmap)null);
+		this.pnlControlsStack.SetImagePadding(0);
+		this.pnlControlsStack.SetStretchImage(false);
+		this.pnlControlsStack.SetFadeInDuration(700);
 		this.pnlControlsStack.Location = new System.Drawing.Point(0, 0);
 		this.pnlControlsStack.Name = ResourceStrings.GetString(2118644981);
-		this.pnlControlsStack.cma(FrameStyle.None);
+		this.pnlControlsStack.SetInnerBorderStyle(FrameStyle.None);
 		this.pnlControlsStack.Size = new System.Drawing.Size(25, 278);
-		this.pnlControlsStack.cma(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.pnlControlsStack.cma(FrameStyle2.None);
-		this.pnlControlsStack.cma(string.Empty);
-		this.pnlControlsStack.cmi(System.Drawing.Color.Black);
-		this.pnlControlsStack.cma(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.pnlControlsStack.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.pnlControlsStack.SetOuterFrameStyle(FrameStyle2.None);
+		this.pnlControlsStack.SetToolTipTitle(string.Empty);
+		this.pnlControlsStack.SetToolTipTitleColor(System.Drawing.Color.Black);
+		this.pnlControlsStack.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
 		this.pnlControlsStack.TabIndex = 45;
-		this.pnlControlsStack.cmf(0);
-		this.pnlControlsStack.cma(false);
-		this.pnlControlsStack.cmh(700);
-		this.pnlControlsStack.cma(System.Windows.Forms.TextImageRelation.ImageBeforeText);
-		this.pnlControlsStack.cma(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.pnlControlsStack.cmj(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.pnlControlsStack.cmg(0);
-		this.pnlControlsStack.cma(System.Drawing.Color.WhiteSmoke);
-		this.pnlControlsStack.cmb(System.Drawing.Color.LightGray);
-		this.pnlControlsStack.cmc(true);
+		this.pnlControlsStack.SetTextOffset(0);
+		this.pnlControlsStack.SetTextShadow(false);
+		this.pnlControlsStack.SetFadeOutDuration(700);
+		this.pnlControlsStack.SetTextImageRelation(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.pnlControlsStack.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.pnlControlsStack.SetTextShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.pnlControlsStack.SetTextShadowDepth(0);
+		this.pnlControlsStack.SetDisabledBackColor(System.Drawing.Color.WhiteSmoke);
+		this.pnlControlsStack.SetDisabledBorderColor(System.Drawing.Color.LightGray);
+		this.pnlControlsStack.SetGrayWhenDisabled(true);
 		this.pnlControlsStack.Visible = false;
 		// 
 		// btnMulti
 		// 
-		this.btnMulti.bzd(ButtonShape.Rounded);
+		this.btnMulti.SetShape(ButtonShape.Rounded);
 		this.btnMulti.BackColor = System.Drawing.Color.Transparent;
-		this.btnMulti.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnMulti.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnMulti.bzf(1);
-		this.btnMulti.bzg(5);
-		this.btnMulti.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
-		this.btnMulti.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
-		this.btnMulti.bze(1);
-		this.btnMulti.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
-		this.btnMulti.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
-		this.btnMulti.bzg(true);
-		this.btnMulti.bzh(true);
-		this.btnMulti.bze(string.Empty);
-		this.btnMulti.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
-		this.btnMulti.bzd(0);
-		this.btnMulti.bzd(CursorStyle.Hand);
-		this.btnMulti.bze((Bitmap)null);
+		this.btnMulti.SetGlossStartColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnMulti.SetGlossEndColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnMulti.SetGlossInset(1);
+		this.btnMulti.SetCornerRadius(5);
+		this.btnMulti.SetGradientStartColor(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnMulti.SetGradientEndColor(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnMulti.SetBorderWidth(1);
+		this.btnMulti.SetBorderColor(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnMulti.SetInnerBorderColor(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnMulti.SetShowGloss(true);
+		this.btnMulti.SetHoverEnabled(true);
+		this.btnMulti.SetHoverText(string.Empty);
+		this.btnMulti.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnMulti.SetGradientAngle(0);
+		this.btnMulti.SetCursorStyle(CursorStyle.Hand);
+		this.btnMulti.SetHoverImage((Bitmap)null);
 		this.btnMulti.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnMulti.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.btnMulti.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
-		this.btnMulti.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542526))));
-		this.btnMulti.bzh(0);
-		this.btnMulti.bze(false);
-		this.btnMulti.bzl(700);
+		this.btnMulti.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnMulti.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542526))));
+		this.btnMulti.SetImagePadding(0);
+		this.btnMulti.SetStretchImage(false);
+		this.btnMulti.SetFadeInDuration(700);
 		this.btnMulti.Location = new System.Drawing.Point(0, 130);
 		this.btnMulti.Name = ResourceStrings.GetString(2118542555);
-		this.btnMulti.bzd(FrameStyle.None);
-		this.btnMulti.bzd(BorderStyleOption.Flat);
+		this.btnMulti.SetInnerBorderStyle(FrameStyle.None);
+		this.btnMulti.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnMulti.Size = new System.Drawing.Size(25, 30);
-		this.btnMulti.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnMulti.bzd(FrameStyle2.None);
-		this.btnMulti.bzd(string.Empty);
-		this.btnMulti.bzm(System.Drawing.Color.Black);
-		this.btnMulti.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
-		this.btnMulti.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnMulti.bzi(0);
+		this.btnMulti.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnMulti.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnMulti.SetToolTipTitle(string.Empty);
+		this.btnMulti.SetToolTipTitleColor(System.Drawing.Color.Black);
+		this.btnMulti.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnMulti.SetShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnMulti.SetShadowDepth(0);
 		this.btnMulti.TabIndex = 38;
 		this.btnMulti.TabStop = false;
-		this.btnMulti.bzj(0);
-		this.btnMulti.bzd(false);
-		this.btnMulti.bzk(700);
-		this.btnMulti.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
-		this.btnMulti.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.btnMulti.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnMulti.bzm(0);
-		this.btnMulti.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
-		this.btnMulti.bze(System.Drawing.Color.FromArgb(229, 242, 250));
-		this.btnMulti.bzf(true);
-		this.btnMulti.bzf(string.Empty);
-		this.btnMulti.bzf((Bitmap)null);
+		this.btnMulti.SetTextOffset(0);
+		this.btnMulti.SetTextShadow(false);
+		this.btnMulti.SetFadeOutDuration(700);
+		this.btnMulti.SetTextImageRelation(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnMulti.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnMulti.SetTextShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnMulti.SetTextShadowDepth(0);
+		this.btnMulti.SetDisabledBackColor(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnMulti.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnMulti.SetGrayWhenDisabled(true);
+		this.btnMulti.SetPressedText(string.Empty);
+		this.btnMulti.SetPressedImage((Bitmap)null);
 		// 
 		// btnSaveAs
 		// 
-		this.btnSaveAs.bzd(ButtonShape.Rounded);
+		this.btnSaveAs.SetShape(ButtonShape.Rounded);
 		this.btnSaveAs.BackColor = System.Drawing.Color.Transparent;
-		this.btnSaveAs.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnSaveAs.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnSaveAs.bzf(1);
-		this.btnSaveAs.bzg(5);
-		this.btnSaveAs.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
-		this.btnSaveAs.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
-		this.btnSaveAs.bze(1);
-		this.btnSaveAs.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
-		this.btnSaveAs.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
-		this.btnSaveAs.bzg(true);
-		this.btnSaveAs.bzh(true);
-		this.btnSaveAs.bze(string.Empty);
-		this.btnSaveAs.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
-		this.btnSaveAs.bzd(0);
-		this.btnSaveAs.bzd(CursorStyle.Hand);
-		this.btnSaveAs.bze((Bitmap)null);
+		this.btnSaveAs.SetGlossStartColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnSaveAs.SetGlossEndColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnSaveAs.SetGlossInset(1);
+		this.btnSaveAs.SetCornerRadius(5);
+		this.btnSaveAs.SetGradientStartColor(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnSaveAs.SetGradientEndColor(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnSaveAs.SetBorderWidth(1);
+		this.btnSaveAs.SetBorderColor(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnSaveAs.SetInnerBorderColor(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnSaveAs.SetShowGloss(true);
+		this.btnSaveAs.SetHoverEnabled(true);
+		this.btnSaveAs.SetHoverText(string.Empty);
+		this.btnSaveAs.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnSaveAs.SetGradientAngle(0);
+		this.btnSaveAs.SetCursorStyle(CursorStyle.Hand);
+		this.btnSaveAs.SetHoverImage((Bitmap)null);
 		this.btnSaveAs.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnSaveAs.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.btnSaveAs.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
-		this.btnSaveAs.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542542))));
-		this.btnSaveAs.bzh(0);
-		this.btnSaveAs.bze(false);
-		this.btnSaveAs.bzl(700);
+		this.btnSaveAs.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnSaveAs.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542542))));
+		this.btnSaveAs.SetImagePadding(0);
+		this.btnSaveAs.SetStretchImage(false);
+		this.btnSaveAs.SetFadeInDuration(700);
 		this.btnSaveAs.Location = new System.Drawing.Point(0, 100);
 		this.btnSaveAs.Name = ResourceStrings.GetString(2118542564);
-		this.btnSaveAs.bzd(FrameStyle.None);
-		this.btnSaveAs.bzd(BorderStyleOption.Flat);
+		this.btnSaveAs.SetInnerBorderStyle(FrameStyle.None);
+		this.btnSaveAs.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnSaveAs.Size = new System.Drawing.Size(25, 30);
-		this.btnSaveAs.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnSaveAs.bzd(FrameStyle2.None);
-		this.btnSaveAs.bzd(string.Empty);
-		this.btnSaveAs.bzm(System.Drawing.Color.Black);
-		this.btnSaveAs.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
-		this.btnSaveAs.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnSaveAs.bzi(0);
+		this.btnSaveAs.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnSaveAs.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnSaveAs.SetToolTipTitle(string.Empty);
+		this.btnSaveAs.SetToolTipTitleColor(System.Drawing.Color.Black);
+		this.btnSaveAs.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnSaveAs.SetShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnSaveAs.SetShadowDepth(0);
 		this.btnSaveAs.TabIndex = 36;
 		this.btnSaveAs.TabStop = false;
-		this.btnSaveAs.bzj(0);
-		this.btnSaveAs.bzd(false);
-		this.btnSaveAs.bzk(700);
-		this.btnSaveAs.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
-		this.btnSaveAs.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.btnSaveAs.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnSaveAs.bzm(0);
-		this.btnSaveAs.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
-		this.btnSaveAs.bze(System.Drawing.Color.FromArgb(229, 242, 250));
-		this.btnSaveAs.bzf(true);
-		this.btnSaveAs.bzf(string.Empty);
-		this.btnSaveAs.bzf((Bitmap)null);
+		this.btnSaveAs.SetTextOffset(0);
+		this.btnSaveAs.SetTextShadow(false);
+		this.btnSaveAs.SetFadeOutDuration(700);
+		this.btnSaveAs.SetTextImageRelation(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnSaveAs.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnSaveAs.SetTextShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnSaveAs.SetTextShadowDepth(0);
+		this.btnSaveAs.SetDisabledBackColor(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnSaveAs.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnSaveAs.SetGrayWhenDisabled(true);
+		this.btnSaveAs.SetPressedText(string.Empty);
+		this.btnSaveAs.SetPressedImage((Bitmap)null);
 		this.btnSaveAs.Click += new System.EventHandler(this.miSaveAsClick);
 		// 
 		// btnModify
 		// 
-		this.btnModify.bzd(ButtonShape.Rounded);
+		this.btnModify.SetShape(ButtonShape.Rounded);
 		this.btnModify.BackColor = System.Drawing.Color.Transparent;
-		this.btnModify.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnModify.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnModify.bzf(1);
-		this.btnModify.bzg(5);
-		this.btnModify.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
-		this.btnModify.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
-		this.btnModify.bze(1);
-		this.btnModify.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
-		this.btnModify.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
-		this.btnModify.bzg(true);
-		this.btnModify.bzh(true);
-		this.btnModify.bze(string.Empty);
-		this.btnModify.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
-		this.btnModify.bzd(0);
-		this.btnModify.bzd(CursorStyle.Hand);
-		this.btnModify.bze((Bitmap)null);
+		this.btnModify.SetGlossStartColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnModify.SetGlossEndColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnModify.SetGlossInset(1);
+		this.btnModify.SetCornerRadius(5);
+		this.btnModify.SetGradientStartColor(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnModify.SetGradientEndColor(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnModify.SetBorderWidth(1);
+		this.btnModify.SetBorderColor(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnModify.SetInnerBorderColor(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnModify.SetShowGloss(true);
+		this.btnModify.SetHoverEnabled(true);
+		this.btnModify.SetHoverText(string.Empty);
+		this.btnModify.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnModify.SetGradientAngle(0);
+		this.btnModify.SetCursorStyle(CursorStyle.Hand);
+		this.btnModify.SetHoverImage((Bitmap)null);
 		this.btnModify.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnModify.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.btnModify.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
-		this.btnModify.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542616))));
-		this.btnModify.bzh(0);
-		this.btnModify.bze(false);
-		this.btnModify.bzl(700);
+		this.btnModify.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnModify.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542616))));
+		this.btnModify.SetImagePadding(0);
+		this.btnModify.SetStretchImage(false);
+		this.btnModify.SetFadeInDuration(700);
 		this.btnModify.Location = new System.Drawing.Point(0, 70);
 		this.btnModify.Name = ResourceStrings.GetString(2118542647);
-		this.btnModify.bzd(FrameStyle.None);
-		this.btnModify.bzd(BorderStyleOption.Flat);
+		this.btnModify.SetInnerBorderStyle(FrameStyle.None);
+		this.btnModify.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnModify.Size = new System.Drawing.Size(25, 30);
-		this.btnModify.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnModify.bzd(FrameStyle2.None);
-		this.btnModify.bzd(string.Empty);
-		this.btnModify.bzm(System.Drawing.Color.Black);
-		this.btnModify.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
-		this.btnModify.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnModify.bzi(0);
+		this.btnModify.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnModify.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnModify.SetToolTipTitle(string.Empty);
+		this.btnModify.SetToolTipTitleColor(System.Drawing.Color.Black);
+		this.btnModify.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnModify.SetShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnModify.SetShadowDepth(0);
 		this.btnModify.TabIndex = 39;
 		this.btnModify.TabStop = false;
-		this.btnModify.bzj(0);
-		this.btnModify.bzd(false);
-		this.btnModify.bzk(700);
-		this.btnModify.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
-		this.btnModify.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.btnModify.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnModify.bzm(0);
-		this.btnModify.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
-		this.btnModify.bze(System.Drawing.Color.FromArgb(229, 242, 250));
-		this.btnModify.bzf(true);
-		this.btnModify.bzf(string.Empty);
-		this.btnModify.bzf((Bitmap)null);
+		this.btnModify.SetTextOffset(0);
+		this.btnModify.SetTextShadow(false);
+		this.btnModify.SetFadeOutDuration(700);
+		this.btnModify.SetTextImageRelation(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnModify.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnModify.SetTextShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnModify.SetTextShadowDepth(0);
+		this.btnModify.SetDisabledBackColor(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnModify.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnModify.SetGrayWhenDisabled(true);
+		this.btnModify.SetPressedText(string.Empty);
+		this.btnModify.SetPressedImage((Bitmap)null);
 		this.btnModify.Click += new System.EventHandler(this.miModifyClick);
 		// 
 		// pnlMultiple
@@ -992,119 +992,119 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		// btnDelete
 		// 
-		this.btnDelete.bzd(ButtonShape.Rounded);
+		this.btnDelete.SetShape(ButtonShape.Rounded);
 		this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-		this.btnDelete.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnDelete.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnDelete.bzf(1);
-		this.btnDelete.bzg(5);
-		this.btnDelete.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
-		this.btnDelete.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
-		this.btnDelete.bze(1);
-		this.btnDelete.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
-		this.btnDelete.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
-		this.btnDelete.bzg(true);
-		this.btnDelete.bzh(true);
-		this.btnDelete.bze(string.Empty);
-		this.btnDelete.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
-		this.btnDelete.bzd(0);
-		this.btnDelete.bzd(CursorStyle.Hand);
-		this.btnDelete.bze((Bitmap)null);
+		this.btnDelete.SetGlossStartColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnDelete.SetGlossEndColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnDelete.SetGlossInset(1);
+		this.btnDelete.SetCornerRadius(5);
+		this.btnDelete.SetGradientStartColor(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnDelete.SetGradientEndColor(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnDelete.SetBorderWidth(1);
+		this.btnDelete.SetBorderColor(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnDelete.SetInnerBorderColor(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnDelete.SetShowGloss(true);
+		this.btnDelete.SetHoverEnabled(true);
+		this.btnDelete.SetHoverText(string.Empty);
+		this.btnDelete.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnDelete.SetGradientAngle(0);
+		this.btnDelete.SetCursorStyle(CursorStyle.Hand);
+		this.btnDelete.SetHoverImage((Bitmap)null);
 		this.btnDelete.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnDelete.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.btnDelete.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
-		this.btnDelete.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542628))));
-		this.btnDelete.bzh(0);
-		this.btnDelete.bze(false);
-		this.btnDelete.bzl(700);
+		this.btnDelete.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnDelete.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542628))));
+		this.btnDelete.SetImagePadding(0);
+		this.btnDelete.SetStretchImage(false);
+		this.btnDelete.SetFadeInDuration(700);
 		this.btnDelete.Location = new System.Drawing.Point(0, 30);
 		this.btnDelete.Name = ResourceStrings.GetString(2118542656);
-		this.btnDelete.bzd(FrameStyle.None);
-		this.btnDelete.bzd(BorderStyleOption.Flat);
+		this.btnDelete.SetInnerBorderStyle(FrameStyle.None);
+		this.btnDelete.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnDelete.Size = new System.Drawing.Size(25, 30);
-		this.btnDelete.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnDelete.bzd(FrameStyle2.None);
-		this.btnDelete.bzd(string.Empty);
-		this.btnDelete.bzm(System.Drawing.Color.Black);
-		this.btnDelete.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
-		this.btnDelete.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnDelete.bzi(0);
+		this.btnDelete.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnDelete.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnDelete.SetToolTipTitle(string.Empty);
+		this.btnDelete.SetToolTipTitleColor(System.Drawing.Color.Black);
+		this.btnDelete.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnDelete.SetShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnDelete.SetShadowDepth(0);
 		this.btnDelete.TabIndex = 37;
 		this.btnDelete.TabStop = false;
-		this.btnDelete.bzj(0);
-		this.btnDelete.bzd(false);
-		this.btnDelete.bzk(700);
-		this.btnDelete.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
-		this.btnDelete.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.btnDelete.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnDelete.bzm(0);
-		this.btnDelete.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
-		this.btnDelete.bze(System.Drawing.Color.FromArgb(229, 242, 250));
-		this.btnDelete.bzf(true);
-		this.btnDelete.bzf(string.Empty);
-		this.btnDelete.bzf((Bitmap)null);
+		this.btnDelete.SetTextOffset(0);
+		this.btnDelete.SetTextShadow(false);
+		this.btnDelete.SetFadeOutDuration(700);
+		this.btnDelete.SetTextImageRelation(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnDelete.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnDelete.SetTextShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnDelete.SetTextShadowDepth(0);
+		this.btnDelete.SetDisabledBackColor(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnDelete.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnDelete.SetGrayWhenDisabled(true);
+		this.btnDelete.SetPressedText(string.Empty);
+		this.btnDelete.SetPressedImage((Bitmap)null);
 		this.btnDelete.Click += new System.EventHandler(this.miDeleteClick);
 		// 
 		// btnInsert
 		// 
-		this.btnInsert.bzd(ButtonShape.Rounded);
+		this.btnInsert.SetShape(ButtonShape.Rounded);
 		this.btnInsert.BackColor = System.Drawing.Color.Transparent;
-		this.btnInsert.bzh(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnInsert.bzi(System.Drawing.Color.FromArgb(100, 255, 255, 255));
-		this.btnInsert.bzf(1);
-		this.btnInsert.bzg(5);
-		this.btnInsert.bzj(System.Drawing.Color.FromArgb(238, 252, 252));
-		this.btnInsert.bzk(System.Drawing.Color.FromArgb(179, 192, 250));
-		this.btnInsert.bze(1);
-		this.btnInsert.bzf(System.Drawing.Color.FromArgb(229, 232, 250));
-		this.btnInsert.bzg(System.Drawing.Color.FromArgb(199, 212, 250));
-		this.btnInsert.bzg(true);
-		this.btnInsert.bzh(true);
-		this.btnInsert.bze(string.Empty);
-		this.btnInsert.bzd(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
-		this.btnInsert.bzd(0);
-		this.btnInsert.bzd(CursorStyle.Hand);
-		this.btnInsert.bze((Bitmap)null);
+		this.btnInsert.SetGlossStartColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnInsert.SetGlossEndColor(System.Drawing.Color.FromArgb(100, 255, 255, 255));
+		this.btnInsert.SetGlossInset(1);
+		this.btnInsert.SetCornerRadius(5);
+		this.btnInsert.SetGradientStartColor(System.Drawing.Color.FromArgb(238, 252, 252));
+		this.btnInsert.SetGradientEndColor(System.Drawing.Color.FromArgb(179, 192, 250));
+		this.btnInsert.SetBorderWidth(1);
+		this.btnInsert.SetBorderColor(System.Drawing.Color.FromArgb(229, 232, 250));
+		this.btnInsert.SetInnerBorderColor(System.Drawing.Color.FromArgb(199, 212, 250));
+		this.btnInsert.SetShowGloss(true);
+		this.btnInsert.SetHoverEnabled(true);
+		this.btnInsert.SetHoverText(string.Empty);
+		this.btnInsert.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.btnInsert.SetGradientAngle(0);
+		this.btnInsert.SetCursorStyle(CursorStyle.Hand);
+		this.btnInsert.SetHoverImage((Bitmap)null);
 		this.btnInsert.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnInsert.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.btnInsert.bzl(System.Drawing.Color.FromArgb(255, 255, 220));
-		this.btnInsert.bzd((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542714))));
-		this.btnInsert.bzh(0);
-		this.btnInsert.bze(false);
-		this.btnInsert.bzl(700);
+		this.btnInsert.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
+		this.btnInsert.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542714))));
+		this.btnInsert.SetImagePadding(0);
+		this.btnInsert.SetStretchImage(false);
+		this.btnInsert.SetFadeInDuration(700);
 		this.btnInsert.Location = new System.Drawing.Point(0, 0);
 		this.btnInsert.Name = ResourceStrings.GetString(2118542737);
-		this.btnInsert.bzd(FrameStyle.None);
-		this.btnInsert.bzd(BorderStyleOption.Flat);
+		this.btnInsert.SetInnerBorderStyle(FrameStyle.None);
+		this.btnInsert.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnInsert.Size = new System.Drawing.Size(25, 30);
-		this.btnInsert.bzd(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnInsert.bzd(FrameStyle2.None);
-		this.btnInsert.bzd(string.Empty);
-		this.btnInsert.bzm(System.Drawing.Color.Black);
-		this.btnInsert.bzd(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
-		this.btnInsert.bzn(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnInsert.bzi(0);
+		this.btnInsert.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.btnInsert.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnInsert.SetToolTipTitle(string.Empty);
+		this.btnInsert.SetToolTipTitleColor(System.Drawing.Color.Black);
+		this.btnInsert.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
+		this.btnInsert.SetShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnInsert.SetShadowDepth(0);
 		this.btnInsert.TabIndex = 35;
 		this.btnInsert.TabStop = false;
-		this.btnInsert.bzj(0);
-		this.btnInsert.bzd(false);
-		this.btnInsert.bzk(700);
-		this.btnInsert.bzd(System.Windows.Forms.TextImageRelation.ImageBeforeText);
-		this.btnInsert.bzd(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.btnInsert.bzo(System.Drawing.Color.FromArgb(50, 0, 0, 0));
-		this.btnInsert.bzm(0);
-		this.btnInsert.bzd(System.Drawing.Color.FromArgb(242, 247, 250));
-		this.btnInsert.bze(System.Drawing.Color.FromArgb(229, 242, 250));
-		this.btnInsert.bzf(true);
-		this.btnInsert.bzf(string.Empty);
-		this.btnInsert.bzf((Bitmap)null);
+		this.btnInsert.SetTextOffset(0);
+		this.btnInsert.SetTextShadow(false);
+		this.btnInsert.SetFadeOutDuration(700);
+		this.btnInsert.SetTextImageRelation(System.Windows.Forms.TextImageRelation.ImageBeforeText);
+		this.btnInsert.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.btnInsert.SetTextShadowColor(System.Drawing.Color.FromArgb(50, 0, 0, 0));
+		this.btnInsert.SetTextShadowDepth(0);
+		this.btnInsert.SetDisabledBackColor(System.Drawing.Color.FromArgb(242, 247, 250));
+		this.btnInsert.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
+		this.btnInsert.SetGrayWhenDisabled(true);
+		this.btnInsert.SetPressedText(string.Empty);
+		this.btnInsert.SetPressedImage((Bitmap)null);
 		this.btnInsert.Click += new System.EventHandler(this.miInsertClick);
 		// 
 		// mnuToolStrip
 		// 
 		this.mnuToolStrip.BackColor = System.Drawing.Color.FromArgb(107, 173, 246);
-		this.mnuToolStrip.jkt(System.Drawing.Color.Silver);
-		this.mnuToolStrip.jks(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.mnuToolStrip.SetBorderColor(System.Drawing.Color.Silver);
+		this.mnuToolStrip.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.mnuToolStrip.Controls.Add(this.lnkDelete);
 		this.mnuToolStrip.Controls.Add(this.lnkInsert);
 		this.mnuToolStrip.Controls.Add(this.lnkOpen);
@@ -1113,83 +1113,83 @@ public sealed class AttachmentPanel : UserControl
 		this.mnuToolStrip.Controls.Add(this.title);
 		this.mnuToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
 		this.mnuToolStrip.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.mnuToolStrip.mtu().kmn(System.Drawing.Color.WhiteSmoke);
-		this.mnuToolStrip.mtu().kmo(System.Drawing.Color.Silver);
-		this.mnuToolStrip.mtu().kmn(true);
-		this.mnuToolStrip.mtu().kmn(Ctrls.Properties.GradientBackground.Mode.CenterHorizontal);
-		this.mnuToolStrip.mtu().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.mnuToolStrip.GetBackground().SetStartColor(System.Drawing.Color.WhiteSmoke);
+		this.mnuToolStrip.GetBackground().SetEndColor(System.Drawing.Color.Silver);
+		this.mnuToolStrip.GetBackground().SetEnabled(true);
+		this.mnuToolStrip.GetBackground().SetMode(Ctrls.Properties.GradientBackground.Mode.CenterHorizontal);
+		this.mnuToolStrip.GetBackground().SetInflate(new System.Drawing.Rectangle(-1, -1, 2, 2));
 		this.mnuToolStrip.Location = new System.Drawing.Point(0, 0);
 		this.mnuToolStrip.Name = ResourceStrings.GetString(2118593938);
 		this.mnuToolStrip.Padding = new System.Windows.Forms.Padding(5, 0, 0, 0);
-		this.mnuToolStrip.jkv((Bitmap)null);
-		this.mnuToolStrip.jkt(0);
-		this.mnuToolStrip.jkw((Bitmap)null);
-		this.mnuToolStrip.jkx((Bitmap)null);
-		this.mnuToolStrip.jla((Bitmap)null);
-		this.mnuToolStrip.jky((Bitmap)null);
-		this.mnuToolStrip.jku(0);
-		this.mnuToolStrip.jkz((Bitmap)null);
-		this.mnuToolStrip.jld((Bitmap)null);
-		this.mnuToolStrip.jlb((Bitmap)null);
-		this.mnuToolStrip.jkv(0);
-		this.mnuToolStrip.jlc((Bitmap)null);
-		this.mnuToolStrip.jks((Bitmap)null);
-		this.mnuToolStrip.jks(0);
-		this.mnuToolStrip.jkt((Bitmap)null);
-		this.mnuToolStrip.jku((Bitmap)null);
+		this.mnuToolStrip.SetBottomImage((Bitmap)null);
+		this.mnuToolStrip.SetBottomHeight(0);
+		this.mnuToolStrip.SetBottomLeftImage((Bitmap)null);
+		this.mnuToolStrip.SetBottomRightImage((Bitmap)null);
+		this.mnuToolStrip.SetLeftBottomImage((Bitmap)null);
+		this.mnuToolStrip.SetLeftImage((Bitmap)null);
+		this.mnuToolStrip.SetLeftWidth(0);
+		this.mnuToolStrip.SetLeftTopImage((Bitmap)null);
+		this.mnuToolStrip.SetRightBottomImage((Bitmap)null);
+		this.mnuToolStrip.SetRightImage((Bitmap)null);
+		this.mnuToolStrip.SetRightWidth(0);
+		this.mnuToolStrip.SetRightTopImage((Bitmap)null);
+		this.mnuToolStrip.SetTopImage((Bitmap)null);
+		this.mnuToolStrip.SetTopHeight(0);
+		this.mnuToolStrip.SetTopLeftImage((Bitmap)null);
+		this.mnuToolStrip.SetTopRightImage((Bitmap)null);
 		this.mnuToolStrip.Size = new System.Drawing.Size(500, 22);
-		this.mnuToolStrip.jks(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.mnuToolStrip.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
 		this.mnuToolStrip.TabIndex = 155;
-		this.mnuToolStrip.jks(System.Drawing.Color.White);
+		this.mnuToolStrip.SetInnerBorderColor(System.Drawing.Color.White);
 		// 
 		// lnkDelete
 		// 
 		this.lnkDelete.BackColor = System.Drawing.Color.Transparent;
 		this.lnkDelete.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkDelete.ili(-100);
+		this.lnkDelete.SetDisabledBrightness(-100);
 		this.lnkDelete.Dock = System.Windows.Forms.DockStyle.Left;
 		this.lnkDelete.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkDelete.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584476))));
-		this.lnkDelete.ikz(-20);
-		this.lnkDelete.ikx(new System.Drawing.Point(1, 3));
-		this.lnkDelete.iky(-150);
-		this.lnkDelete.ikx(1);
+		this.lnkDelete.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584476))));
+		this.lnkDelete.SetImageBrightness(-20);
+		this.lnkDelete.SetImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkDelete.SetImageShadowBrightness(-150);
+		this.lnkDelete.SetImageShadowDepth(1);
 		this.lnkDelete.Location = new System.Drawing.Point(30, 0);
 		this.lnkDelete.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkDelete.Name = ResourceStrings.GetString(2118584501);
-		this.lnkDelete.iky((Bitmap)null);
-		this.lnkDelete.ild(0);
-		this.lnkDelete.iky(new System.Drawing.Point(0, 2));
-		this.lnkDelete.ilc(-150);
-		this.lnkDelete.ilb(2);
-		this.lnkDelete.ikz((Bitmap)null);
-		this.lnkDelete.ilg(0);
-		this.lnkDelete.ikz(new System.Drawing.Point(1, 3));
-		this.lnkDelete.ilf(-150);
-		this.lnkDelete.ile(0);
-		this.lnkDelete.ila((Bitmap)null);
-		this.lnkDelete.ikz(false);
-		this.lnkDelete.ilh(700);
-		this.lnkDelete.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkDelete.iky(true);
+		this.lnkDelete.SetHoverImage((Bitmap)null);
+		this.lnkDelete.SetHoverImageBrightness(0);
+		this.lnkDelete.SetHoverImageOffset(new System.Drawing.Point(0, 2));
+		this.lnkDelete.SetHoverImageShadowBrightness(-150);
+		this.lnkDelete.SetHoverImageShadowDepth(2);
+		this.lnkDelete.SetPressedImage((Bitmap)null);
+		this.lnkDelete.SetPressedImageBrightness(0);
+		this.lnkDelete.SetPressedImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkDelete.SetPressedImageShadowBrightness(-150);
+		this.lnkDelete.SetPressedImageShadowDepth(0);
+		this.lnkDelete.SetDisabledImage((Bitmap)null);
+		this.lnkDelete.SetImageFade(false);
+		this.lnkDelete.SetImageFadeInterval(700);
+		this.lnkDelete.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkDelete.SetImageShadow(true);
 		this.lnkDelete.Size = new System.Drawing.Size(25, 22);
-		this.lnkDelete.ila(false);
+		this.lnkDelete.SetStretchImage(false);
 		this.lnkDelete.TabIndex = 153;
 		this.lnkDelete.TabStop = false;
-		this.lnkDelete.ikx(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkDelete.ilb(false);
-		this.lnkDelete.ilk(700);
-		this.lnkDelete.ikx(System.Drawing.Color.Black);
-		this.lnkDelete.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkDelete.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkDelete.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkDelete.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkDelete.ilj(1);
-		this.lnkDelete.ilc(true);
-		this.lnkDelete.ikz(System.Drawing.Color.Red);
-		this.lnkDelete.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkDelete.ill(1);
-		this.lnkDelete.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkDelete.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkDelete.SetTextFade(false);
+		this.lnkDelete.SetTextFadeInterval(700);
+		this.lnkDelete.SetTextColor(System.Drawing.Color.Black);
+		this.lnkDelete.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkDelete.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkDelete.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkDelete.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkDelete.SetTextShadowDepth(1);
+		this.lnkDelete.SetHoverTextEnabled(true);
+		this.lnkDelete.SetHoverTextColor(System.Drawing.Color.Red);
+		this.lnkDelete.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkDelete.SetHoverTextShadowDepth(1);
+		this.lnkDelete.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkDelete, ResourceStrings.GetString(2118584484));
 		this.lnkDelete.Click += new System.EventHandler(this.miDeleteClick);
 		// 
@@ -1197,50 +1197,50 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkInsert.BackColor = System.Drawing.Color.Transparent;
 		this.lnkInsert.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkInsert.ili(-100);
+		this.lnkInsert.SetDisabledBrightness(-100);
 		this.lnkInsert.Dock = System.Windows.Forms.DockStyle.Left;
 		this.lnkInsert.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkInsert.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584553))));
-		this.lnkInsert.ikz(-20);
-		this.lnkInsert.ikx(new System.Drawing.Point(1, 3));
-		this.lnkInsert.iky(-150);
-		this.lnkInsert.ikx(1);
+		this.lnkInsert.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584553))));
+		this.lnkInsert.SetImageBrightness(-20);
+		this.lnkInsert.SetImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkInsert.SetImageShadowBrightness(-150);
+		this.lnkInsert.SetImageShadowDepth(1);
 		this.lnkInsert.Location = new System.Drawing.Point(5, 0);
 		this.lnkInsert.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkInsert.Name = ResourceStrings.GetString(2118584605);
-		this.lnkInsert.iky((Bitmap)null);
-		this.lnkInsert.ild(0);
-		this.lnkInsert.iky(new System.Drawing.Point(0, 2));
-		this.lnkInsert.ilc(-150);
-		this.lnkInsert.ilb(2);
-		this.lnkInsert.ikz((Bitmap)null);
-		this.lnkInsert.ilg(0);
-		this.lnkInsert.ikz(new System.Drawing.Point(1, 3));
-		this.lnkInsert.ilf(-150);
-		this.lnkInsert.ile(0);
-		this.lnkInsert.ila((Bitmap)null);
-		this.lnkInsert.ikz(false);
-		this.lnkInsert.ilh(700);
-		this.lnkInsert.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkInsert.iky(true);
+		this.lnkInsert.SetHoverImage((Bitmap)null);
+		this.lnkInsert.SetHoverImageBrightness(0);
+		this.lnkInsert.SetHoverImageOffset(new System.Drawing.Point(0, 2));
+		this.lnkInsert.SetHoverImageShadowBrightness(-150);
+		this.lnkInsert.SetHoverImageShadowDepth(2);
+		this.lnkInsert.SetPressedImage((Bitmap)null);
+		this.lnkInsert.SetPressedImageBrightness(0);
+		this.lnkInsert.SetPressedImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkInsert.SetPressedImageShadowBrightness(-150);
+		this.lnkInsert.SetPressedImageShadowDepth(0);
+		this.lnkInsert.SetDisabledImage((Bitmap)null);
+		this.lnkInsert.SetImageFade(false);
+		this.lnkInsert.SetImageFadeInterval(700);
+		this.lnkInsert.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkInsert.SetImageShadow(true);
 		this.lnkInsert.Size = new System.Drawing.Size(25, 22);
-		this.lnkInsert.ila(false);
+		this.lnkInsert.SetStretchImage(false);
 		this.lnkInsert.TabIndex = 155;
 		this.lnkInsert.TabStop = false;
-		this.lnkInsert.ikx(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkInsert.ilb(false);
-		this.lnkInsert.ilk(700);
-		this.lnkInsert.ikx(System.Drawing.Color.Black);
-		this.lnkInsert.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkInsert.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkInsert.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkInsert.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkInsert.ilj(1);
-		this.lnkInsert.ilc(true);
-		this.lnkInsert.ikz(System.Drawing.Color.Red);
-		this.lnkInsert.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkInsert.ill(1);
-		this.lnkInsert.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkInsert.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkInsert.SetTextFade(false);
+		this.lnkInsert.SetTextFadeInterval(700);
+		this.lnkInsert.SetTextColor(System.Drawing.Color.Black);
+		this.lnkInsert.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkInsert.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkInsert.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkInsert.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkInsert.SetTextShadowDepth(1);
+		this.lnkInsert.SetHoverTextEnabled(true);
+		this.lnkInsert.SetHoverTextColor(System.Drawing.Color.Red);
+		this.lnkInsert.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkInsert.SetHoverTextShadowDepth(1);
+		this.lnkInsert.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkInsert, ResourceStrings.GetString(2118584591));
 		this.lnkInsert.Click += new System.EventHandler(this.miInsertClick);
 		// 
@@ -1248,50 +1248,50 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkOpen.BackColor = System.Drawing.Color.Transparent;
 		this.lnkOpen.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkOpen.ili(-100);
+		this.lnkOpen.SetDisabledBrightness(-100);
 		this.lnkOpen.Dock = System.Windows.Forms.DockStyle.Right;
 		this.lnkOpen.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkOpen.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542726))));
-		this.lnkOpen.ikz(-20);
-		this.lnkOpen.ikx(new System.Drawing.Point(1, 3));
-		this.lnkOpen.iky(-150);
-		this.lnkOpen.ikx(1);
+		this.lnkOpen.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542726))));
+		this.lnkOpen.SetImageBrightness(-20);
+		this.lnkOpen.SetImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkOpen.SetImageShadowBrightness(-150);
+		this.lnkOpen.SetImageShadowDepth(1);
 		this.lnkOpen.Location = new System.Drawing.Point(435, 0);
 		this.lnkOpen.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkOpen.Name = ResourceStrings.GetString(2118542778);
-		this.lnkOpen.iky((Bitmap)null);
-		this.lnkOpen.ild(0);
-		this.lnkOpen.iky(new System.Drawing.Point(0, 2));
-		this.lnkOpen.ilc(-150);
-		this.lnkOpen.ilb(2);
-		this.lnkOpen.ikz((Bitmap)null);
-		this.lnkOpen.ilg(0);
-		this.lnkOpen.ikz(new System.Drawing.Point(1, 3));
-		this.lnkOpen.ilf(-150);
-		this.lnkOpen.ile(0);
-		this.lnkOpen.ila((Bitmap)null);
-		this.lnkOpen.ikz(false);
-		this.lnkOpen.ilh(700);
-		this.lnkOpen.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkOpen.iky(true);
+		this.lnkOpen.SetHoverImage((Bitmap)null);
+		this.lnkOpen.SetHoverImageBrightness(0);
+		this.lnkOpen.SetHoverImageOffset(new System.Drawing.Point(0, 2));
+		this.lnkOpen.SetHoverImageShadowBrightness(-150);
+		this.lnkOpen.SetHoverImageShadowDepth(2);
+		this.lnkOpen.SetPressedImage((Bitmap)null);
+		this.lnkOpen.SetPressedImageBrightness(0);
+		this.lnkOpen.SetPressedImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkOpen.SetPressedImageShadowBrightness(-150);
+		this.lnkOpen.SetPressedImageShadowDepth(0);
+		this.lnkOpen.SetDisabledImage((Bitmap)null);
+		this.lnkOpen.SetImageFade(false);
+		this.lnkOpen.SetImageFadeInterval(700);
+		this.lnkOpen.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkOpen.SetImageShadow(true);
 		this.lnkOpen.Size = new System.Drawing.Size(25, 22);
-		this.lnkOpen.ila(false);
+		this.lnkOpen.SetStretchImage(false);
 		this.lnkOpen.TabIndex = 156;
 		this.lnkOpen.TabStop = false;
-		this.lnkOpen.ikx(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkOpen.ilb(false);
-		this.lnkOpen.ilk(700);
-		this.lnkOpen.ikx(System.Drawing.Color.Black);
-		this.lnkOpen.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkOpen.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkOpen.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkOpen.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkOpen.ilj(1);
-		this.lnkOpen.ilc(true);
-		this.lnkOpen.ikz(System.Drawing.Color.Red);
-		this.lnkOpen.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkOpen.ill(1);
-		this.lnkOpen.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkOpen.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkOpen.SetTextFade(false);
+		this.lnkOpen.SetTextFadeInterval(700);
+		this.lnkOpen.SetTextColor(System.Drawing.Color.Black);
+		this.lnkOpen.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkOpen.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkOpen.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkOpen.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkOpen.SetTextShadowDepth(1);
+		this.lnkOpen.SetHoverTextEnabled(true);
+		this.lnkOpen.SetHoverTextColor(System.Drawing.Color.Red);
+		this.lnkOpen.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkOpen.SetHoverTextShadowDepth(1);
+		this.lnkOpen.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkOpen, ResourceStrings.GetString(2118542756));
 		this.lnkOpen.Click += new System.EventHandler(this.miModifyClick);
 		// 
@@ -1299,50 +1299,50 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkSaveAs.BackColor = System.Drawing.Color.Transparent;
 		this.lnkSaveAs.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkSaveAs.ili(-100);
+		this.lnkSaveAs.SetDisabledBrightness(-100);
 		this.lnkSaveAs.Dock = System.Windows.Forms.DockStyle.Right;
 		this.lnkSaveAs.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkSaveAs.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118590033))));
-		this.lnkSaveAs.ikz(-20);
-		this.lnkSaveAs.ikx(new System.Drawing.Point(1, 3));
-		this.lnkSaveAs.iky(-150);
-		this.lnkSaveAs.ikx(1);
+		this.lnkSaveAs.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118590033))));
+		this.lnkSaveAs.SetImageBrightness(-20);
+		this.lnkSaveAs.SetImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkSaveAs.SetImageShadowBrightness(-150);
+		this.lnkSaveAs.SetImageShadowDepth(1);
 		this.lnkSaveAs.Location = new System.Drawing.Point(460, 0);
 		this.lnkSaveAs.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkSaveAs.Name = ResourceStrings.GetString(2118590020);
-		this.lnkSaveAs.iky((Bitmap)null);
-		this.lnkSaveAs.ild(0);
-		this.lnkSaveAs.iky(new System.Drawing.Point(0, 2));
-		this.lnkSaveAs.ilc(-150);
-		this.lnkSaveAs.ilb(2);
-		this.lnkSaveAs.ikz((Bitmap)null);
-		this.lnkSaveAs.ilg(0);
-		this.lnkSaveAs.ikz(new System.Drawing.Point(1, 3));
-		this.lnkSaveAs.ilf(-150);
-		this.lnkSaveAs.ile(0);
-		this.lnkSaveAs.ila((Bitmap)null);
-		this.lnkSaveAs.ikz(false);
-		this.lnkSaveAs.ilh(700);
-		this.lnkSaveAs.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkSaveAs.iky(true);
+		this.lnkSaveAs.SetHoverImage((Bitmap)null);
+		this.lnkSaveAs.SetHoverImageBrightness(0);
+		this.lnkSaveAs.SetHoverImageOffset(new System.Drawing.Point(0, 2));
+		this.lnkSaveAs.SetHoverImageShadowBrightness(-150);
+		this.lnkSaveAs.SetHoverImageShadowDepth(2);
+		this.lnkSaveAs.SetPressedImage((Bitmap)null);
+		this.lnkSaveAs.SetPressedImageBrightness(0);
+		this.lnkSaveAs.SetPressedImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkSaveAs.SetPressedImageShadowBrightness(-150);
+		this.lnkSaveAs.SetPressedImageShadowDepth(0);
+		this.lnkSaveAs.SetDisabledImage((Bitmap)null);
+		this.lnkSaveAs.SetImageFade(false);
+		this.lnkSaveAs.SetImageFadeInterval(700);
+		this.lnkSaveAs.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkSaveAs.SetImageShadow(true);
 		this.lnkSaveAs.Size = new System.Drawing.Size(20, 22);
-		this.lnkSaveAs.ila(false);
+		this.lnkSaveAs.SetStretchImage(false);
 		this.lnkSaveAs.TabIndex = 158;
 		this.lnkSaveAs.TabStop = false;
-		this.lnkSaveAs.ikx(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkSaveAs.ilb(false);
-		this.lnkSaveAs.ilk(700);
-		this.lnkSaveAs.ikx(System.Drawing.Color.Black);
-		this.lnkSaveAs.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkSaveAs.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkSaveAs.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkSaveAs.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkSaveAs.ilj(1);
-		this.lnkSaveAs.ilc(true);
-		this.lnkSaveAs.ikz(System.Drawing.Color.Red);
-		this.lnkSaveAs.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkSaveAs.ill(1);
-		this.lnkSaveAs.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkSaveAs.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkSaveAs.SetTextFade(false);
+		this.lnkSaveAs.SetTextFadeInterval(700);
+		this.lnkSaveAs.SetTextColor(System.Drawing.Color.Black);
+		this.lnkSaveAs.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkSaveAs.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkSaveAs.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkSaveAs.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkSaveAs.SetTextShadowDepth(1);
+		this.lnkSaveAs.SetHoverTextEnabled(true);
+		this.lnkSaveAs.SetHoverTextColor(System.Drawing.Color.Red);
+		this.lnkSaveAs.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkSaveAs.SetHoverTextShadowDepth(1);
+		this.lnkSaveAs.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkSaveAs, ResourceStrings.GetString(2118542805));
 		this.lnkSaveAs.Click += new System.EventHandler(this.miSaveAsClick);
 		// 
@@ -1350,89 +1350,89 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkPreview.BackColor = System.Drawing.Color.Transparent;
 		this.lnkPreview.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkPreview.ili(-100);
+		this.lnkPreview.SetDisabledBrightness(-100);
 		this.lnkPreview.Dock = System.Windows.Forms.DockStyle.Right;
 		this.lnkPreview.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkPreview.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542798))));
-		this.lnkPreview.ikz(-20);
-		this.lnkPreview.ikx(new System.Drawing.Point(1, 3));
-		this.lnkPreview.iky(-150);
-		this.lnkPreview.ikx(1);
+		this.lnkPreview.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542798))));
+		this.lnkPreview.SetImageBrightness(-20);
+		this.lnkPreview.SetImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkPreview.SetImageShadowBrightness(-150);
+		this.lnkPreview.SetImageShadowDepth(1);
 		this.lnkPreview.Location = new System.Drawing.Point(480, 0);
 		this.lnkPreview.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkPreview.Name = ResourceStrings.GetString(2118542816);
-		this.lnkPreview.iky((Bitmap)null);
-		this.lnkPreview.ild(0);
-		this.lnkPreview.iky(new System.Drawing.Point(0, 2));
-		this.lnkPreview.ilc(-150);
-		this.lnkPreview.ilb(2);
-		this.lnkPreview.ikz((Bitmap)null);
-		this.lnkPreview.ilg(0);
-		this.lnkPreview.ikz(new System.Drawing.Point(1, 3));
-		this.lnkPreview.ilf(-150);
-		this.lnkPreview.ile(0);
-		this.lnkPreview.ila((Bitmap)null);
-		this.lnkPreview.ikz(false);
-		this.lnkPreview.ilh(700);
-		this.lnkPreview.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkPreview.iky(true);
+		this.lnkPreview.SetHoverImage((Bitmap)null);
+		this.lnkPreview.SetHoverImageBrightness(0);
+		this.lnkPreview.SetHoverImageOffset(new System.Drawing.Point(0, 2));
+		this.lnkPreview.SetHoverImageShadowBrightness(-150);
+		this.lnkPreview.SetHoverImageShadowDepth(2);
+		this.lnkPreview.SetPressedImage((Bitmap)null);
+		this.lnkPreview.SetPressedImageBrightness(0);
+		this.lnkPreview.SetPressedImageOffset(new System.Drawing.Point(1, 3));
+		this.lnkPreview.SetPressedImageShadowBrightness(-150);
+		this.lnkPreview.SetPressedImageShadowDepth(0);
+		this.lnkPreview.SetDisabledImage((Bitmap)null);
+		this.lnkPreview.SetImageFade(false);
+		this.lnkPreview.SetImageFadeInterval(700);
+		this.lnkPreview.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkPreview.SetImageShadow(true);
 		this.lnkPreview.Size = new System.Drawing.Size(20, 22);
-		this.lnkPreview.ila(false);
+		this.lnkPreview.SetStretchImage(false);
 		this.lnkPreview.TabIndex = 157;
 		this.lnkPreview.TabStop = false;
-		this.lnkPreview.ikx(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkPreview.ilb(false);
-		this.lnkPreview.ilk(700);
-		this.lnkPreview.ikx(System.Drawing.Color.Black);
-		this.lnkPreview.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkPreview.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkPreview.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkPreview.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkPreview.ilj(1);
-		this.lnkPreview.ilc(true);
-		this.lnkPreview.ikz(System.Drawing.Color.Red);
-		this.lnkPreview.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkPreview.ill(1);
-		this.lnkPreview.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkPreview.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkPreview.SetTextFade(false);
+		this.lnkPreview.SetTextFadeInterval(700);
+		this.lnkPreview.SetTextColor(System.Drawing.Color.Black);
+		this.lnkPreview.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkPreview.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkPreview.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkPreview.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkPreview.SetTextShadowDepth(1);
+		this.lnkPreview.SetHoverTextEnabled(true);
+		this.lnkPreview.SetHoverTextColor(System.Drawing.Color.Red);
+		this.lnkPreview.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkPreview.SetHoverTextShadowDepth(1);
+		this.lnkPreview.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkPreview, ResourceStrings.GetString(2118541840));
 		// 
 		// title
 		// 
-		this.title.alh(false);
-		this.title.alf(200);
-		this.title.alg(10);
+		this.title.SetScrollText(false);
+		this.title.SetScrollInterval(200);
+		this.title.SetScrollStep(10);
 		this.title.BackColor = System.Drawing.Color.Transparent;
-		this.title.ale(System.Drawing.Color.FromArgb(107, 173, 246));
-		this.title.ale(1);
+		this.title.SetBorderColor(System.Drawing.Color.FromArgb(107, 173, 246));
+		this.title.SetBorderWidth(1);
 		this.title.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.title.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.title.ForeColor = System.Drawing.Color.White;
-		this.title.kob().kmn(System.Drawing.Color.Blue);
-		this.title.kob().kmo(System.Drawing.Color.White);
-		this.title.kob().kmn(false);
-		this.title.kob().kmn(Ctrls.Properties.GradientBackground.Mode.Horizontal);
-		this.title.kob().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
-		this.title.alj(false);
-		this.title.ald(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
-		this.title.alf(System.Drawing.Color.Gold);
+		this.title.GetBackground().SetStartColor(System.Drawing.Color.Blue);
+		this.title.GetBackground().SetEndColor(System.Drawing.Color.White);
+		this.title.GetBackground().SetEnabled(false);
+		this.title.GetBackground().SetMode(Ctrls.Properties.GradientBackground.Mode.Horizontal);
+		this.title.GetBackground().SetInflate(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.title.SetHoverEnabled(false);
+		this.title.SetHoverFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
+		this.title.SetHoverForeColor(System.Drawing.Color.Gold);
 		this.title.Location = new System.Drawing.Point(5, 0);
 		this.title.Margin = new System.Windows.Forms.Padding(0);
 		this.title.Name = ResourceStrings.GetString(2118583074);
 		this.title.Padding = new System.Windows.Forms.Padding(0, 2, 0, 0);
-		this.title.alg(false);
-		this.title.ald(false);
-		this.title.ale(false);
-		this.title.alf(false);
+		this.title.SetRoundTopLeft(false);
+		this.title.SetRoundTopRight(false);
+		this.title.SetRoundBottomLeft(false);
+		this.title.SetRoundBottomRight(false);
 		this.title.Size = new System.Drawing.Size(495, 22);
 		this.title.TabIndex = 129;
 		this.title.Text = ResourceStrings.GetString(2118541839);
-		this.title.ald(System.Drawing.ContentAlignment.MiddleCenter);
-		this.title.ali(false);
-		this.title.alh(700);
-		this.title.ald(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.title.ald(System.Drawing.Color.FromArgb(30, 0, 0, 0));
-		this.title.ald(1);
-		this.title.ald(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.title.SetTextAlignment(System.Drawing.ContentAlignment.MiddleCenter);
+		this.title.SetAnimateText(false);
+		this.title.SetAnimationInterval(700);
+		this.title.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.title.SetTextShadowColor(System.Drawing.Color.FromArgb(30, 0, 0, 0));
+		this.title.SetTextShadowDepth(1);
+		this.title.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
 		// 
 		// AttachmentPanel
 		// 

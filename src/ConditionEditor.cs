@@ -412,7 +412,7 @@ public sealed class ConditionEditor : UserControl
 				for (int theIndex = 0; theIndex < theCollection.Length; theIndex ++)
 				{
 					string theItem = theCollection[theIndex];
-					lstGetConditions.Items.Add(new ConditionRow(XmlHelper.GetNodeInnerText(theData, ResourceStrings.GetString(2118643794) +
+					lstGetConditions.Items.Add(new ConditionRow(theIndex == 0 ? string.Empty : XmlHelper.GetNodeInnerText(theData, ResourceStrings.GetString(2118643794) +
 							theItem + ResourceStrings.GetString(2118643785)) == ResourceStrings.GetString(2118639128) ?
 								ResourceStrings.GetString(2118639156) : ResourceStrings.GetString(2118639117),
 							XmlHelper.GetNodeInnerText(theData, ResourceStrings.GetString(2118643794) +

@@ -260,11 +260,11 @@ public sealed partial class FileExchange
 					{
 						strDesPath = AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118622119);
 					}
-					else if (Path.GetExtension(MyFileElement).ToUpper() == ResourceStrings.GetString(2118622170))
+					else if (Path.GetExtension(MyFileElement).ToUpper().StartsWith(ResourceStrings.GetString(2118622170)))
 					{
 						strDesPath = AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118622151);
 					}
-					else if (Path.GetExtension(MyFileElement).ToUpper() == ResourceStrings.GetString(2118622202))
+					else if (Path.GetExtension(MyFileElement).ToUpper().StartsWith(ResourceStrings.GetString(2118622202)))
 					{
 						strDesPath = AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118622177);
 					}
@@ -281,12 +281,12 @@ public sealed partial class FileExchange
 				if (blnUpdate)
 				{
 					string[] arrExtractedFiles = Directory.GetFiles(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812), ResourceStrings.GetString(2118618312), SearchOption.TopDirectoryOnly);
-					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621205)) > -1 && AppConstants2.DataFileName == "MAPPED FILE")
+					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621205)) > -1 && AppConstants2.DatabaseFileName == "MAPPED FILE")
 					{
 						File.Move(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621205), AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621196));
 						arrExtractedFiles = Directory.GetFiles(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812), ResourceStrings.GetString(2118618312), SearchOption.TopDirectoryOnly);
 					}
-					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812) + AppConstants2.DataFileName) > -1)
+					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812) + AppConstants2.DatabaseFileName) > -1)
 					{
 						FileAttributeHelper.FileClear(AppPaths.GetMappedDirectory(), ResourceStrings.GetString(2118618312));
 						FileAttributeHelper.FileClear(AppPaths.GetAttachmentDirectory(), ResourceStrings.GetString(2118618312));
@@ -313,11 +313,11 @@ public sealed partial class FileExchange
 							{
 								strDesPath = AppPaths.GetSourceDirectory() + ResourceStrings.GetString(2118600728);
 							}
-							else if (Path.GetExtension(MyFileElement).ToUpper() == ResourceStrings.GetString(2118622170))
+							else if (Path.GetExtension(MyFileElement).ToUpper().StartsWith(ResourceStrings.GetString(2118622170)))
 							{
 								strDesPath = AppPaths.GetSourceDirectory() + ResourceStrings.GetString(2118601800);
 							}
-							else if (Path.GetExtension(MyFileElement).ToUpper() == ResourceStrings.GetString(2118622202))
+							else if (Path.GetExtension(MyFileElement).ToUpper().StartsWith(ResourceStrings.GetString(2118622202)))
 							{
 								strDesPath = AppPaths.GetSourceDirectory() + ResourceStrings.GetString(2118601830);
 							}
@@ -363,7 +363,7 @@ public sealed partial class FileExchange
 						}
 
 				}
-				CacheCleaner.Collect();
+				GarbageCollectorHelper.ForceCollect();
 				if (blnUpdate)
 				{
 					//บันทึก Log ว่ามีการ Recover ข้อมูล

@@ -21,9 +21,9 @@ public static class ListViewItemPainter
 		Color rectColor = Color.WhiteSmoke;
 		if (listView.SelectedItems.Count > 0 && e.ItemIndex == listView.SelectedItems[0].Index)
 		{
-			topColor = listView.hnb;
-			bottomColor = listView.hnc;
-			rectColor = listView.hnd;
+			topColor = listView.SelectedTopColor;
+			bottomColor = listView.SelectedBottomColor;
+			rectColor = listView.SelectedBorderColor;
 		}
 		ListViewItemPainter.PaintListItemBackground(e, listView, topColor, bottomColor, rectColor);
 	}

@@ -110,7 +110,7 @@ public sealed partial class StyledDataGridView : DataGridView
 			}
 		}
 		Font font = new Font(e.CellStyle.Font.Name, e.CellStyle.Font.Size + ((e.CellStyle.Font.Size == 8f) ? 0.5f : 0f), e.CellStyle.Font.Style);
-		GraphicsHelper.ckm(e.Graphics, s, font, textColor, Color.FromArgb(20, 0, 0, 0), 1, new Rectangle(e.CellBounds.Left, e.CellBounds.Top + 2, e.CellBounds.Width - 2, e.CellBounds.Height - 4), this.ToContentAlignment(e.CellStyle.Alignment), this.textRenderingHint, this.stringTrimming);
+		GraphicsHelper.DrawTextX(e.Graphics, s, font, textColor, Color.FromArgb(20, 0, 0, 0), 1, new Rectangle(e.CellBounds.Left, e.CellBounds.Top + 2, e.CellBounds.Width - 2, e.CellBounds.Height - 4), this.ToContentAlignment(e.CellStyle.Alignment), this.textRenderingHint, this.stringTrimming);
 	}
 
 	private ContentAlignment ToContentAlignment(DataGridViewContentAlignment align)
@@ -180,11 +180,11 @@ public sealed partial class StyledDataGridView : DataGridView
 
 	public Color PrimaryRowColor = Color.White;
 
-	public Color PrimaryRowEdgeColor = ColorHelper.eku(Color.Gainsboro, 20);
+	public Color PrimaryRowEdgeColor = ColorHelper.LighterColor(Color.Gainsboro, 20);
 
 	public Color SecondaryRowColor = Color.White;
 
-	public Color SecondaryRowEdgeColor = ColorHelper.eku(Color.Gainsboro, 20);
+	public Color SecondaryRowEdgeColor = ColorHelper.LighterColor(Color.Gainsboro, 20);
 
 	public Color SelectedRowColor = Color.FromArgb(226, 241, 255);
 

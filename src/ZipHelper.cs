@@ -14,16 +14,16 @@ public sealed class ZipHelper
 			if (bShowProgress)
 			{
 				fprogress.Text = "Компрессия";
-				fprogress.jao.Visible = true;
-				fprogress.jak.Visible = true;
-				fprogress.jal.Visible = false;
-				fprogress.jap.Visible = true;
-				fprogress.jaq.Visible = false;
-				fprogress.jaj.Visible = false;
-				fprogress.jam.Visible = false;
-				fprogress.jan.Visible = false;
-				fprogress.jah.Minimum = 0;
-				fprogress.jah.Value = 0;
+				fprogress.pnlProgress.Visible = true;
+				fprogress.lblCompleted.Visible = true;
+				fprogress.lblCompletedPercent.Visible = false;
+				fprogress.lblFileCaption.Visible = true;
+				fprogress.lblTextLoading.Visible = false;
+				fprogress.picLoading.Visible = false;
+				fprogress.lblTextFileName.Visible = false;
+				fprogress.lblStatus.Visible = false;
+				fprogress.prgLoading.Minimum = 0;
+				fprogress.prgLoading.Value = 0;
 				fprogress.Show();
 				fprogress.Refresh();
 			}
@@ -36,15 +36,15 @@ public sealed class ZipHelper
 				zipOutputStream.PutNextEntry(zipEntry);
 				using (FileStream fileStream = File.OpenRead(fileName))
 				{
-					fprogress.jah.Minimum = 0;
-					fprogress.jah.Maximum = (int)(fileStream.Length / (long)array.Length) + 1;
-					fprogress.jah.Value = 0;
+					fprogress.prgLoading.Minimum = 0;
+					fprogress.prgLoading.Maximum = (int)(fileStream.Length / (long)array.Length) + 1;
+					fprogress.prgLoading.Value = 0;
 					int num;
 					do
 					{
-						if (fprogress.jah.Value < fprogress.jah.Maximum)
+						if (fprogress.prgLoading.Value < fprogress.prgLoading.Maximum)
 						{
-							fprogress.jah.Value++;
+							fprogress.prgLoading.Value++;
 						}
 						num = fileStream.Read(array, 0, array.Length);
 						zipOutputStream.Write(array, 0, num);
@@ -79,17 +79,17 @@ public sealed class ZipHelper
 			if (bShowProgress)
 			{
 				fprogress.Text = "Компрессия в архив";
-				fprogress.jao.Visible = true;
-				fprogress.jak.Visible = true;
-				fprogress.jal.Visible = false;
-				fprogress.jap.Visible = true;
-				fprogress.jaq.Visible = false;
-				fprogress.jaj.Visible = true;
-				fprogress.jam.Visible = true;
-				fprogress.jan.Visible = false;
-				fprogress.jah.Minimum = 0;
-				fprogress.jah.Maximum = array.Length;
-				fprogress.jah.Value = 0;
+				fprogress.pnlProgress.Visible = true;
+				fprogress.lblCompleted.Visible = true;
+				fprogress.lblCompletedPercent.Visible = false;
+				fprogress.lblFileCaption.Visible = true;
+				fprogress.lblTextLoading.Visible = false;
+				fprogress.picLoading.Visible = true;
+				fprogress.lblTextFileName.Visible = true;
+				fprogress.lblStatus.Visible = false;
+				fprogress.prgLoading.Minimum = 0;
+				fprogress.prgLoading.Maximum = array.Length;
+				fprogress.prgLoading.Value = 0;
 				fprogress.Show();
 				fprogress.Refresh();
 			}
@@ -104,11 +104,11 @@ public sealed class ZipHelper
 					string text = array3[i];
 					if (bShowProgress)
 					{
-						if (fprogress.jah.Value < fprogress.jah.Maximum)
+						if (fprogress.prgLoading.Value < fprogress.prgLoading.Maximum)
 						{
-							fprogress.jah.Value++;
+							fprogress.prgLoading.Value++;
 						}
-						fprogress.jam.Text = "Добавление файла: " + Path.GetFileName(text);
+						fprogress.lblTextFileName.Text = "Добавление файла: " + Path.GetFileName(text);
 						Application.DoEvents();
 						fprogress.Refresh();
 					}
@@ -117,15 +117,15 @@ public sealed class ZipHelper
 					zipOutputStream.PutNextEntry(zipEntry);
 					using (FileStream fileStream = File.OpenRead(text))
 					{
-						fprogress.jai.Minimum = 0;
-						fprogress.jai.Maximum = (int)(fileStream.Length / (long)array2.Length) + 1;
-						fprogress.jai.Value = 0;
+						fprogress.prgFile.Minimum = 0;
+						fprogress.prgFile.Maximum = (int)(fileStream.Length / (long)array2.Length) + 1;
+						fprogress.prgFile.Value = 0;
 						int num;
 						do
 						{
-							if (fprogress.jai.Value < fprogress.jai.Maximum)
+							if (fprogress.prgFile.Value < fprogress.prgFile.Maximum)
 							{
-								fprogress.jai.Value++;
+								fprogress.prgFile.Value++;
 							}
 							num = fileStream.Read(array2, 0, array2.Length);
 							zipOutputStream.Write(array2, 0, num);
@@ -172,17 +172,17 @@ public sealed class ZipHelper
 			if (bShowProgress)
 			{
 				fprogress.Text = "Декомпрессия";
-				fprogress.jao.Visible = true;
-				fprogress.jak.Visible = true;
-				fprogress.jal.Visible = false;
-				fprogress.jap.Visible = true;
-				fprogress.jaq.Visible = false;
-				fprogress.jaj.Visible = false;
-				fprogress.jam.Visible = false;
-				fprogress.jan.Visible = false;
-				fprogress.jah.Minimum = 0;
-				fprogress.jah.Maximum = num;
-				fprogress.jah.Value = 0;
+				fprogress.pnlProgress.Visible = true;
+				fprogress.lblCompleted.Visible = true;
+				fprogress.lblCompletedPercent.Visible = false;
+				fprogress.lblFileCaption.Visible = true;
+				fprogress.lblTextLoading.Visible = false;
+				fprogress.picLoading.Visible = false;
+				fprogress.lblTextFileName.Visible = false;
+				fprogress.lblStatus.Visible = false;
+				fprogress.prgLoading.Minimum = 0;
+				fprogress.prgLoading.Maximum = num;
+				fprogress.prgLoading.Value = 0;
 				fprogress.Show();
 				fprogress.Refresh();
 			}
@@ -197,16 +197,16 @@ public sealed class ZipHelper
 						{
 							int num2 = 10240;
 							byte[] array = new byte[10240];
-							fprogress.jah.Minimum = 0;
-							fprogress.jah.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
-							fprogress.jah.Value = 0;
-							fprogress.jah.Refresh();
+							fprogress.prgLoading.Minimum = 0;
+							fprogress.prgLoading.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
+							fprogress.prgLoading.Value = 0;
+							fprogress.prgLoading.Refresh();
 							Application.DoEvents();
 							while (true)
 							{
-								if (fprogress.jah.Value < fprogress.jah.Maximum)
+								if (fprogress.prgLoading.Value < fprogress.prgLoading.Maximum)
 								{
-									fprogress.jah.Value++;
+									fprogress.prgLoading.Value++;
 								}
 								num2 = zipInputStream2.Read(array, 0, array.Length);
 								if (num2 <= 0)
@@ -254,17 +254,17 @@ public sealed class ZipHelper
 			if (bShowProgress)
 			{
 				fprogress.Text = "Декомпрессия в папку";
-				fprogress.jao.Visible = true;
-				fprogress.jak.Visible = true;
-				fprogress.jal.Visible = false;
-				fprogress.jap.Visible = true;
-				fprogress.jaq.Visible = false;
-				fprogress.jaj.Visible = true;
-				fprogress.jam.Visible = true;
-				fprogress.jan.Visible = false;
-				fprogress.jah.Minimum = 0;
-				fprogress.jah.Maximum = num;
-				fprogress.jah.Value = 0;
+				fprogress.pnlProgress.Visible = true;
+				fprogress.lblCompleted.Visible = true;
+				fprogress.lblCompletedPercent.Visible = false;
+				fprogress.lblFileCaption.Visible = true;
+				fprogress.lblTextLoading.Visible = false;
+				fprogress.picLoading.Visible = true;
+				fprogress.lblTextFileName.Visible = true;
+				fprogress.lblStatus.Visible = false;
+				fprogress.prgLoading.Minimum = 0;
+				fprogress.prgLoading.Maximum = num;
+				fprogress.prgLoading.Value = 0;
 				fprogress.Show();
 				fprogress.Refresh();
 			}
@@ -273,12 +273,12 @@ public sealed class ZipHelper
 				ZipEntry nextEntry;
 				while ((nextEntry = zipInputStream2.GetNextEntry()) != null)
 				{
-					fprogress.jai.Value = 0;
-					if (fprogress.jah.Value < fprogress.jah.Maximum)
+					fprogress.prgFile.Value = 0;
+					if (fprogress.prgLoading.Value < fprogress.prgLoading.Maximum)
 					{
-						fprogress.jah.Value++;
+						fprogress.prgLoading.Value++;
 					}
-					fprogress.jam.Text = "Извлечение файла: " + Path.GetFileName(nextEntry.Name);
+					fprogress.lblTextFileName.Text = "Извлечение файла: " + Path.GetFileName(nextEntry.Name);
 					Application.DoEvents();
 					fprogress.Refresh();
 					string directoryName = Path.GetDirectoryName(nextEntry.Name);
@@ -297,16 +297,16 @@ public sealed class ZipHelper
 						{
 							int num2 = 10240;
 							byte[] array = new byte[10240];
-							fprogress.jai.Minimum = 0;
-							fprogress.jai.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
-							fprogress.jai.Value = 0;
-							fprogress.jai.Refresh();
+							fprogress.prgFile.Minimum = 0;
+							fprogress.prgFile.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
+							fprogress.prgFile.Value = 0;
+							fprogress.prgFile.Refresh();
 							Application.DoEvents();
 							while (true)
 							{
-								if (fprogress.jai.Value < fprogress.jai.Maximum)
+								if (fprogress.prgFile.Value < fprogress.prgFile.Maximum)
 								{
-									fprogress.jai.Value++;
+									fprogress.prgFile.Value++;
 								}
 								num2 = zipInputStream2.Read(array, 0, array.Length);
 								if (num2 <= 0)
@@ -321,9 +321,10 @@ public sealed class ZipHelper
 				}
 			}
 		}
-		catch (Exception)
+		catch (Exception ex)
 		{
 			result = false;
+			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		finally
 		{

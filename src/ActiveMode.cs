@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Drawing;
+using System.IO;
+
+// The storage backend of the library: the SQLite database in the data folder (ModeKind.Design).
+public static class ActiveMode
+{
+	public static ModeKind Current { get; set; } = (ModeKind)Enum.Parse(typeof(ModeKind), SettingsStore.Get(nameof(ActiveMode), nameof(ModeKind.Design)));
+
+	// Closes the database and opens it again at the current data folder.
+	public static void Reopen()
+	{
+		DesignEnvironment.Close();
+		DesignEnvironment.OpenPrimaryLinkConnections();
+	}
+
+	private static object Scalar(string sql)
+	{
+		using (var command = new SQLiteCommand(sql, DesignEnvironment.Connection))
+		{
+			return command.ExecuteScalar();
+		}
+	}
+
+	private static void Execute(string sql)
+	{
+		using (var command = new SQLiteCommand(sql, DesignEnvironment.Connection))
+		{
+			command.ExecuteNonQuery();
+		}
+	}
+
+	// A recordset over a SELECT: either the text given to the constructor or the fragments
+	// of Statement joined by spaces (SELECT ..., FROM ..., WHERE ... in this order).
+	public sealed class QueryRunner : IDisposable
+	{
+		public sealed class SelectStatement
+		{
+			public readonly List<string> Fragments = new List<string>();
+		}
+
+		private readonly string sql;
+		private int position;
+		public readonly SelectStatement Statement = new SelectStatement();
+		public readonly DataSet Data = new DataSet();
+
+		public QueryRunner()
+		{
+		}
+
+		public QueryRunner(string sql)
+		{
+			this.sql = sql;
+		}
+
+		private DataRowCollection Rows
+		{
+			get { return Data.Tables[0].Rows; }
+		}
+
+		public bool Eof
+		{
+			get { return position >= Rows.Count; }
+		}
+
+		// Runs the query and stands on its first row.
+		public void Open()
+		{
+			Requery();
+			position = 0;
+		}
+
+		// Runs the query with another WHERE fragment (the third fragment of Statement).
+		public void Open(string where)
+		{
+			Statement.Fragments[2] = where;
+			Open();
+		}
+
+		// Fills the first table of Data again (the same DataTable, so a grid bound to it follows).
+		public void Requery()
+		{
+			if (Data.Tables.Count > 0)
+			{
+				Data.Tables[0].Clear();
+			}
+			using (var adapter = new SQLiteDataAdapter(Statement.Fragments.Count > 0 ? string.Join(" ", Statement.Fragments) : sql, DesignEnvironment.Connection))
+			{
+				adapter.Fill(Data);
+			}
+		}
+
+		public bool IsEmpty()
+		{
+			return Rows.Count == 0;
+		}
+
+		public object Field(string column)
+		{
+			return Rows[position][column];
+		}
+
+		public void MoveNext()
+		{
+			position++;
+		}
+
+		public void Close()
+		{
+			Data.Clear();
+		}
+
+		public void Dispose()
+		{
+			Data.Dispose();
+		}
+	}
+
+	// Row access by rowid (the INTEGER PRIMARY KEY of a table).
+	public static class AttachmentStore
+	{
+		public static void Delete(string table, string where)
+		{
+			Execute("DELETE FROM " + table + " WHERE " + where);
+		}
+
+		public static void Delete(string table, int id)
+		{
+			Delete(table, "rowid=" + id);
+		}
+
+		// The id of the newest row that matches.
+		public static int LastId(string table, string where)
+		{
+			return Convert.ToInt32(Scalar("SELECT MAX(rowid) FROM " + table + " WHERE " + where));
+		}
+
+		// The value of an SQL expression (a scalar subquery in parentheses works too).
+		public static object Evaluate(string expr)
+		{
+			return Scalar("SELECT " + expr);
+		}
+	}
+
+	public static class SequenceStore
+	{
+		// Copies a row under a new id and returns that id.
+		public static int CopyRow(string table, int id)
+		{
+			string columns = Scalar("SELECT group_concat(name, ', ') FROM pragma_table_info('" + table + "') WHERE pk = 0").ToString();
+			Execute("INSERT INTO " + table + " (" + columns + ") SELECT " + columns + " FROM " + table + " WHERE rowid=" + id);
+			return (int)DesignEnvironment.Connection.LastInsertRowId;
+		}
+	}
+
+	public static class ValueStore
+	{
+		public static void SetValue(string table, string column, int id, int value)
+		{
+			Execute("UPDATE " + table + " SET " + column + "=" + value + " WHERE rowid=" + id);
+		}
+
+		// The image stored in a blob column; null when the row or the blob is missing.
+		public static Image GetImage(string table, string column, int id)
+		{
+			var data = Scalar("SELECT " + column + " FROM " + table + " WHERE rowid=" + id) as byte[];
+			return data == null ? null : Image.FromStream(new MemoryStream(data));
+		}
+	}
+
+	// The SQLite database: one connection, opened on first use at the current data folder,
+	// where the database file and its schema are created when missing.
+	public static class DesignEnvironment
+	{
+		private const string Schema =
+			"CREATE TABLE IF NOT EXISTS attachments (id INTEGER PRIMARY KEY, owner_id INTEGER, record_id INTEGER, kind INTEGER, name TEXT, description TEXT, size TEXT, icon BLOB);\n" +
+			"CREATE TABLE IF NOT EXISTS settings (key TEXT, section TEXT, value TEXT, PRIMARY KEY (key, section));";
+
+		private static readonly SQLiteConnection connection = new SQLiteConnection();
+
+		public static SQLiteConnection Connection
+		{
+			get
+			{
+				OpenPrimaryLinkConnections();
+				return connection;
+			}
+		}
+
+		// True when the library runs in its SQLite mode.
+		public static bool IsActive()
+		{
+			return Current == ModeKind.Design;
+		}
+
+		public static void OpenPrimaryLinkConnections()
+		{
+			if (connection.State == ConnectionState.Open)
+			{
+				return;
+			}
+			string file = AppInfo.GetDataFolder(AppState.DataLocation, AppState.DataDirectory) + AppInfo.GetDatabaseFolderName() + AppConstants2.DatabaseFileName;
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			Directory.CreateDirectory(AppPaths.GetAttachmentDirectory());
+			Directory.CreateDirectory(AppPaths.GetArchiveDirectory());
+			connection.ConnectionString = "Data Source=" + file;
+			connection.Open();
+			Execute(Schema);
+		}
+
+		public static void ClosePrimaryLinkConnections()
+		{
+			Close();
+		}
+
+		public static void Close()
+		{
+			connection.Close();
+		}
+	}
+}

@@ -1,0 +1,5 @@
+public enum ActivityKind
+{
+	Backup,
+	Recover
+}

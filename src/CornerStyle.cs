@@ -1,0 +1,6 @@
+using System;
+
+public enum CornerStyle
+{
+	In
+}

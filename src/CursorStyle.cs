@@ -1,0 +1,5 @@
+// Mouse cursor an enabled FlatImageButton shows.
+public enum CursorStyle
+{
+	Hand
+}

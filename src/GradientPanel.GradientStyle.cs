@@ -1,0 +1,14 @@
+using System;
+
+public sealed partial class GradientPanel
+{
+	public enum GradientStyle
+	{
+		Solid,
+		Radial,
+		Vertical,
+		ForwardDiagonal,
+		BackwardDiagonal,
+		Horizontal
+	}
+}

@@ -1,0 +1,5 @@
+public enum ModeKind
+{
+	Standard,
+	Design
+}

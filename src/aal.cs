@@ -1,0 +1,9 @@
+// The key that ties the strings resource to its decoder: ResourceStrings mixes it into the position and record keys,
+// and the build's EncodeStrings task (Strings.targets) encodes Strings.txt with the same value.
+internal static class aal
+{
+	internal static long iop()
+	{
+		return 605507521L;
+	}
+}
