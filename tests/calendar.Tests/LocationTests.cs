@@ -160,7 +160,7 @@ public class LocationTests
 		{
 			foreach (Form form in Application.OpenForms)
 			{
-				if (!(form is LocationDialog))
+				if (form.Modal)
 				{
 					timer.Stop();
 					handle(form);
