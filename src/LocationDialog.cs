@@ -475,7 +475,7 @@ public sealed class LocationDialog : Form
         this.locationComboBox.Name = ResourceStrings.GetString(2118587976);
         this.locationComboBox.Size = new Size(0x169, 0x18);
         this.locationComboBox.TabIndex = 0x16;
-        this.locationComboBox.TextChanged += new EventHandler(this.LocationComboBox_TextChanged);
+        this.locationComboBox.SelectedIndexChanged += new EventHandler(this.LocationComboBox_TextChanged);
         this.pathLabel.AutoSize = true;
         this.pathLabel.FlatStyle = FlatStyle.System;
         this.pathLabel.Font = new Font(ResourceStrings.GetString(2118602519), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -36,6 +36,18 @@ public class LocationTests
 	}
 
 	[Fact]
+	public void ChoosingALocationShowsItsFolder()
+	{
+		UseData(NewFolder());
+		using (LocationDialog dialog = new LocationDialog())
+		{
+			dialog.Show();
+			Get<ComboBox>(dialog, "locationComboBox").SelectedIndex = 1;
+			Assert.Equal(AppInfo.GetDataFolder(AppInfo.LocationKind.Documents, null), Get<TextBox>(dialog, "pathTextBox").Text + "/");
+		}
+	}
+
+	[Fact]
 	public void AnUnwritableFolderDisablesApplyWithItsMessage()
 	{
 		UseData(NewFolder());
