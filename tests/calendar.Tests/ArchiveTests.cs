@@ -114,9 +114,7 @@ public class ArchiveTests : IDisposable
 	// A data folder with its database (made by the library) and two attached files.
 	private void OpenDataFolder()
 	{
-		AppState.DataLocation = AppInfo.LocationKind.Directory;
-		AppState.DataDirectory = this.dir;
-		ActiveMode.Reopen();
+		TestEnvironment.UseData(this.dir);
 		Write("Attachments/notes.docx", "notes");
 		Write("Attachments/sheet.xls", "sheet");
 	}

@@ -12,11 +12,8 @@ public class AttachmentTests
 	// Points the library at a new empty data folder and returns it.
 	static string UseTempData()
 	{
-		string folder = Path.Combine(Path.GetTempPath(), "calendar-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-		Directory.CreateDirectory(folder);
-		AppState.DataLocation = AppInfo.LocationKind.Directory;
-		AppState.DataDirectory = folder;
-		ActiveMode.Reopen();
+		string folder = TestEnvironment.NewFolder() + Path.DirectorySeparatorChar;
+		TestEnvironment.UseData(folder);
 		return folder;
 	}
 

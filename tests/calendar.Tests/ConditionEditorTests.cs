@@ -25,11 +25,7 @@ public class ConditionEditorTests
 	static void UseTempData()
 	{
 		Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-		string folder = Path.Combine(Path.GetTempPath(), "calendar-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-		Directory.CreateDirectory(folder);
-		AppState.DataLocation = AppInfo.LocationKind.Directory;
-		AppState.DataDirectory = folder;
-		ActiveMode.Reopen();
+		TestEnvironment.UseData(TestEnvironment.NewFolder());
 		AppState.CurrentId = 5;
 		using (var command = new SQLiteCommand("CREATE TABLE people (id INTEGER PRIMARY KEY, owner_id INTEGER, City TEXT, Born TEXT, Age INTEGER, Notes TEXT);" +
 			"INSERT INTO people (owner_id, City) VALUES (5, 'Jakarta'), (5, 'Bandung'), (5, 'Jakarta'), (6, 'Medan'), (5, NULL);", AppState.Connection))

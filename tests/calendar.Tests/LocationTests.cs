@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
+using static TestEnvironment;
 
 public class LocationTests
 {
@@ -112,20 +113,6 @@ public class LocationTests
 	public void CopyFolderReportsAFailure()
 	{
 		Assert.False(SettingsStore.CopyFolder(Path.Combine(NewFolder(), "missing"), NewFolder()));
-	}
-
-	private static string NewFolder()
-	{
-		string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(folder);
-		return folder;
-	}
-
-	private static void UseData(string folder)
-	{
-		AppState.DataLocation = AppInfo.LocationKind.Directory;
-		AppState.DataDirectory = folder;
-		ActiveMode.Reopen();
 	}
 
 	// The file of the database the library has open.

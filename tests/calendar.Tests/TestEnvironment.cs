@@ -31,6 +31,22 @@ internal static class TestEnvironment
 		AppState.DataDirectory = Folder("data");
 	}
 
+	// A new empty folder.
+	internal static string NewFolder()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(folder);
+		return folder;
+	}
+
+	// Points the library at a data folder, as LocationDialog does, and opens its database there.
+	internal static void UseData(string folder)
+	{
+		AppState.DataLocation = AppInfo.LocationKind.Directory;
+		AppState.DataDirectory = folder;
+		ActiveMode.Reopen();
+	}
+
 	private static string Folder(string name)
 	{
 		return Path.Combine(Path.GetTempPath(), "calendar-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id, name);

@@ -10,11 +10,7 @@ public class YearPickerTests
 	// Points the library at a new empty data folder (its settings file included).
 	public static void UseTempData()
 	{
-		string folder = Path.Combine(Path.GetTempPath(), "calendar-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(folder);
-		AppState.DataLocation = AppInfo.LocationKind.Directory;
-		AppState.DataDirectory = folder;
-		ActiveMode.Reopen();
+		TestEnvironment.UseData(TestEnvironment.NewFolder());
 		// The states live in the run's one settings file: each test starts without any.
 		foreach (SettingsHost.ChannelKey channel in Enum.GetValues(typeof(SettingsHost.ChannelKey)))
 		{
