@@ -144,6 +144,13 @@ public class PageHost : Control
 		}
 	}
 
+	// The designer adds the pages while layout is suspended and resumes it without a layout: place them when shown.
+	protected override void OnCreateControl()
+	{
+		base.OnCreateControl();
+		PerformLayout();
+	}
+
 	protected override void OnPaint(PaintEventArgs e)
 	{
 		base.OnPaint(e);

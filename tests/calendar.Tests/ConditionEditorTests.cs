@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -81,6 +83,18 @@ public class ConditionEditorTests
 		return dialog;
 	}
 
+	// A mouse-down at the middle of a page header, given to the control a user's click there reaches.
+	static void ClickHeader(PageHost host, int page)
+	{
+		Application.DoEvents();
+		Rectangle header = YearPickerTests.Field<List<Rectangle>>(host, "headers")[page];
+		Point point = new Point(header.X + header.Width / 2, header.Height / 2);
+		Control target = host.GetChildAtPoint(point) ?? host;
+		point = target.PointToClient(host.PointToScreen(point));
+		typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target,
+			new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+	}
+
 	static void AddField(Control panel, int field)
 	{
 		Get<ComboBox>(panel, "fieldComboBox").SelectedIndex = field;
@@ -134,14 +148,19 @@ public class ConditionEditorTests
 	{
 		UseTempData();
 		SettingsDialog dialog = OpenDialog(SearchMode.None);
-		Assert.True(Get<PageHost>(dialog, "pageHost").HeaderVisible);
+		PageHost host = Get<PageHost>(dialog, "pageHost");
+		Assert.True(host.HeaderVisible);
 		Control keywords = Get<KeywordPanel>(dialog, "keywordPanel"), sort = Get<SortPanel>(dialog, "sortPanel");
 		Assert.Equal(new[] { "City", "Born", "Age", "Notes" }, Items(Get<ComboBox>(keywords, "fieldComboBox")));
 		Assert.Equal(new[] { "City", "Born", "Age" }, Items(Get<ComboBox>(sort, "fieldComboBox")));
 		AddField(keywords, 0);
 		AddField(keywords, 3);
+		ClickHeader(host, 1);
+		Assert.True(sort.Visible);
 		Get<ComboBox>(sort, "directionComboBox").SelectedItem = "DESC";
 		AddField(sort, 1);
+		ClickHeader(host, 2);
+		Assert.True(Get<ConditionEditor>(dialog, "conditionEditor").Visible && !sort.Visible);
 		AddCondition(Get<ConditionEditor>(dialog, "conditionEditor"), 0, null, "LIKE", "cmbCriteriaValue", "Ja%");
 		Click(Get<Control>(dialog, "okButton"));
 		Assert.Equal(DialogResult.OK, dialog.DialogResult);
