@@ -34,18 +34,19 @@ public static class ActiveMode
 	}
 
 	// A recordset over a SELECT: either the text given to the constructor or the fragments
-	// of Statement joined by spaces (SELECT ..., FROM ..., WHERE ... in this order).
+	// of jex.gfe joined by spaces (SELECT ..., FROM ..., WHERE ... in this order).
 	public sealed class QueryRunner : IDisposable
 	{
 		public sealed class SelectStatement
 		{
-			public readonly List<string> Fragments = new List<string>();
+			public readonly List<string> gfe = new List<string>();
 		}
 
 		private readonly string sql;
 		private int position;
-		public readonly SelectStatement Statement = new SelectStatement();
-		public readonly DataSet Data = new DataSet();
+		public readonly SelectStatement jex = new SelectStatement();
+		// The result; its first table is the one a grid binds to.
+		public readonly DataSet jey = new DataSet();
 
 		public QueryRunner()
 		{
@@ -58,82 +59,88 @@ public static class ActiveMode
 
 		private DataRowCollection Rows
 		{
-			get { return Data.Tables[0].Rows; }
+			get { return jey.Tables[0].Rows; }
 		}
 
-		public bool Eof
+		// True past the last row.
+		public bool jet
 		{
 			get { return position >= Rows.Count; }
 		}
 
 		// Runs the query and stands on its first row.
-		public void Open()
+		public void jfb()
 		{
-			Requery();
+			jfd();
 			position = 0;
 		}
 
-		// Runs the query with another WHERE fragment (the third fragment of Statement).
-		public void Open(string where)
+		// Runs the query with another WHERE fragment (the third fragment of jex.gfe).
+		public void jfb(string where)
 		{
-			Statement.Fragments[2] = where;
-			Open();
+			jex.gfe[2] = where;
+			jfb();
 		}
 
-		// Fills the first table of Data again (the same DataTable, so a grid bound to it follows).
-		public void Requery()
+		// Fills the first table of jey again (the same DataTable, so a grid bound to it follows).
+		public void jfd()
 		{
-			if (Data.Tables.Count > 0)
+			if (jey.Tables.Count > 0)
 			{
-				Data.Tables[0].Clear();
+				jey.Tables[0].Clear();
 			}
-			using (var adapter = new SQLiteDataAdapter(Statement.Fragments.Count > 0 ? string.Join(" ", Statement.Fragments) : sql, DesignEnvironment.Connection))
+			using (var adapter = new SQLiteDataAdapter(jex.gfe.Count > 0 ? string.Join(" ", jex.gfe) : sql, DesignEnvironment.Connection))
 			{
-				adapter.Fill(Data);
+				adapter.Fill(jey);
 			}
 		}
 
-		public bool IsEmpty()
+		// True when the query found no rows.
+		public bool msd()
 		{
 			return Rows.Count == 0;
 		}
 
-		public object Field(string column)
+		// The value of a column in the current row.
+		public object msk(string column)
 		{
 			return Rows[position][column];
 		}
 
-		public void MoveNext()
+		// Moves to the next row.
+		public void jfh()
 		{
 			position++;
 		}
 
-		public void Close()
+		// Closes the recordset: its rows are dropped.
+		public void jfc()
 		{
-			Data.Clear();
+			jey.Clear();
 		}
 
 		public void Dispose()
 		{
-			Data.Dispose();
+			jey.Dispose();
 		}
 	}
 
 	// Row access by rowid (the INTEGER PRIMARY KEY of a table).
 	public static class AttachmentStore
 	{
-		public static void Delete(string table, string where)
+		// Deletes the rows that match.
+		public static void jed(string table, string where)
 		{
 			Execute("DELETE FROM " + table + " WHERE " + where);
 		}
 
-		public static void Delete(string table, int id)
+		public static void jed(string table, int id)
 		{
-			Delete(table, "rowid=" + id);
+			jed(table, "rowid=" + id);
 		}
 
 		// The id of the newest row that matches.
-		public static int LastId(string table, string where)
+		public static int jee(string table, string where)
 		{
 			return Convert.ToInt32(Scalar("SELECT MAX(rowid) FROM " + table + " WHERE " + where));
 		}
@@ -148,7 +155,7 @@ public static class ActiveMode
 	public static class SequenceStore
 	{
 		// Copies a row under a new id and returns that id.
-		public static int CopyRow(string table, int id)
+		public static int jgc(string table, int id)
 		{
 			string columns = Scalar("SELECT group_concat(name, ', ') FROM pragma_table_info('" + table + "') WHERE pk = 0").ToString();
 			Execute("INSERT INTO " + table + " (" + columns + ") SELECT " + columns + " FROM " + table + " WHERE rowid=" + id);
@@ -158,13 +165,14 @@ public static class ActiveMode
 
 	public static class ValueStore
 	{
-		public static void SetValue(string table, string column, int id, int value)
+		// Sets a column of a row.
+		public static void jer(string table, string column, int id, int value)
 		{
 			Execute("UPDATE " + table + " SET " + column + "=" + value + " WHERE rowid=" + id);
 		}
 
 		// The image stored in a blob column; null when the row or the blob is missing.
-		public static Image GetImage(string table, string column, int id)
+		public static Image msb(string table, string column, int id)
 		{
 			var data = Scalar("SELECT " + column + " FROM " + table + " WHERE rowid=" + id) as byte[];
 			return data == null ? null : Image.FromStream(new MemoryStream(data));
@@ -191,7 +199,7 @@ public static class ActiveMode
 		}
 
 		// True when the library runs in its SQLite mode.
-		public static bool IsActive()
+		public static bool mrz()
 		{
 			return Current == ModeKind.Design;
 		}
@@ -205,7 +213,7 @@ public static class ActiveMode
 			string file = AppInfo.GetDataFolder(AppState.DataLocation, AppState.DataDirectory) + AppInfo.GetDatabaseFolderName() + AppConstants2.DatabaseFileName;
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			Directory.CreateDirectory(AppPaths.GetAttachmentDirectory());
-			Directory.CreateDirectory(AppPaths.GetArchiveDirectory());
+			Directory.CreateDirectory(AppPaths.jds());
 			connection.ConnectionString = "Data Source=" + file;
 			connection.Open();
 			Execute(Schema);

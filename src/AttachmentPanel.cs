@@ -172,36 +172,36 @@ public sealed class AttachmentPanel : UserControl
 	public static void DeleteAttachmentFiles(int recordId, int ownerId)
 	{
 		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
-		u.Open();
-		if (!u.IsEmpty())
+		u.jfb();
+		if (!u.msd())
 		{
 			do
 			{
-				FileAttributeHelper.DeleteFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.Field(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
-				u.MoveNext();
-			} while (!u.Eof);
+				FileAttributeHelper.luh(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
+				u.jfh();
+			} while (!u.jet);
 		}
-		u.Close();
+		u.jfc();
 		u.Dispose();
-		ActiveMode.AttachmentStore.Delete(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
+		ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
 	}
 
 	public static void CopyAttachmentFiles(int sourceId, int targetId, int ownerId)
 	{
 		int i = -1;
 		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118544548) + sourceId.ToString());
-		u.Open();
-		if (!u.IsEmpty())
+		u.jfb();
+		if (!u.msd())
 		{
 			do
 			{
-				i = ActiveMode.SequenceStore.CopyRow(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.Field(ResourceStrings.GetString(2118611159))));
-				ActiveMode.ValueStore.SetValue(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
-				FileAttributeHelper.CopyFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.Field(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
-				u.MoveNext();
-			} while (!u.Eof);
+				i = ActiveMode.SequenceStore.jgc(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.msk(ResourceStrings.GetString(2118611159))));
+				ActiveMode.ValueStore.jer(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
+				FileAttributeHelper.fek(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.jds() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
+				u.jfh();
+			} while (!u.jet);
 		}
-		u.Close();
+		u.jfc();
 		u.Dispose();
 	}
 
@@ -212,7 +212,7 @@ public sealed class AttachmentPanel : UserControl
 
 	private void grdData_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 	{
-		if (!this.DesignMode && ActiveMode.DesignEnvironment.IsActive())
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
 		{
 			if (grdData.Visible && e.RowIndex >= 0)
 			{
@@ -228,7 +228,7 @@ public sealed class AttachmentPanel : UserControl
 				if (grdData.Columns[ResourceStrings.GetString(2118544325)].Index == e.ColumnIndex)
 				{
 					e.Handled = false;
-					Image icon = ActiveMode.ValueStore.GetImage(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118544325), fileId);
+					Image icon = ActiveMode.ValueStore.msb(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118544325), fileId);
 					if (icon != null)
 					{
 						e.Graphics.DrawImage(icon, e.CellBounds.Left, e.CellBounds.Top);
@@ -249,15 +249,15 @@ public sealed class AttachmentPanel : UserControl
 	/// </summary>
 	public void InitializeGrid()
 	{
-		if (query.Statement.Fragments.Count == 0)
+		if (query.jex.gfe.Count == 0)
 		{
 			grdData.Visible = false;
-			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543472));
-			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543614));
-			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
-			query.Open();
-			grdData.DataSource = query.Data.Tables[0];
-			GridHelper.ApplyStyle(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
+			query.jex.gfe.Add(ResourceStrings.GetString(2118543472));
+			query.jex.gfe.Add(ResourceStrings.GetString(2118543614));
+			query.jex.gfe.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+			query.jfb();
+			grdData.DataSource = query.jey.Tables[0];
+			GridHelper.iia(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
 			// Colonna 1
 			grdData.Columns[ResourceStrings.GetString(2118544325)].HeaderText = string.Empty;
 			grdData.Columns[ResourceStrings.GetString(2118544325)].Width = 20;
@@ -274,7 +274,7 @@ public sealed class AttachmentPanel : UserControl
 			// Sort
 			grdData.Sort(grdData.Columns[ResourceStrings.GetString(2118544359)], ListSortDirection.Ascending);
 			grdData.RowTemplate.Height = 20;
-			GridHelper.ShowColumns(grdData, new[]
+			GridHelper.iia(grdData, new[]
 					{
 						ResourceStrings.GetString(2118544325),
 						ResourceStrings.GetString(2118544374),
@@ -288,18 +288,18 @@ public sealed class AttachmentPanel : UserControl
 
 	public void ReloadGrid(int attachment)
 	{
-		if (!this.DesignMode && ActiveMode.DesignEnvironment.IsActive())
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
 		{
-			if (query.Data.Tables.Count == 0)
+			if (query.jey.Tables.Count == 0)
 			{
 				InitializeGrid();
 			}
-			if (query.Data.Tables.Count > 0)
+			if (query.jey.Tables.Count > 0)
 			{
 				grdData.Visible = false;
-				query.Open(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
-				query.Requery();
-				GridHelper.SelectRow(grdData, attachment);
+				query.jfb(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+				query.jfd();
+				GridHelper.iia(grdData, attachment);
 				grdData.Visible = true;
 			}
 		}
@@ -308,7 +308,7 @@ public sealed class AttachmentPanel : UserControl
 
 	public int GetSelectedId()
 	{
-		return GridHelper.GetSelectedId(grdData);
+		return GridHelper.iia(grdData);
 	}
 
 	/// <summary>
@@ -372,7 +372,7 @@ public sealed class AttachmentPanel : UserControl
 				Icon iconForFile = Icon.ExtractAssociatedIcon(o.FileName);
 				if (iconForFile != null)
 				{
-					img = ThumbnailFactory.Create(Color.White, 21, 21, string.Empty, iconForFile.ToBitmap());
+					img = ThumbnailFactory.cov(Color.White, 21, 21, string.Empty, iconForFile.ToBitmap());
 				}
 				try
 				{
@@ -383,8 +383,8 @@ public sealed class AttachmentPanel : UserControl
 					command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
 					command.ExecuteNonQuery();
 					command.Dispose();
-					int a = ActiveMode.AttachmentStore.LastId(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
-					ZipHelper.CompressFile(o.FileName, AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
+					int a = ActiveMode.AttachmentStore.jee(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
+					ZipHelper.CompressFile(o.FileName, AppPaths.jds() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
 				}
 				finally
 				{
@@ -406,8 +406,8 @@ public sealed class AttachmentPanel : UserControl
 		{
 			if (MessageBox.Show(ResourceStrings.GetString(2118542996), ResourceStrings.GetString(2118605098), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				ActiveMode.AttachmentStore.Delete(ResourceStrings.GetString(2118615354), GetSelectedId());
-				string FileToDel = AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
+				ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), GetSelectedId());
+				string FileToDel = AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
 				if (File.Exists(FileToDel))
 				{
 					File.Delete(FileToDel);
@@ -434,7 +434,7 @@ public sealed class AttachmentPanel : UserControl
 					File.SetAttributes(FileToView, FileAttributes.Normal);
 					File.Delete(FileToView);
 				}
-				ZipHelper.ExtractArchive(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), FileToView, true);
+				ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), FileToView, true);
 				File.SetAttributes(FileToView, FileAttributes.ReadOnly);
 			}
 			if (File.Exists(FileToView))
@@ -460,7 +460,7 @@ public sealed class AttachmentPanel : UserControl
 		DestinationFileName = AccessGuard.fdx(ResourceStrings.GetString(2118543009), ResourceStrings.GetString(2118543043), Environment.GetFolderPath(Environment.SpecialFolder.Personal), DestinationFileName);
 		if (DestinationFileName != string.Empty)
 		{
-			ZipHelper.ExtractArchive(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), DestinationFileName, true);
+			ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), DestinationFileName, true);
 		}
 	}
 
@@ -753,7 +753,7 @@ public sealed class AttachmentPanel : UserControl
 		// group1
 		// 
 		this.group1.BackColor = System.Drawing.SystemColors.Control;
-		this.group1.SetStripWidth(15);
+		this.group1.fdl(15);
 		this.group1.Dock = System.Windows.Forms.DockStyle.Left;
 		this.group1.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.group1.ForeColor = System.Drawing.Color.White;
@@ -761,7 +761,7 @@ public sealed class AttachmentPanel : UserControl
 		this.group1.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
 		this.group1.Name = ResourceStrings.GetString(2118542441);
 		this.group1.Size = new System.Drawing.Size(22, 278);
-		this.group1.SetStripColor(System.Drawing.Color.Silver);
+		this.group1.fdl(System.Drawing.Color.Silver);
 		this.group1.TabIndex = 125;
 		this.group1.TabStop = false;
 		this.group1.Text = ResourceStrings.GetString(2118542468);
@@ -1103,8 +1103,8 @@ public sealed class AttachmentPanel : UserControl
 		// mnuToolStrip
 		// 
 		this.mnuToolStrip.BackColor = System.Drawing.Color.FromArgb(107, 173, 246);
-		this.mnuToolStrip.SetBorderColor(System.Drawing.Color.Silver);
-		this.mnuToolStrip.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.mnuToolStrip.jkt(System.Drawing.Color.Silver);
+		this.mnuToolStrip.jks(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.mnuToolStrip.Controls.Add(this.lnkDelete);
 		this.mnuToolStrip.Controls.Add(this.lnkInsert);
 		this.mnuToolStrip.Controls.Add(this.lnkOpen);
@@ -1113,83 +1113,83 @@ public sealed class AttachmentPanel : UserControl
 		this.mnuToolStrip.Controls.Add(this.title);
 		this.mnuToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
 		this.mnuToolStrip.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.mnuToolStrip.GetBackground().SetStartColor(System.Drawing.Color.WhiteSmoke);
-		this.mnuToolStrip.GetBackground().SetEndColor(System.Drawing.Color.Silver);
-		this.mnuToolStrip.GetBackground().SetEnabled(true);
-		this.mnuToolStrip.GetBackground().SetMode(Ctrls.Properties.GradientBackground.Mode.CenterHorizontal);
-		this.mnuToolStrip.GetBackground().SetInflate(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.mnuToolStrip.mtu().kmn(System.Drawing.Color.WhiteSmoke);
+		this.mnuToolStrip.mtu().kmo(System.Drawing.Color.Silver);
+		this.mnuToolStrip.mtu().kmn(true);
+		this.mnuToolStrip.mtu().kmn(Ctrls.Properties.GradientBackground.Mode.CenterHorizontal);
+		this.mnuToolStrip.mtu().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
 		this.mnuToolStrip.Location = new System.Drawing.Point(0, 0);
 		this.mnuToolStrip.Name = ResourceStrings.GetString(2118593938);
 		this.mnuToolStrip.Padding = new System.Windows.Forms.Padding(5, 0, 0, 0);
-		this.mnuToolStrip.SetBottomImage((Bitmap)null);
-		this.mnuToolStrip.SetBottomHeight(0);
-		this.mnuToolStrip.SetBottomLeftImage((Bitmap)null);
-		this.mnuToolStrip.SetBottomRightImage((Bitmap)null);
-		this.mnuToolStrip.SetLeftBottomImage((Bitmap)null);
-		this.mnuToolStrip.SetLeftImage((Bitmap)null);
-		this.mnuToolStrip.SetLeftWidth(0);
-		this.mnuToolStrip.SetLeftTopImage((Bitmap)null);
-		this.mnuToolStrip.SetRightBottomImage((Bitmap)null);
-		this.mnuToolStrip.SetRightImage((Bitmap)null);
-		this.mnuToolStrip.SetRightWidth(0);
-		this.mnuToolStrip.SetRightTopImage((Bitmap)null);
-		this.mnuToolStrip.SetTopImage((Bitmap)null);
-		this.mnuToolStrip.SetTopHeight(0);
-		this.mnuToolStrip.SetTopLeftImage((Bitmap)null);
-		this.mnuToolStrip.SetTopRightImage((Bitmap)null);
+		this.mnuToolStrip.jkv((Bitmap)null);
+		this.mnuToolStrip.jkt(0);
+		this.mnuToolStrip.jkw((Bitmap)null);
+		this.mnuToolStrip.jkx((Bitmap)null);
+		this.mnuToolStrip.jla((Bitmap)null);
+		this.mnuToolStrip.jky((Bitmap)null);
+		this.mnuToolStrip.jku(0);
+		this.mnuToolStrip.jkz((Bitmap)null);
+		this.mnuToolStrip.jld((Bitmap)null);
+		this.mnuToolStrip.jlb((Bitmap)null);
+		this.mnuToolStrip.jkv(0);
+		this.mnuToolStrip.jlc((Bitmap)null);
+		this.mnuToolStrip.jks((Bitmap)null);
+		this.mnuToolStrip.jks(0);
+		this.mnuToolStrip.jkt((Bitmap)null);
+		this.mnuToolStrip.jku((Bitmap)null);
 		this.mnuToolStrip.Size = new System.Drawing.Size(500, 22);
-		this.mnuToolStrip.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.mnuToolStrip.jks(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
 		this.mnuToolStrip.TabIndex = 155;
-		this.mnuToolStrip.SetInnerBorderColor(System.Drawing.Color.White);
+		this.mnuToolStrip.jks(System.Drawing.Color.White);
 		// 
 		// lnkDelete
 		// 
 		this.lnkDelete.BackColor = System.Drawing.Color.Transparent;
 		this.lnkDelete.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkDelete.SetDisabledBrightness(-100);
+		this.lnkDelete.ili(-100);
 		this.lnkDelete.Dock = System.Windows.Forms.DockStyle.Left;
 		this.lnkDelete.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkDelete.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584476))));
-		this.lnkDelete.SetImageBrightness(-20);
-		this.lnkDelete.SetImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkDelete.SetImageShadowBrightness(-150);
-		this.lnkDelete.SetImageShadowDepth(1);
+		this.lnkDelete.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584476))));
+		this.lnkDelete.ikz(-20);
+		this.lnkDelete.ikx(new System.Drawing.Point(1, 3));
+		this.lnkDelete.iky(-150);
+		this.lnkDelete.ikx(1);
 		this.lnkDelete.Location = new System.Drawing.Point(30, 0);
 		this.lnkDelete.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkDelete.Name = ResourceStrings.GetString(2118584501);
-		this.lnkDelete.SetHoverImage((Bitmap)null);
-		this.lnkDelete.SetHoverImageBrightness(0);
-		this.lnkDelete.SetHoverImageOffset(new System.Drawing.Point(0, 2));
-		this.lnkDelete.SetHoverImageShadowBrightness(-150);
-		this.lnkDelete.SetHoverImageShadowDepth(2);
-		this.lnkDelete.SetPressedImage((Bitmap)null);
-		this.lnkDelete.SetPressedImageBrightness(0);
-		this.lnkDelete.SetPressedImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkDelete.SetPressedImageShadowBrightness(-150);
-		this.lnkDelete.SetPressedImageShadowDepth(0);
-		this.lnkDelete.SetDisabledImage((Bitmap)null);
-		this.lnkDelete.SetImageFade(false);
-		this.lnkDelete.SetImageFadeInterval(700);
-		this.lnkDelete.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkDelete.SetImageShadow(true);
+		this.lnkDelete.iky((Bitmap)null);
+		this.lnkDelete.ild(0);
+		this.lnkDelete.iky(new System.Drawing.Point(0, 2));
+		this.lnkDelete.ilc(-150);
+		this.lnkDelete.ilb(2);
+		this.lnkDelete.ikz((Bitmap)null);
+		this.lnkDelete.ilg(0);
+		this.lnkDelete.ikz(new System.Drawing.Point(1, 3));
+		this.lnkDelete.ilf(-150);
+		this.lnkDelete.ile(0);
+		this.lnkDelete.ila((Bitmap)null);
+		this.lnkDelete.ikz(false);
+		this.lnkDelete.ilh(700);
+		this.lnkDelete.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkDelete.iky(true);
 		this.lnkDelete.Size = new System.Drawing.Size(25, 22);
-		this.lnkDelete.SetStretchImage(false);
+		this.lnkDelete.ila(false);
 		this.lnkDelete.TabIndex = 153;
 		this.lnkDelete.TabStop = false;
-		this.lnkDelete.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkDelete.SetTextFade(false);
-		this.lnkDelete.SetTextFadeInterval(700);
-		this.lnkDelete.SetTextColor(System.Drawing.Color.Black);
-		this.lnkDelete.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkDelete.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkDelete.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkDelete.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkDelete.SetTextShadowDepth(1);
-		this.lnkDelete.SetHoverTextEnabled(true);
-		this.lnkDelete.SetHoverTextColor(System.Drawing.Color.Red);
-		this.lnkDelete.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkDelete.SetHoverTextShadowDepth(1);
-		this.lnkDelete.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkDelete.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkDelete.ilb(false);
+		this.lnkDelete.ilk(700);
+		this.lnkDelete.ikx(System.Drawing.Color.Black);
+		this.lnkDelete.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkDelete.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkDelete.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkDelete.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkDelete.ilj(1);
+		this.lnkDelete.ilc(true);
+		this.lnkDelete.ikz(System.Drawing.Color.Red);
+		this.lnkDelete.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkDelete.ill(1);
+		this.lnkDelete.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkDelete, ResourceStrings.GetString(2118584484));
 		this.lnkDelete.Click += new System.EventHandler(this.miDeleteClick);
 		// 
@@ -1197,50 +1197,50 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkInsert.BackColor = System.Drawing.Color.Transparent;
 		this.lnkInsert.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkInsert.SetDisabledBrightness(-100);
+		this.lnkInsert.ili(-100);
 		this.lnkInsert.Dock = System.Windows.Forms.DockStyle.Left;
 		this.lnkInsert.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkInsert.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584553))));
-		this.lnkInsert.SetImageBrightness(-20);
-		this.lnkInsert.SetImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkInsert.SetImageShadowBrightness(-150);
-		this.lnkInsert.SetImageShadowDepth(1);
+		this.lnkInsert.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118584553))));
+		this.lnkInsert.ikz(-20);
+		this.lnkInsert.ikx(new System.Drawing.Point(1, 3));
+		this.lnkInsert.iky(-150);
+		this.lnkInsert.ikx(1);
 		this.lnkInsert.Location = new System.Drawing.Point(5, 0);
 		this.lnkInsert.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkInsert.Name = ResourceStrings.GetString(2118584605);
-		this.lnkInsert.SetHoverImage((Bitmap)null);
-		this.lnkInsert.SetHoverImageBrightness(0);
-		this.lnkInsert.SetHoverImageOffset(new System.Drawing.Point(0, 2));
-		this.lnkInsert.SetHoverImageShadowBrightness(-150);
-		this.lnkInsert.SetHoverImageShadowDepth(2);
-		this.lnkInsert.SetPressedImage((Bitmap)null);
-		this.lnkInsert.SetPressedImageBrightness(0);
-		this.lnkInsert.SetPressedImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkInsert.SetPressedImageShadowBrightness(-150);
-		this.lnkInsert.SetPressedImageShadowDepth(0);
-		this.lnkInsert.SetDisabledImage((Bitmap)null);
-		this.lnkInsert.SetImageFade(false);
-		this.lnkInsert.SetImageFadeInterval(700);
-		this.lnkInsert.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkInsert.SetImageShadow(true);
+		this.lnkInsert.iky((Bitmap)null);
+		this.lnkInsert.ild(0);
+		this.lnkInsert.iky(new System.Drawing.Point(0, 2));
+		this.lnkInsert.ilc(-150);
+		this.lnkInsert.ilb(2);
+		this.lnkInsert.ikz((Bitmap)null);
+		this.lnkInsert.ilg(0);
+		this.lnkInsert.ikz(new System.Drawing.Point(1, 3));
+		this.lnkInsert.ilf(-150);
+		this.lnkInsert.ile(0);
+		this.lnkInsert.ila((Bitmap)null);
+		this.lnkInsert.ikz(false);
+		this.lnkInsert.ilh(700);
+		this.lnkInsert.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkInsert.iky(true);
 		this.lnkInsert.Size = new System.Drawing.Size(25, 22);
-		this.lnkInsert.SetStretchImage(false);
+		this.lnkInsert.ila(false);
 		this.lnkInsert.TabIndex = 155;
 		this.lnkInsert.TabStop = false;
-		this.lnkInsert.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkInsert.SetTextFade(false);
-		this.lnkInsert.SetTextFadeInterval(700);
-		this.lnkInsert.SetTextColor(System.Drawing.Color.Black);
-		this.lnkInsert.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkInsert.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkInsert.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkInsert.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkInsert.SetTextShadowDepth(1);
-		this.lnkInsert.SetHoverTextEnabled(true);
-		this.lnkInsert.SetHoverTextColor(System.Drawing.Color.Red);
-		this.lnkInsert.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkInsert.SetHoverTextShadowDepth(1);
-		this.lnkInsert.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkInsert.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkInsert.ilb(false);
+		this.lnkInsert.ilk(700);
+		this.lnkInsert.ikx(System.Drawing.Color.Black);
+		this.lnkInsert.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkInsert.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkInsert.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkInsert.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkInsert.ilj(1);
+		this.lnkInsert.ilc(true);
+		this.lnkInsert.ikz(System.Drawing.Color.Red);
+		this.lnkInsert.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkInsert.ill(1);
+		this.lnkInsert.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkInsert, ResourceStrings.GetString(2118584591));
 		this.lnkInsert.Click += new System.EventHandler(this.miInsertClick);
 		// 
@@ -1248,50 +1248,50 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkOpen.BackColor = System.Drawing.Color.Transparent;
 		this.lnkOpen.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkOpen.SetDisabledBrightness(-100);
+		this.lnkOpen.ili(-100);
 		this.lnkOpen.Dock = System.Windows.Forms.DockStyle.Right;
 		this.lnkOpen.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkOpen.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542726))));
-		this.lnkOpen.SetImageBrightness(-20);
-		this.lnkOpen.SetImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkOpen.SetImageShadowBrightness(-150);
-		this.lnkOpen.SetImageShadowDepth(1);
+		this.lnkOpen.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542726))));
+		this.lnkOpen.ikz(-20);
+		this.lnkOpen.ikx(new System.Drawing.Point(1, 3));
+		this.lnkOpen.iky(-150);
+		this.lnkOpen.ikx(1);
 		this.lnkOpen.Location = new System.Drawing.Point(435, 0);
 		this.lnkOpen.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkOpen.Name = ResourceStrings.GetString(2118542778);
-		this.lnkOpen.SetHoverImage((Bitmap)null);
-		this.lnkOpen.SetHoverImageBrightness(0);
-		this.lnkOpen.SetHoverImageOffset(new System.Drawing.Point(0, 2));
-		this.lnkOpen.SetHoverImageShadowBrightness(-150);
-		this.lnkOpen.SetHoverImageShadowDepth(2);
-		this.lnkOpen.SetPressedImage((Bitmap)null);
-		this.lnkOpen.SetPressedImageBrightness(0);
-		this.lnkOpen.SetPressedImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkOpen.SetPressedImageShadowBrightness(-150);
-		this.lnkOpen.SetPressedImageShadowDepth(0);
-		this.lnkOpen.SetDisabledImage((Bitmap)null);
-		this.lnkOpen.SetImageFade(false);
-		this.lnkOpen.SetImageFadeInterval(700);
-		this.lnkOpen.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkOpen.SetImageShadow(true);
+		this.lnkOpen.iky((Bitmap)null);
+		this.lnkOpen.ild(0);
+		this.lnkOpen.iky(new System.Drawing.Point(0, 2));
+		this.lnkOpen.ilc(-150);
+		this.lnkOpen.ilb(2);
+		this.lnkOpen.ikz((Bitmap)null);
+		this.lnkOpen.ilg(0);
+		this.lnkOpen.ikz(new System.Drawing.Point(1, 3));
+		this.lnkOpen.ilf(-150);
+		this.lnkOpen.ile(0);
+		this.lnkOpen.ila((Bitmap)null);
+		this.lnkOpen.ikz(false);
+		this.lnkOpen.ilh(700);
+		this.lnkOpen.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkOpen.iky(true);
 		this.lnkOpen.Size = new System.Drawing.Size(25, 22);
-		this.lnkOpen.SetStretchImage(false);
+		this.lnkOpen.ila(false);
 		this.lnkOpen.TabIndex = 156;
 		this.lnkOpen.TabStop = false;
-		this.lnkOpen.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkOpen.SetTextFade(false);
-		this.lnkOpen.SetTextFadeInterval(700);
-		this.lnkOpen.SetTextColor(System.Drawing.Color.Black);
-		this.lnkOpen.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkOpen.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkOpen.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkOpen.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkOpen.SetTextShadowDepth(1);
-		this.lnkOpen.SetHoverTextEnabled(true);
-		this.lnkOpen.SetHoverTextColor(System.Drawing.Color.Red);
-		this.lnkOpen.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkOpen.SetHoverTextShadowDepth(1);
-		this.lnkOpen.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkOpen.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkOpen.ilb(false);
+		this.lnkOpen.ilk(700);
+		this.lnkOpen.ikx(System.Drawing.Color.Black);
+		this.lnkOpen.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkOpen.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkOpen.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkOpen.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkOpen.ilj(1);
+		this.lnkOpen.ilc(true);
+		this.lnkOpen.ikz(System.Drawing.Color.Red);
+		this.lnkOpen.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkOpen.ill(1);
+		this.lnkOpen.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkOpen, ResourceStrings.GetString(2118542756));
 		this.lnkOpen.Click += new System.EventHandler(this.miModifyClick);
 		// 
@@ -1299,50 +1299,50 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkSaveAs.BackColor = System.Drawing.Color.Transparent;
 		this.lnkSaveAs.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkSaveAs.SetDisabledBrightness(-100);
+		this.lnkSaveAs.ili(-100);
 		this.lnkSaveAs.Dock = System.Windows.Forms.DockStyle.Right;
 		this.lnkSaveAs.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkSaveAs.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118590033))));
-		this.lnkSaveAs.SetImageBrightness(-20);
-		this.lnkSaveAs.SetImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkSaveAs.SetImageShadowBrightness(-150);
-		this.lnkSaveAs.SetImageShadowDepth(1);
+		this.lnkSaveAs.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118590033))));
+		this.lnkSaveAs.ikz(-20);
+		this.lnkSaveAs.ikx(new System.Drawing.Point(1, 3));
+		this.lnkSaveAs.iky(-150);
+		this.lnkSaveAs.ikx(1);
 		this.lnkSaveAs.Location = new System.Drawing.Point(460, 0);
 		this.lnkSaveAs.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkSaveAs.Name = ResourceStrings.GetString(2118590020);
-		this.lnkSaveAs.SetHoverImage((Bitmap)null);
-		this.lnkSaveAs.SetHoverImageBrightness(0);
-		this.lnkSaveAs.SetHoverImageOffset(new System.Drawing.Point(0, 2));
-		this.lnkSaveAs.SetHoverImageShadowBrightness(-150);
-		this.lnkSaveAs.SetHoverImageShadowDepth(2);
-		this.lnkSaveAs.SetPressedImage((Bitmap)null);
-		this.lnkSaveAs.SetPressedImageBrightness(0);
-		this.lnkSaveAs.SetPressedImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkSaveAs.SetPressedImageShadowBrightness(-150);
-		this.lnkSaveAs.SetPressedImageShadowDepth(0);
-		this.lnkSaveAs.SetDisabledImage((Bitmap)null);
-		this.lnkSaveAs.SetImageFade(false);
-		this.lnkSaveAs.SetImageFadeInterval(700);
-		this.lnkSaveAs.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkSaveAs.SetImageShadow(true);
+		this.lnkSaveAs.iky((Bitmap)null);
+		this.lnkSaveAs.ild(0);
+		this.lnkSaveAs.iky(new System.Drawing.Point(0, 2));
+		this.lnkSaveAs.ilc(-150);
+		this.lnkSaveAs.ilb(2);
+		this.lnkSaveAs.ikz((Bitmap)null);
+		this.lnkSaveAs.ilg(0);
+		this.lnkSaveAs.ikz(new System.Drawing.Point(1, 3));
+		this.lnkSaveAs.ilf(-150);
+		this.lnkSaveAs.ile(0);
+		this.lnkSaveAs.ila((Bitmap)null);
+		this.lnkSaveAs.ikz(false);
+		this.lnkSaveAs.ilh(700);
+		this.lnkSaveAs.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkSaveAs.iky(true);
 		this.lnkSaveAs.Size = new System.Drawing.Size(20, 22);
-		this.lnkSaveAs.SetStretchImage(false);
+		this.lnkSaveAs.ila(false);
 		this.lnkSaveAs.TabIndex = 158;
 		this.lnkSaveAs.TabStop = false;
-		this.lnkSaveAs.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkSaveAs.SetTextFade(false);
-		this.lnkSaveAs.SetTextFadeInterval(700);
-		this.lnkSaveAs.SetTextColor(System.Drawing.Color.Black);
-		this.lnkSaveAs.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkSaveAs.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkSaveAs.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkSaveAs.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkSaveAs.SetTextShadowDepth(1);
-		this.lnkSaveAs.SetHoverTextEnabled(true);
-		this.lnkSaveAs.SetHoverTextColor(System.Drawing.Color.Red);
-		this.lnkSaveAs.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkSaveAs.SetHoverTextShadowDepth(1);
-		this.lnkSaveAs.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkSaveAs.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkSaveAs.ilb(false);
+		this.lnkSaveAs.ilk(700);
+		this.lnkSaveAs.ikx(System.Drawing.Color.Black);
+		this.lnkSaveAs.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkSaveAs.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkSaveAs.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkSaveAs.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkSaveAs.ilj(1);
+		this.lnkSaveAs.ilc(true);
+		this.lnkSaveAs.ikz(System.Drawing.Color.Red);
+		this.lnkSaveAs.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkSaveAs.ill(1);
+		this.lnkSaveAs.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkSaveAs, ResourceStrings.GetString(2118542805));
 		this.lnkSaveAs.Click += new System.EventHandler(this.miSaveAsClick);
 		// 
@@ -1350,68 +1350,68 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		this.lnkPreview.BackColor = System.Drawing.Color.Transparent;
 		this.lnkPreview.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.lnkPreview.SetDisabledBrightness(-100);
+		this.lnkPreview.ili(-100);
 		this.lnkPreview.Dock = System.Windows.Forms.DockStyle.Right;
 		this.lnkPreview.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.lnkPreview.SetImage((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542798))));
-		this.lnkPreview.SetImageBrightness(-20);
-		this.lnkPreview.SetImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkPreview.SetImageShadowBrightness(-150);
-		this.lnkPreview.SetImageShadowDepth(1);
+		this.lnkPreview.ikx((Bitmap)(resources.GetObject(ResourceStrings.GetString(2118542798))));
+		this.lnkPreview.ikz(-20);
+		this.lnkPreview.ikx(new System.Drawing.Point(1, 3));
+		this.lnkPreview.iky(-150);
+		this.lnkPreview.ikx(1);
 		this.lnkPreview.Location = new System.Drawing.Point(480, 0);
 		this.lnkPreview.Margin = new System.Windows.Forms.Padding(0);
 		this.lnkPreview.Name = ResourceStrings.GetString(2118542816);
-		this.lnkPreview.SetHoverImage((Bitmap)null);
-		this.lnkPreview.SetHoverImageBrightness(0);
-		this.lnkPreview.SetHoverImageOffset(new System.Drawing.Point(0, 2));
-		this.lnkPreview.SetHoverImageShadowBrightness(-150);
-		this.lnkPreview.SetHoverImageShadowDepth(2);
-		this.lnkPreview.SetPressedImage((Bitmap)null);
-		this.lnkPreview.SetPressedImageBrightness(0);
-		this.lnkPreview.SetPressedImageOffset(new System.Drawing.Point(1, 3));
-		this.lnkPreview.SetPressedImageShadowBrightness(-150);
-		this.lnkPreview.SetPressedImageShadowDepth(0);
-		this.lnkPreview.SetDisabledImage((Bitmap)null);
-		this.lnkPreview.SetImageFade(false);
-		this.lnkPreview.SetImageFadeInterval(700);
-		this.lnkPreview.SetImageRectangle(new System.Drawing.Rectangle(26, 3, 48, 48));
-		this.lnkPreview.SetImageShadow(true);
+		this.lnkPreview.iky((Bitmap)null);
+		this.lnkPreview.ild(0);
+		this.lnkPreview.iky(new System.Drawing.Point(0, 2));
+		this.lnkPreview.ilc(-150);
+		this.lnkPreview.ilb(2);
+		this.lnkPreview.ikz((Bitmap)null);
+		this.lnkPreview.ilg(0);
+		this.lnkPreview.ikz(new System.Drawing.Point(1, 3));
+		this.lnkPreview.ilf(-150);
+		this.lnkPreview.ile(0);
+		this.lnkPreview.ila((Bitmap)null);
+		this.lnkPreview.ikz(false);
+		this.lnkPreview.ilh(700);
+		this.lnkPreview.ikx(new System.Drawing.Rectangle(26, 3, 48, 48));
+		this.lnkPreview.iky(true);
 		this.lnkPreview.Size = new System.Drawing.Size(20, 22);
-		this.lnkPreview.SetStretchImage(false);
+		this.lnkPreview.ila(false);
 		this.lnkPreview.TabIndex = 157;
 		this.lnkPreview.TabStop = false;
-		this.lnkPreview.SetTextAlignment(System.Drawing.ContentAlignment.MiddleLeft);
-		this.lnkPreview.SetTextFade(false);
-		this.lnkPreview.SetTextFadeInterval(700);
-		this.lnkPreview.SetTextColor(System.Drawing.Color.Black);
-		this.lnkPreview.SetTextFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
-		this.lnkPreview.SetTextRectangle(new System.Drawing.Rectangle(0, 0, 10, 10));
-		this.lnkPreview.SetTextRenderingHint(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-		this.lnkPreview.SetTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkPreview.SetTextShadowDepth(1);
-		this.lnkPreview.SetHoverTextEnabled(true);
-		this.lnkPreview.SetHoverTextColor(System.Drawing.Color.Red);
-		this.lnkPreview.SetHoverTextShadowColor(System.Drawing.Color.FromArgb(40, 0, 0, 0));
-		this.lnkPreview.SetHoverTextShadowDepth(1);
-		this.lnkPreview.SetTrimming(System.Drawing.StringTrimming.EllipsisCharacter);
+		this.lnkPreview.ikx(System.Drawing.ContentAlignment.MiddleLeft);
+		this.lnkPreview.ilb(false);
+		this.lnkPreview.ilk(700);
+		this.lnkPreview.ikx(System.Drawing.Color.Black);
+		this.lnkPreview.ikx(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8F, System.Drawing.FontStyle.Bold));
+		this.lnkPreview.iky(new System.Drawing.Rectangle(0, 0, 10, 10));
+		this.lnkPreview.ikx(System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
+		this.lnkPreview.iky(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkPreview.ilj(1);
+		this.lnkPreview.ilc(true);
+		this.lnkPreview.ikz(System.Drawing.Color.Red);
+		this.lnkPreview.ila(System.Drawing.Color.FromArgb(40, 0, 0, 0));
+		this.lnkPreview.ill(1);
+		this.lnkPreview.ikx(System.Drawing.StringTrimming.EllipsisCharacter);
 		this.toolTip.SetToolTip(this.lnkPreview, ResourceStrings.GetString(2118541840));
 		// 
 		// title
 		// 
-		this.title.SetScrollText(false);
-		this.title.SetScrollInterval(200);
-		this.title.SetScrollStep(10);
+		this.title.alh(false);
+		this.title.alf(200);
+		this.title.alg(10);
 		this.title.BackColor = System.Drawing.Color.Transparent;
 		this.title.SetBorderColor(System.Drawing.Color.FromArgb(107, 173, 246));
 		this.title.SetBorderWidth(1);
 		this.title.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.title.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.title.ForeColor = System.Drawing.Color.White;
-		this.title.GetBackground().SetStartColor(System.Drawing.Color.Blue);
-		this.title.GetBackground().SetEndColor(System.Drawing.Color.White);
-		this.title.GetBackground().SetEnabled(false);
-		this.title.GetBackground().SetMode(Ctrls.Properties.GradientBackground.Mode.Horizontal);
-		this.title.GetBackground().SetInflate(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.title.kob().kmn(System.Drawing.Color.Blue);
+		this.title.kob().kmo(System.Drawing.Color.White);
+		this.title.kob().kmn(false);
+		this.title.kob().kmn(Ctrls.Properties.GradientBackground.Mode.Horizontal);
+		this.title.kob().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
 		this.title.SetHoverEnabled(false);
 		this.title.SetHoverFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
 		this.title.SetHoverForeColor(System.Drawing.Color.Gold);

@@ -7,11 +7,12 @@ public static class FileAttributeHelper
 	{
 		foreach (string file in Directory.GetFiles(dir, pattern))
 		{
-			DeleteFile(file);
+			luh(file);
 		}
 	}
 
-	public static void DeleteFile(string file)
+	// Deletes a file, if there is one.
+	public static void luh(string file)
 	{
 		if (File.Exists(file))
 		{
@@ -20,7 +21,8 @@ public static class FileAttributeHelper
 		}
 	}
 
-	public static void CopyFile(string src, string dst, bool overwrite)
+	// Copies a file, over a read-only destination too.
+	public static void fek(string src, string dst, bool overwrite)
 	{
 		if (File.Exists(dst))
 		{

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 // Helpers for a grid bound to a query whose first column is the row id.
 public static class GridHelper
 {
-	public static void ApplyStyle(DataGridView grid, Font font, bool readOnly)
+	// Sets the font of the cells and headers, and read-only.
+	public static void iia(DataGridView grid, Font font, bool readOnly)
 	{
 		grid.DefaultCellStyle.Font = font;
 		grid.ColumnHeadersDefaultCellStyle.Font = font;
@@ -13,7 +14,7 @@ public static class GridHelper
 	}
 
 	// Shows the named columns and hides all others.
-	public static void ShowColumns(DataGridView grid, string[] columns)
+	public static void iia(DataGridView grid, string[] columns)
 	{
 		foreach (DataGridViewColumn column in grid.Columns)
 		{
@@ -22,7 +23,7 @@ public static class GridHelper
 	}
 
 	// Selects the row with this id, if there is one.
-	public static void SelectRow(DataGridView grid, int id)
+	public static void iia(DataGridView grid, int id)
 	{
 		foreach (DataGridViewRow row in grid.Rows)
 		{
@@ -34,7 +35,7 @@ public static class GridHelper
 	}
 
 	// The id of the selected row, -1 when none is selected.
-	public static int GetSelectedId(DataGridView grid)
+	public static int iia(DataGridView grid)
 	{
 		return grid.SelectedRows.Count > 0 ? Convert.ToInt32(grid.SelectedRows[0].Cells[0].Value) : -1;
 	}

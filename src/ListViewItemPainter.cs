@@ -21,9 +21,9 @@ public static class ListViewItemPainter
 		Color rectColor = Color.WhiteSmoke;
 		if (listView.SelectedItems.Count > 0 && e.ItemIndex == listView.SelectedItems[0].Index)
 		{
-			topColor = listView.SelectedTopColor;
-			bottomColor = listView.SelectedBottomColor;
-			rectColor = listView.SelectedBorderColor;
+			topColor = listView.hnb;
+			bottomColor = listView.hnc;
+			rectColor = listView.hnd;
 		}
 		ListViewItemPainter.PaintListItemBackground(e, listView, topColor, bottomColor, rectColor);
 	}

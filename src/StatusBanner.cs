@@ -53,7 +53,8 @@ public class StatusBanner : Control
 		};
 	}
 
-	public GradientBackground GetBackground() => background;
+	// The gradient background.
+	public GradientBackground kob() => background;
 	public void SetBorderColor(Color value) { borderColor = value; Invalidate(); }
 	public void SetBorderWidth(int value) { borderWidth = value; Invalidate(); }
 	public void SetHoverEnabled(bool value) { hoverEnabled = value; Invalidate(); }
@@ -73,10 +74,10 @@ public class StatusBanner : Control
 	public void SetAnimateText(bool value) { animateText = value; }
 	public void SetAnimationInterval(int value) { animationInterval = value; }
 
-	/// <summary>When on, the text moves left by the scroll step (pixels) every scroll interval (ms), re-entering from the right.</summary>
-	public void SetScrollText(bool value) { scrollTimer.Enabled = value; scrollOffset = 0; Invalidate(); }
-	public void SetScrollInterval(int value) { scrollTimer.Interval = value; }
-	public void SetScrollStep(int value) { scrollStep = value; }
+	/// <summary>Scrolling on/off, interval and step: when on, the text moves left by the step (pixels) every interval (ms), re-entering from the right.</summary>
+	public void alh(bool value) { scrollTimer.Enabled = value; scrollOffset = 0; Invalidate(); }
+	public void alf(int value) { scrollTimer.Interval = value; }
+	public void alg(int value) { scrollStep = value; }
 
 	protected override void OnTextChanged(EventArgs e)
 	{

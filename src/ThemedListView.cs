@@ -5,11 +5,12 @@ using System.Windows.Forms;
 
 public sealed class ThemedListView : ListView
 {
-	public Color SelectedTopColor = Color.FromArgb(241, 248, 255);
+	// The selected item's gradient top and bottom colours and its border colour.
+	public Color hnb = Color.FromArgb(241, 248, 255);
 
-	public Color SelectedBottomColor = Color.FromArgb(204, 232, 255);
+	public Color hnc = Color.FromArgb(204, 232, 255);
 
-	public Color SelectedBorderColor = Color.FromArgb(153, 209, 255);
+	public Color hnd = Color.FromArgb(153, 209, 255);
 
 	public ThemedListView()
 	{

@@ -60,7 +60,7 @@ public class AttachmentTests
 
 	static string Zip(int id)
 	{
-		return AppPaths.GetArchiveDirectory() + "attachment" + id + ".zip";
+		return AppPaths.jds() + "attachment" + id + ".zip";
 	}
 
 	[Fact]
@@ -121,23 +121,23 @@ public class AttachmentTests
 		UseTempData();
 		new SQLiteCommand("INSERT INTO attachments (owner_id, record_id, kind, name) VALUES (1, 1, 1, 'a'), (1, 2, 1, 'b'), (1, 2, 1, 'c')", AppState.Connection).ExecuteNonQuery();
 		var query = new ActiveMode.QueryRunner();
-		query.Statement.Fragments.AddRange(new[] { "SELECT name", "FROM attachments", "WHERE record_id=2" });
-		query.Open();
-		var table = query.Data.Tables[0];
+		query.jex.gfe.AddRange(new[] { "SELECT name", "FROM attachments", "WHERE record_id=2" });
+		query.jfb();
+		var table = query.jey.Tables[0];
 		string names = string.Empty;
-		while (!query.Eof)
+		while (!query.jet)
 		{
-			names += query.Field("name");
-			query.MoveNext();
+			names += query.msk("name");
+			query.jfh();
 		}
 		Assert.Equal("bc", names);
 
-		query.Open("WHERE record_id=3");
-		Assert.True(query.IsEmpty());
-		Assert.True(query.Eof);
-		query.Open("WHERE record_id=1");
-		Assert.Same(table, query.Data.Tables[0]);
-		Assert.Equal("a", query.Field("name"));
+		query.jfb("WHERE record_id=3");
+		Assert.True(query.msd());
+		Assert.True(query.jet);
+		query.jfb("WHERE record_id=1");
+		Assert.Same(table, query.jey.Tables[0]);
+		Assert.Equal("a", query.msk("name"));
 		query.Dispose();
 
 		Assert.Equal(3L, ActiveMode.AttachmentStore.Evaluate("(SELECT COUNT(*) FROM attachments)"));

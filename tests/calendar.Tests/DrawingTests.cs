@@ -124,7 +124,7 @@ public class DrawingTests
 		list.Columns.Add("Name", 250);
 		list.Items.Add("First");
 		list.Items.Add("Second");
-		list.SelectedTopColor = list.SelectedBottomColor = Color.FromArgb(255, 200, 0);
+		list.hnb = list.hnc = Color.FromArgb(255, 200, 0);
 		using (Form form = Host(list))
 		{
 			list.Items[1].Selected = true;
