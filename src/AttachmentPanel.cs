@@ -439,7 +439,7 @@ public sealed class AttachmentPanel : UserControl
 			}
 			if (File.Exists(FileToView))
 			{
-				var p = Process.Start(new ProcessStartInfo(FileToView));
+				var p = Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + FileToView + "\"") : new ProcessStartInfo(FileToView));
 				if (p != null)
 				{
 					if (!p.HasExited)

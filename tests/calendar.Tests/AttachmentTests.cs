@@ -116,6 +116,48 @@ public class AttachmentTests
 	}
 
 	[Fact]
+	public void OpenHandsTheExtractedFileToXdgOpen()
+	{
+		string folder = UseTempData(), letter = folder + "letter " + Path.GetRandomFileName() + ".doc", record = folder + "record";
+		File.WriteAllBytes(letter, new byte[] { 208, 207, 17, 224, 1, 2, 3 });
+		// A recording xdg-open stands in for the desktop: it copies what it was given into the record.
+		File.WriteAllText(folder + "xdg-open", "#!/bin/sh\ncat \"$1\" > \"" + record + ".tmp\" && echo \"$1\" >> \"" + record + ".tmp\" && mv \"" + record + ".tmp\" \"" + record + "\"\n");
+		System.Diagnostics.Process.Start("chmod", "+x \"" + folder + "xdg-open\"").WaitForExit();
+		string path = Environment.GetEnvironmentVariable("PATH");
+		Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+		var form = new Form();
+		var panel = new AttachmentPanel { ownerId = 7, selectedFileId = 5, connection = AppState.Connection };
+		form.Controls.Add(panel);
+		form.Show();
+		panel.Refresh(-1);
+		ToolStripItemCollection menu = ((DataGridView)panel.Controls.Find("grdData", true)[0]).ContextMenuStrip.Items;
+		string extracted = Path.GetTempPath() + Path.GetFileName(letter);
+		try
+		{
+			Answer(letter);
+			menu["miInsert"].PerformClick();
+			// Twice: the second Open replaces the read-only file the first one left.
+			for (int n = 0; n < 2; n++)
+			{
+				File.Delete(record);
+				menu["miModify"].PerformClick();
+				for (int i = 0; i < 100 && !File.Exists(record); i++)
+				{
+					Thread.Sleep(100);
+				}
+				Assert.Equal(File.ReadAllBytes(letter).Concat(System.Text.Encoding.UTF8.GetBytes(extracted + "\n")), File.ReadAllBytes(record));
+			}
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("PATH", path);
+		}
+		File.SetAttributes(extracted, FileAttributes.Normal);
+		File.Delete(extracted);
+		form.Dispose();
+	}
+
+	[Fact]
 	public void QueryRunnerWalksRowsAndRequeriesIntoTheBoundTable()
 	{
 		UseTempData();
