@@ -13,6 +13,7 @@ public static class SettingsHost
 	public static class ValueStore
 	{
 		private static readonly string[] Kinds = { "Selection", "Checked", "Marks" };
+		private static readonly Dictionary<string, Dictionary<int, int>> maps = new Dictionary<string, Dictionary<int, int>>();
 
 		public static Dictionary<int, int> Selection(ChannelKey channel)
 		{
@@ -54,9 +55,15 @@ public static class SettingsHost
 			return orLater;
 		}
 
+		// Read from the file once: the same map is handed out on every call, as application settings do.
 		private static Dictionary<int, int> Read(ChannelKey channel, string kind)
 		{
-			var map = new Dictionary<int, int>();
+			Dictionary<int, int> map;
+			if (maps.TryGetValue(Key(channel, kind), out map))
+			{
+				return map;
+			}
+			map = maps[Key(channel, kind)] = new Dictionary<int, int>();
 			foreach (string pair in SettingsStore.Get(Key(channel, kind), string.Empty).Split(new char[] {';'}, StringSplitOptions.RemoveEmptyEntries))
 			{
 				string[] parts = pair.Split('=');
@@ -67,8 +74,8 @@ public static class SettingsHost
 
 		private static void Write(ChannelKey channel, string kind, Dictionary<int, int> value)
 		{
+			maps[Key(channel, kind)] = value;
 			SettingsStore.Set(Key(channel, kind), string.Join(";", value.Select(p => p.Key + "=" + p.Value)));
-			SettingsStore.Save();
 		}
 
 		private static string Key(ChannelKey channel, string kind)

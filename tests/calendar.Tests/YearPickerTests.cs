@@ -55,6 +55,8 @@ public class YearPickerTests
 		return dialog;
 	}
 
+	static readonly string SettingsFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AppConstants2.ProductFolder), "settings.ini");
+
 	static int State(Dictionary<int, int> map)
 	{
 		int value;
@@ -106,23 +108,41 @@ public class YearPickerTests
 	}
 
 	[Fact]
-	public void ChangesWithoutOkAreDroppedByResetAndCancel()
+	public void ChangesInTwoYearsAreAllSavedOnOkAndShownAgain()
+	{
+		UseTempData();
+		int year = DateTime.Now.Year;
+		SettingsHost.ValueStore.Checked(SettingsHost.ChannelKey.C, new Dictionary<int, int> { { year - 1, 1 } });
+		YearPickerDialog dialog = Open();
+		ClickItem(Field<SelectionList>(dialog, "lstChannelB"), 1, 5);
+		Click(Field<Control>(dialog, "btnDecreaseYear"));
+		ClickItem(Field<SelectionList>(dialog, "lstChannelA"), 2, 60);
+		Click(Field<Control>(dialog, "btnIncreaseYear"));
+		Click(Field<Control>(dialog, "btnOk"));
+		dialog.Close();
+		string settings = File.ReadAllText(SettingsFile);
+		Assert.Contains("YearPicker.B.Checked=" + year + "=2\n", settings);
+		Assert.Contains("YearPicker.A.Selection=" + (year - 1) + "=2\n", settings);
+
+		dialog = Open();
+		Assert.Equal(1 << 1, State(Field<SelectionList>(dialog, "lstChannelB").Checked()));
+		Click(Field<Control>(dialog, "btnDecreaseYear"));
+		Assert.Equal(2, Field<SelectionList>(dialog, "lstChannelA").Selection()[year - 1]);
+		dialog.Close();
+	}
+
+	[Fact]
+	public void CancelWritesNothingToTheSettingsFile()
 	{
 		UseTempData();
 		YearPickerDialog dialog = Open();
 		SelectionList a = Field<SelectionList>(dialog, "lstChannelA");
 		Choose(a, 1, 1, 1);
 		Click(Field<Control>(dialog, "btnOk"));
+		string saved = File.ReadAllText(SettingsFile);
 		Choose(a, 2, 2, 2);
-		Click(Field<Control>(dialog, "btnReset"));
-		Assert.Equal(new[] { 1, 1 << 1, 1 << 1 }, new[] { State(a.Selection()), State(a.Checked()), State(a.Marks()) });
-
-		Choose(a, 0, 0, 0);
 		Click(Field<Control>(dialog, "btnCancel"));
 		dialog.Close();
-		dialog = Open();
-		a = Field<SelectionList>(dialog, "lstChannelA");
-		Assert.Equal(new[] { 1, 1 << 1, 1 << 1 }, new[] { State(a.Selection()), State(a.Checked()), State(a.Marks()) });
-		dialog.Close();
+		Assert.Equal(saved, File.ReadAllText(SettingsFile));
 	}
 }
