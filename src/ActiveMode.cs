@@ -8,7 +8,7 @@ using System.IO;
 // The storage backend of the library: the SQLite database in the data folder (ModeKind.Design).
 public static class ActiveMode
 {
-	public static ModeKind Current { get; set; } = (ModeKind)Enum.Parse(typeof(ModeKind), SettingsStore.Get(nameof(ActiveMode), nameof(ModeKind.Design)));
+	public static ModeKind Current { get; } = ModeKind.Design;
 
 	// Closes the database and opens it again at the current data folder.
 	public static void Reopen()

@@ -321,10 +321,9 @@ public sealed class ZipHelper
 				}
 			}
 		}
-		catch (Exception ex)
+		catch (Exception)
 		{
 			result = false;
-			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		finally
 		{

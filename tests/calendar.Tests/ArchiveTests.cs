@@ -97,7 +97,7 @@ public class ArchiveTests : IDisposable
 	}
 
 	[Fact]
-	public void EachZipCallReportsAMissingInputAndReturnsFalse()
+	public void EachZipCallReturnsFalseOnAMissingInputAndAllButExtractArchiveToDirectoryReportIt()
 	{
 		string missing = this.dir + "missing.zip";
 		using (Answer(false))
@@ -107,7 +107,7 @@ public class ArchiveTests : IDisposable
 			Assert.False(ZipHelper.ExtractArchive(missing, this.dir + "m.txt", true));
 			Assert.False(ZipHelper.ExtractArchiveToDirectory(missing, this.dir + "m/", true));
 		}
-		Assert.Equal(4, this.messages.Count);
+		Assert.Equal(3, this.messages.Count);
 		Assert.All(this.messages, m => Assert.Contains("missing", m));
 	}
 

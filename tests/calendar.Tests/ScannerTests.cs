@@ -17,7 +17,6 @@ public class ScannerTests
 	[Fact]
 	public void ListsTheSourcesSortedAndShowsTheSavedOptionsAgain()
 	{
-		YearPickerTests.UseTempData();
 		ScannerSettingsForm form = Open("Zeta Scan;Alpha Scan");
 		ComboBox source = YearPickerTests.Field<ComboBox>(form, "sourceComboBox");
 		Assert.True(form.scannerAvailable);
@@ -42,7 +41,6 @@ public class ScannerTests
 	[Fact]
 	public void WithoutSourceItWarnsAndMarksTheScannerUnavailable()
 	{
-		YearPickerTests.UseTempData();
 		string warning = null;
 		// The warning is a modal message box: a timer running inside its message loop reads and closes it.
 		using (var timer = new Timer { Interval = 200 })

@@ -8,7 +8,7 @@ using Xunit;
 public class YearPickerTests
 {
 	// Points the library at a new empty data folder (its settings file included).
-	public static void UseTempData()
+	static void UseTempData()
 	{
 		TestEnvironment.UseData(TestEnvironment.NewFolder());
 		// The states live in the run's one settings file: each test starts without any.
