@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -28,7 +27,7 @@ public class AttachmentTests
 
 	// Answers the next modal form (a file dialog or a message box): types the path, if any,
 	// into its file name box and presses its accept button.
-	static void Answer(string path)
+	internal static void Answer(string path)
 	{
 		var timer = new System.Windows.Forms.Timer { Interval = 100 };
 		timer.Tick += (s, e) =>
@@ -68,7 +67,7 @@ public class AttachmentTests
 	{
 		Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 		string folder = UseTempData();
-		string notes = folder + "notes.txt", data = folder + "data.bin", copy = folder + "copy.bin";
+		string notes = folder + "Tom's notes.txt", data = folder + "data.bin", copy = folder + "copy.bin";
 		File.WriteAllText(notes, new string('n', 100));
 		File.WriteAllBytes(data, Enumerable.Range(0, 3072).Select(i => (byte)(i * 7)).ToArray());
 		var form = new Form();
@@ -83,8 +82,9 @@ public class AttachmentTests
 		menu["miInsert"].PerformClick();
 		Answer(data);
 		menu["miInsert"].PerformClick();
-		Assert.Equal(new[] { "data.bin 3.0 KB", "notes.txt 100 B" }, Rows(grid));
-		int notesId = Id(grid, "notes.txt"), dataId = Id(grid, "data.bin");
+		string[] both = { "data.bin 3.0 KB", "Tom's notes.txt 100 B" };
+		Assert.Equal(both, Rows(grid));
+		int notesId = Id(grid, "Tom's notes.txt"), dataId = Id(grid, "data.bin");
 
 		panel.Refresh(dataId);
 		Assert.Equal("data.bin", panel.GetSelectedFileName());
@@ -92,70 +92,29 @@ public class AttachmentTests
 		menu["miSaveAs"].PerformClick();
 		Assert.Equal(File.ReadAllBytes(data), File.ReadAllBytes(copy));
 
+		AttachmentPanel.CopyAttachmentFiles(3, 4, 7);
+		panel.selectedFileId = 4;
+		panel.Refresh(-1);
+		Assert.Equal(both, Rows(grid));
+		int copyId = Id(grid, "data.bin"), notesCopyId = Id(grid, "Tom's notes.txt");
+		Assert.NotEqual(dataId, copyId);
+		Assert.Equal(File.ReadAllBytes(Zip(dataId)), File.ReadAllBytes(Zip(copyId)));
+
+		AttachmentPanel.DeleteAttachmentFiles(4, 7);
+		// a record without attachments has nothing to delete
+		AttachmentPanel.DeleteAttachmentFiles(4, 7);
+		panel.Refresh(-1);
+		Assert.Empty(Rows(grid));
+		Assert.False(File.Exists(Zip(copyId)) || File.Exists(Zip(notesCopyId)));
+		Assert.True(File.Exists(Zip(dataId)));
+
+		panel.selectedFileId = 3;
 		panel.Refresh(notesId);
 		Answer(null);
 		menu["miDelete"].PerformClick();
 		Assert.Equal(new[] { "data.bin 3.0 KB" }, Rows(grid));
 		Assert.False(File.Exists(Zip(notesId)));
 		Assert.True(File.Exists(Zip(dataId)));
-
-		AttachmentPanel.CopyAttachmentFiles(3, 4, 7);
-		panel.selectedFileId = 4;
-		panel.Refresh(-1);
-		Assert.Equal(new[] { "data.bin 3.0 KB" }, Rows(grid));
-		int copyId = Id(grid, "data.bin");
-		Assert.NotEqual(dataId, copyId);
-		Assert.Equal(File.ReadAllBytes(Zip(dataId)), File.ReadAllBytes(Zip(copyId)));
-
-		AttachmentPanel.DeleteAttachmentFiles(4, 7);
-		panel.Refresh(-1);
-		Assert.Empty(Rows(grid));
-		Assert.False(File.Exists(Zip(copyId)));
-		Assert.True(File.Exists(Zip(dataId)));
 		form.Dispose();
-	}
-
-	[Fact]
-	public void QueryRunnerWalksRowsAndRequeriesIntoTheBoundTable()
-	{
-		UseTempData();
-		new SQLiteCommand("INSERT INTO attachments (owner_id, record_id, kind, name) VALUES (1, 1, 1, 'a'), (1, 2, 1, 'b'), (1, 2, 1, 'c')", AppState.Connection).ExecuteNonQuery();
-		var query = new ActiveMode.QueryRunner();
-		query.Statement.Fragments.AddRange(new[] { "SELECT name", "FROM attachments", "WHERE record_id=2" });
-		query.Open();
-		var table = query.Data.Tables[0];
-		string names = string.Empty;
-		while (!query.Eof)
-		{
-			names += query.Field("name");
-			query.MoveNext();
-		}
-		Assert.Equal("bc", names);
-
-		query.Open("WHERE record_id=3");
-		Assert.True(query.IsEmpty());
-		Assert.True(query.Eof);
-		query.Open("WHERE record_id=1");
-		Assert.Same(table, query.Data.Tables[0]);
-		Assert.Equal("a", query.Field("name"));
-		query.Dispose();
-
-		Assert.Equal(3L, ActiveMode.AttachmentStore.Evaluate("(SELECT COUNT(*) FROM attachments)"));
-	}
-
-	[Fact]
-	public void SettingsAreKeptPerKeyAndSectionInTheCurrentDatabase()
-	{
-		UseTempData();
-		SettingsStore2.WriteValue(AppState.Connection, "main", "Sort", "<a/>");
-		SettingsStore2.WriteValue(AppState.Connection, "main", "Query", "<b/>");
-		SettingsStore2.WriteValue(AppState.Connection, "main", "Sort", "<c/>");
-		Assert.Equal("<c/>", SettingsStore2.ReadValue(AppState.Connection, "main", "Sort", "none"));
-		Assert.Equal("<b/>", SettingsStore2.ReadValue(AppState.Connection, "main", "Query", "none"));
-		Assert.Equal("none", SettingsStore2.ReadValue(AppState.Connection, "other", "Sort", "none"));
-
-		string folder = UseTempData();
-		Assert.Equal("none", SettingsStore2.ReadValue(AppState.Connection, "main", "Sort", "none"));
-		Assert.True(File.Exists(AppInfo.GetDataFolder(AppInfo.LocationKind.Directory, folder) + AppInfo.GetDatabaseFolderName() + AppConstants2.DatabaseFileName));
 	}
 }

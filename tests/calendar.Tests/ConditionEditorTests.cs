@@ -1,12 +1,12 @@
 using System;
 using System.Data.SQLite;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml;
 using Xunit;
 
 public class ConditionEditorTests
@@ -47,10 +47,10 @@ public class ConditionEditorTests
 		return (list is ComboBox ? ((ComboBox)list).Items.Cast<object>() : ((ListBox)list).Items.Cast<object>()).Select(i => i.ToString()).ToArray();
 	}
 
-	static ConditionEditor HostEditor(string itemsXml)
+	static ConditionEditor HostEditor(string itemsXml, string fields = null)
 	{
 		var form = new Form { Width = 800, Height = 300 };
-		var editor = new ConditionEditor { Dock = DockStyle.Fill, FieldsXml = Fields, ItemsXml = itemsXml };
+		var editor = new ConditionEditor { Dock = DockStyle.Fill, FieldsXml = fields ?? Fields, ItemsXml = itemsXml };
 		form.Controls.Add(editor);
 		form.Show();
 		editor.LoadData();
@@ -74,9 +74,9 @@ public class ConditionEditorTests
 			.Select(r => r.Joiner + "|" + r.ColumnId + "|" + r.Operator + "|" + r.Value).ToArray();
 	}
 
-	static SettingsDialog OpenDialog(SearchMode mode)
+	static SettingsDialog OpenDialog(SearchMode mode, string key = "people-search")
 	{
-		var dialog = new SettingsDialog { searchMode = mode, settingsKey = "people-search", keywordValue = Fields };
+		var dialog = new SettingsDialog { searchMode = mode, settingsKey = key, keywordValue = Fields };
 		dialog.Show();
 		return dialog;
 	}
@@ -100,33 +100,36 @@ public class ConditionEditorTests
 		AddCondition(editor, 2, "AND", "<", "numCriteriaValue", 42m);
 		string[] added = { "|1|=|Jakarta <&> 'x' 50%", "OR|2|>=|" + new DateTime(2020, 5, 17).ToShortDateString(), "AND|3|<|42" };
 		Assert.Equal(added, Conditions(editor));
+		// the list draws each condition: its joiner (none on the first), then the caption in navy and the value in green from the
+		// left of their columns; the selected one on a gradient from white to light steel blue
+		ListBox list = Get<ListBox>(editor, "lstGetConditions");
+		using (Bitmap drawn = DrawingTests.Shot(list))
+		{
+			int valueLeft = (list.Width - 110) / 2 + 110;
+			for (int row = 0; row < 3; row++)
+			{
+				Assert.Equal(row > 0, DrawingTests.Count(drawn, new Rectangle(0, row * 22, 40, 22), Color.Black) > 0);
+				Assert.True(DrawingTests.Count(drawn, new Rectangle(50, row * 22, 60, 22), Color.Navy) > 5);
+				Assert.True(DrawingTests.Count(drawn, new Rectangle(valueLeft, row * 22, 60, 22), Color.Green) > 5);
+				Color bottom = drawn.GetPixel(valueLeft - 80, row * 22 + 21);
+				Assert.True(row == list.SelectedIndex ? DrawingTests.Near(bottom, Color.FromArgb(162, 192, 217)) : bottom.ToArgb() == Color.White.ToArgb());
+			}
+		}
 
 		editor.BuildItemsXml();
 		Assert.Equal(added, Conditions(HostEditor(editor.ItemsXml)));
 	}
 
 	[Fact]
-	public void OperatorsFollowTheFieldTypeAndTheTableComesFromTheCatalogue()
+	public void OperatorsFollowTheFieldTypeAndACaptionShowsTheValueOfItsQuery()
 	{
 		UseTempData();
-		ConditionEditor editor = HostEditor(string.Empty);
+		ConditionEditor editor = HostEditor(string.Empty, Fields.Replace("<Caption>Age<", "<Caption>Age ({(SELECT COUNT(*) FROM people WHERE owner_id=@id)})<"));
 		ComboBox operators = Get<ComboBox>(editor, "cmbGetConditionOperator");
 		Assert.Equal(new[] { "=", "<>", "LIKE" }, Items(operators));
 		Get<ComboBox>(editor, "cmbGetConditions").SelectedIndex = 2;
 		Assert.Equal(new[] { "=", "<>", ">", ">=", "<", "<=" }, Items(operators));
-		Assert.Equal("people", DataAccess.ObtainTableName("CITY"));
-		Assert.Equal(string.Empty, DataAccess.ObtainTableName("Nowhere"));
-	}
-
-	[Fact]
-	public void TextCodecKeepsMarkupOutOfTheXmlAndGivesTheTextBack()
-	{
-		string text = "a<b & c>'d' \"e\" 100% + %41\n\u00e9";
-		string encoded = TextCodec.Encode(text);
-		Assert.Equal(-1, encoded.IndexOfAny("<>&\"\n".ToCharArray()));
-		var document = new XmlDocument();
-		document.LoadXml("<Value>" + encoded + "</Value>");
-		Assert.Equal(text, TextCodec.Decode(document.DocumentElement.InnerText));
+		Assert.Equal("Age (4)", Items(Get<ComboBox>(editor, "cmbGetConditions"))[2]);
 	}
 
 	[Fact]
@@ -153,12 +156,18 @@ public class ConditionEditorTests
 			Assert.Equal(new[] { "City", "Notes" }, Items(Get<ListBox>(Get<KeywordPanel>(dialog, "keywordPanel"), "itemListBox")));
 			Assert.Equal(new[] { "Born DESC" }, Items(Get<ListBox>(Get<SortPanel>(dialog, "sortPanel"), "itemListBox")));
 			Assert.Equal(new[] { "|1|LIKE|Ja%" }, Conditions(Get<ConditionEditor>(dialog, "conditionEditor")));
-			// the first pass adds a keyword and cancels: the second finds the saved items unchanged
+			// the first pass adds a keyword and cancels: the second finds the saved items unchanged, adds it again and saves
 			AddField(Get<KeywordPanel>(dialog, "keywordPanel"), 2);
-			Click(Get<Control>(dialog, "cancelButton"));
-			Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
+			Click(Get<Control>(dialog, pass == 0 ? "cancelButton" : "okButton"));
+			Assert.Equal(pass == 0 ? DialogResult.Cancel : DialogResult.OK, dialog.DialogResult);
 			dialog.Dispose();
 		}
+		dialog = OpenDialog(SearchMode.None);
+		Assert.Equal(new[] { "City", "Notes", "Age" }, Items(Get<ListBox>(Get<KeywordPanel>(dialog, "keywordPanel"), "itemListBox")));
+		dialog.Dispose();
+		dialog = OpenDialog(SearchMode.None, "other-search");
+		Assert.Empty(Items(Get<ListBox>(Get<KeywordPanel>(dialog, "keywordPanel"), "itemListBox")));
+		dialog.Dispose();
 	}
 
 	[Fact]

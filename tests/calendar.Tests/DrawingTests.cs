@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel.Design;
 using System.Drawing;
-using System.Drawing.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -18,14 +17,14 @@ public class DrawingTests
 		return form;
 	}
 
-	static Bitmap Shot(Control c)
+	internal static Bitmap Shot(Control c)
 	{
 		Bitmap b = new Bitmap(c.Width, c.Height);
 		c.DrawToBitmap(b, new Rectangle(Point.Empty, c.Size));
 		return b;
 	}
 
-	static bool Near(Color a, Color b, int tolerance = 8)
+	internal static bool Near(Color a, Color b, int tolerance = 8)
 	{
 		return Math.Abs(a.R - b.R) <= tolerance && Math.Abs(a.G - b.G) <= tolerance && Math.Abs(a.B - b.B) <= tolerance;
 	}
@@ -56,14 +55,16 @@ public class DrawingTests
 		using (Form form = Host(banner))
 		{
 			banner.SetTitleText("MMMM");
+			// the title's shadow is its colour 155 darker, which takes yellow's blue below zero
+			banner.SetTitleColor(Color.Yellow);
 			Bitmap b = Shot(banner);
-			Assert.True(Count(b, new Rectangle(10, 10, 120, 35), Color.White) > 50);
+			Assert.True(Count(b, new Rectangle(10, 10, 120, 35), Color.Yellow) > 50);
 			Assert.True(Count(b, new Rectangle(10, 120, 250, 20), Color.White) > 10, "footer: the assembly's copyright");
 			Assert.Equal(Color.Navy.ToArgb(), b.GetPixel(590, 140).ToArgb());
 		}
 	}
 
-	static int Count(Bitmap b, Rectangle r, Color c)
+	internal static int Count(Bitmap b, Rectangle r, Color c)
 	{
 		int n = 0;
 		for (int x = r.Left; x < r.Right; x++)
@@ -132,17 +133,18 @@ public class DrawingTests
 			Application.DoEvents();
 			Assert.True(Near(Screen(list, 1), Color.FromArgb(255, 200, 0)));
 			Assert.True(Screen(list, 0).R > 240 && Screen(list, 0).B > 240);
+			Assert.True(Screen(list, 1, true).R > 240 && Screen(list, 1, true).B > 240, "the selected item's corners are rounded off");
 		}
 	}
 
-	// Mono's ListView.DrawToBitmap leaves out the items, so read the screen (Xvfb).
-	static Color Screen(ListView list, int index)
+	// Mono's ListView.DrawToBitmap leaves out the items, so read the screen (Xvfb): the middle of the item, or its top left corner.
+	static Color Screen(ListView list, int index, bool corner = false)
 	{
 		Rectangle r = list.Items[index].Bounds;
 		using (Bitmap b = new Bitmap(1, 1))
 		{
 			using (Graphics g = Graphics.FromImage(b))
-				g.CopyFromScreen(list.PointToScreen(new Point(r.Left + 200, r.Top + r.Height / 2)), Point.Empty, new Size(1, 1));
+				g.CopyFromScreen(list.PointToScreen(corner ? new Point(r.Left + 3, r.Top) : new Point(r.Left + 200, r.Top + r.Height / 2)), Point.Empty, new Size(1, 1));
 			return b.GetPixel(0, 0);
 		}
 	}
@@ -198,36 +200,5 @@ public class DrawingTests
 		// created by name: naming the type here would need a System.Design reference in the test project
 		((IDesignerFilter)typeof(GradientPanel).Assembly.CreateInstance("HiddenPropertiesDesigner")).PreFilterProperties(properties);
 		Assert.Equal(new object[] { "Text" }, new ArrayList(properties.Keys).ToArray());
-	}
-
-	[Fact]
-	public void DrawTextXAlignsTextAndOffsetsItsShadow()
-	{
-		using (Bitmap b = new Bitmap(100, 40))
-		using (Graphics g = Graphics.FromImage(b))
-		{
-			g.Clear(Color.White);
-			GraphicsHelper.DrawTextX(g, "MM", new Font("DejaVu Sans", 10), Color.Black, Color.Red, 3, new Rectangle(0, 0, 100, 40), ContentAlignment.BottomRight, TextRenderingHint.SingleBitPerPixelGridFit, StringTrimming.None);
-			Assert.Equal(0, Count(b, new Rectangle(0, 0, 50, 40), Color.Black));
-			Assert.True(Count(b, new Rectangle(60, 20, 40, 20), Color.Black) > 10);
-			Assert.True(Count(b, new Rectangle(60, 20, 40, 20), Color.Red) > 5, "shadow, shifted down-right");
-		}
-	}
-
-	[Fact]
-	public void RoundedFillLeavesTheCornersAndColourHelpersStayInRange()
-	{
-		using (Bitmap b = new Bitmap(40, 40))
-		using (Graphics g = Graphics.FromImage(b))
-		{
-			GraphicsHelper.ckm(g, new Rectangle(0, 0, 40, 40), 10, Brushes.Black, CornerStyle.In);
-			Assert.Equal(0, b.GetPixel(0, 0).A);
-			Assert.Equal(Color.Black.ToArgb(), b.GetPixel(20, 0).ToArgb());
-			GraphicsHelper.ckm(g, new Rectangle(0, 0, 40, 40), 0, Brushes.Black, CornerStyle.In);
-			Assert.Equal(Color.Black.ToArgb(), b.GetPixel(0, 0).ToArgb());
-		}
-		Assert.Equal(Color.FromArgb(100, 100, 0).ToArgb(), ColorHelper.ChangeBrightness(Color.FromArgb(255, 255, 100), -155).ToArgb());
-		Assert.Equal(Color.FromArgb(255, 255, 255).ToArgb(), ColorHelper.ChangeBrightness(Color.FromArgb(200, 250, 255), 60).ToArgb());
-		Assert.Equal(Color.White.ToArgb(), ColorHelper.LighterColor(Color.SteelBlue, 100).ToArgb());
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
@@ -12,7 +13,9 @@ public class LocationTests
 	[Fact]
 	public void ApplyCopiesTheDataAndTheNextStartOpensItThere()
 	{
-		string from = NewFolder(), to = NewFolder();
+		// the new folder's name holds a backslash, which the settings file keeps
+		string from = NewFolder(), to = Path.Combine(NewFolder(), "data\\2020");
+		Directory.CreateDirectory(to);
 		UseData(from);
 		File.WriteAllText(AppPaths.GetAttachmentDirectory() + "note.doc", "note");
 		string caption = null;
@@ -23,17 +26,51 @@ public class LocationTests
 			Assert.Equal(to, Get<TextBox>(dialog, "pathTextBox").Text);
 			Control apply = Get<Control>(dialog, "applyButton");
 			Assert.True(apply.Enabled);
-			using (OnNextDialog(form => caption = form.Text))
+			using (OnDialogs(form => caption = form.Text))
 			{
 				Click(apply);
 			}
+			Assert.Equal(AppState.AppTitle + Text(2118599771), caption);
+			string database = to + "/Database/calendar.db";
+			Assert.True(File.Exists(database));
+			Assert.Equal("note", File.ReadAllText(to + "/Attachments/note.doc"));
+			Assert.Equal(database, OpenDatabase());
+			Assert.Equal(database, InNextStart(() => AppDomain.CurrentDomain.SetData("result", OpenDatabase())));
+
+			// back to the first folder, which has a database: it is opened as it is, nothing is copied over it
+			File.WriteAllText(to + "/Attachments/note.doc", "changed");
+			caption = null;
+			Browse(dialog, from);
+			using (OnDialogs(form => caption = form.Text))
+			{
+				Click(apply);
+			}
+			Assert.Equal(AppState.AppTitle + Text(2118599771), caption);
+			Assert.Equal(from + "/Database/calendar.db", OpenDatabase());
+			Assert.Equal("note", File.ReadAllText(from + "/Attachments/note.doc"));
 		}
-		Assert.Equal(AppState.AppTitle + Text(2118599771), caption);
-		string database = AppInfo.GetDataFolder(AppInfo.LocationKind.Directory, to) + AppInfo.GetDatabaseFolderName() + AppConstants2.DatabaseFileName;
-		Assert.True(File.Exists(database));
-		Assert.Equal("note", File.ReadAllText(AppPaths.GetAttachmentDirectory() + "note.doc"));
-		Assert.Equal(database, OpenDatabase());
-		Assert.Equal(database, InNextStart(() => AppDomain.CurrentDomain.SetData("result", OpenDatabase())));
+	}
+
+	[Fact]
+	public void ApplyTellsWhenTheDataCannotBeCopied()
+	{
+		string from = NewFolder(), to = NewFolder();
+		UseData(from);
+		// the new folder holds a file where the data has a folder
+		Directory.CreateDirectory(from + "/Scans");
+		File.WriteAllText(to + "/Scans", "scans");
+		List<string> captions = new List<string>();
+		using (LocationDialog dialog = new LocationDialog())
+		{
+			dialog.Show();
+			Browse(dialog, to);
+			using (OnDialogs(form => captions.Add(form.Text)))
+			{
+				Click(Get<Control>(dialog, "applyButton"));
+			}
+		}
+		Assert.Equal(new[] { Text(2118588900), AppState.AppTitle + Text(2118599771) }, captions);
+		Assert.Equal(to + "/Database/calendar.db", OpenDatabase());
 	}
 
 	[Fact]
@@ -63,58 +100,6 @@ public class LocationTests
 		}
 	}
 
-	[Fact]
-	public void SettingsAreReadBackAtTheNextStart()
-	{
-		AppConfig.ScanSettings.Quality = 55;
-		SettingsStore.Set("LocationTests", "C:\\data\nline=2");
-		Assert.Equal("55|C:\\data\nline=2", InNextStart(() => AppDomain.CurrentDomain.SetData("result",
-			AppConfig.ScanSettings.Quality + "|" + SettingsStore.Get("LocationTests", "unset"))));
-	}
-
-	[Fact]
-	public void AGuardedOperationCannotBeEnteredTwice()
-	{
-		string refused = null;
-		Assert.True(AccessGuard.TryEnter("move", "busy"));
-		using (OnNextDialog(form => refused = form.Text))
-		{
-			Assert.False(AccessGuard.TryEnter("move", "busy"));
-		}
-		AccessGuard.Leave();
-		Assert.Equal("move", refused);
-		Assert.True(AccessGuard.TryEnter("move", "busy"));
-		AccessGuard.Leave();
-	}
-
-	[Fact]
-	public void DataFoldersEndInOneSeparatorAndAreMadeWhenAsked()
-	{
-		string folder = Path.Combine(NewFolder(), "new");
-		Assert.Equal(folder + "/", AppInfo.GetDataFolder(AppInfo.LocationKind.Directory, folder));
-		Assert.False(Directory.Exists(folder));
-		Assert.Equal(folder + "/", AppInfo.GetDataFolder(AppInfo.LocationKind.Directory, folder + "/", true));
-		Assert.True(Directory.Exists(folder));
-		string documents = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Text(2118601428) + PathFormatter.Clean(AppConstants2.ProductFolder + Text(2118601388)) + "/";
-		Assert.Equal(documents, AppInfo.GetDataFolder(AppInfo.LocationKind.Documents, folder));
-		Assert.Equal(documents, AppInfo.GetDataFolder(AppInfo.LocationKind.None, folder));
-	}
-
-	[Fact]
-	public void PathFormatterRules()
-	{
-		Assert.Equal("O''Brien''s", PathFormatter.gfa("O'Brien's"));
-		Assert.Equal("SELECT 1", PathFormatter.ExtractBetween("Total {SELECT 1} of {x}", "{", "}"));
-		Assert.Equal(string.Empty, PathFormatter.ExtractBetween("Total {SELECT 1", "{", "}"));
-		Assert.Equal("Firm Ltd/app/Data", PathFormatter.Clean("Firm <Ltd>/app?/Data*\t"));
-	}
-
-	[Fact]
-	public void CopyFolderReportsAFailure()
-	{
-		Assert.False(SettingsStore.CopyFolder(Path.Combine(NewFolder(), "missing"), NewFolder()));
-	}
-
 	// The file of the database the library has open.
 	private static string OpenDatabase()
 	{
@@ -127,7 +112,7 @@ public class LocationTests
 	}
 
 	// Runs work with the library loaded afresh, as at the start of a new process; work leaves its answer as "result".
-	private static string InNextStart(CrossAppDomainDelegate work)
+	internal static string InNextStart(CrossAppDomainDelegate work)
 	{
 		AppDomain start = AppDomain.CreateDomain("next start", null, AppDomain.CurrentDomain.SetupInformation);
 		try
@@ -145,14 +130,14 @@ public class LocationTests
 	private static void Browse(LocationDialog dialog, string folder)
 	{
 		FolderBrowserDialog browser = Get<FolderBrowserDialog>(dialog, "folderBrowserDialog");
-		using (OnNextDialog(form => browser.SelectedPath = folder, true))
+		using (OnDialogs(form => browser.SelectedPath = folder, true))
 		{
 			Click(Get<Control>(dialog, "browseButton"));
 		}
 	}
 
-	// Handles the next modal dialog (a message box or the folder browser) while it is open, then closes or accepts it.
-	private static IDisposable OnNextDialog(Action<Form> handle, bool accept = false)
+	// Handles each modal dialog (a message box or the folder browser) while it is open, then closes or accepts it.
+	private static IDisposable OnDialogs(Action<Form> handle, bool accept = false)
 	{
 		Timer timer = new Timer { Interval = 100 };
 		timer.Tick += (sender, e) =>
@@ -161,7 +146,6 @@ public class LocationTests
 			{
 				if (form.Modal)
 				{
-					timer.Stop();
 					handle(form);
 					if (accept)
 					{

@@ -31,12 +31,15 @@ public class ScannerTests
 		YearPickerTests.Field<Button>(form, "okButton").PerformClick();
 		form.Close();
 
-		form = Open("Zeta Scan;Alpha Scan");
-		Assert.Equal("Zeta Scan", YearPickerTests.Field<ComboBox>(form, "sourceComboBox").SelectedItem);
-		Assert.Equal(showUi, YearPickerTests.Field<CheckBox>(form, "showUiCheckBox").Checked);
-		Assert.Equal(1200, YearPickerTests.Field<NumericUpDown>(form, "resolutionUpDown").Value);
-		Assert.Equal(75, YearPickerTests.Field<NumericUpDown>(form, "qualityUpDown").Value);
-		form.Close();
+		// the next start of the program shows them again
+		Assert.Equal("Zeta Scan|" + showUi + "|1200|75", LocationTests.InNextStart(() =>
+		{
+			ScannerSettingsForm again = Open("Zeta Scan;Alpha Scan");
+			AppDomain.CurrentDomain.SetData("result", YearPickerTests.Field<ComboBox>(again, "sourceComboBox").SelectedItem + "|" +
+				YearPickerTests.Field<CheckBox>(again, "showUiCheckBox").Checked + "|" + YearPickerTests.Field<NumericUpDown>(again, "resolutionUpDown").Value +
+				"|" + YearPickerTests.Field<NumericUpDown>(again, "qualityUpDown").Value);
+			again.Close();
+		}));
 	}
 
 	[Fact]
