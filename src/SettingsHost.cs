@@ -58,13 +58,14 @@ public static class SettingsHost
 		// Read from the file once: the same map is handed out on every call, as application settings do.
 		private static Dictionary<int, int> Read(ChannelKey channel, string kind)
 		{
+			string key = Key(channel, kind);
 			Dictionary<int, int> map;
-			if (maps.TryGetValue(Key(channel, kind), out map))
+			if (maps.TryGetValue(key, out map))
 			{
 				return map;
 			}
-			map = maps[Key(channel, kind)] = new Dictionary<int, int>();
-			foreach (string pair in SettingsStore.Get(Key(channel, kind), string.Empty).Split(new char[] {';'}, StringSplitOptions.RemoveEmptyEntries))
+			map = maps[key] = new Dictionary<int, int>();
+			foreach (string pair in SettingsStore.Get(key, string.Empty).Split(new char[] {';'}, StringSplitOptions.RemoveEmptyEntries))
 			{
 				string[] parts = pair.Split('=');
 				map[int.Parse(parts[0])] = int.Parse(parts[1]);
