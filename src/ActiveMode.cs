@@ -139,10 +139,10 @@ public static class ActiveMode
 			jed(table, "rowid=" + id);
 		}
 
-		// The id of the newest row that matches.
+		// The id of the newest row that matches, -1 when none does.
 		public static int jee(string table, string where)
 		{
-			return Convert.ToInt32(Scalar("SELECT MAX(rowid) FROM " + table + " WHERE " + where));
+			return Convert.ToInt32(Scalar("SELECT IFNULL(MAX(rowid), -1) FROM " + table + " WHERE " + where));
 		}
 
 		// The value of an SQL expression (a scalar subquery in parentheses works too).

@@ -337,6 +337,7 @@ public sealed class AttachmentPanel : UserControl
 					if (rk != null)
 					{
 						object s = rk.GetValue(string.Empty);
+						rk.Close();
 						if (s != null)
 						{
 							rk = Registry.ClassesRoot.OpenSubKey(s.ToString());
@@ -346,6 +347,7 @@ public sealed class AttachmentPanel : UserControl
 								{
 									description = rk.GetValue(string.Empty).ToString();
 								}
+								rk.Close();
 							}
 						}
 					}
@@ -372,17 +374,22 @@ public sealed class AttachmentPanel : UserControl
 				Icon iconForFile = Icon.ExtractAssociatedIcon(o.FileName);
 				if (iconForFile != null)
 				{
-					img = ThumbnailFactory.cov(Color.White, 21, 21, string.Empty, iconForFile.ToBitmap());
+					using (Bitmap iconBitmap = iconForFile.ToBitmap())
+					{
+						img = ThumbnailFactory.cov(Color.White, 21, 21, string.Empty, iconBitmap);
+					}
+					iconForFile.Dispose();
 				}
 				try
 				{
 					var msPhoto = new MemoryStream();
 					img.Save(msPhoto, System.Drawing.Imaging.ImageFormat.Bmp);
-					byte[] pictureData = msPhoto.GetBuffer();
-					var command = new SQLiteCommand(ResourceStrings.GetString(2118543847) + PathFormatter.gfa(str) + ResourceStrings.GetString(2118542975) + PathFormatter.gfa(description) + ResourceStrings.GetString(2118542975) + kind + ResourceStrings.GetString(2118544681) + this.Tag.ToString() + ResourceStrings.GetString(2118582448) + selectedFileId + ResourceStrings.GetString(2118582448) + ownerId + ResourceStrings.GetString(2118605731), this.connection);
-					command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
-					command.ExecuteNonQuery();
-					command.Dispose();
+					byte[] pictureData = msPhoto.ToArray();
+					using (var command = new SQLiteCommand(ResourceStrings.GetString(2118543847) + PathFormatter.gfa(str) + ResourceStrings.GetString(2118542975) + PathFormatter.gfa(description) + ResourceStrings.GetString(2118542975) + kind + ResourceStrings.GetString(2118544681) + this.Tag.ToString() + ResourceStrings.GetString(2118582448) + selectedFileId + ResourceStrings.GetString(2118582448) + ownerId + ResourceStrings.GetString(2118605731), this.connection))
+					{
+						command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
+						command.ExecuteNonQuery();
+					}
 					int a = ActiveMode.AttachmentStore.jee(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
 					ZipHelper.CompressFile(o.FileName, AppPaths.jds() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
 				}
@@ -439,12 +446,14 @@ public sealed class AttachmentPanel : UserControl
 			}
 			if (File.Exists(FileToView))
 			{
-				var p = Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + FileToView + "\"") : new ProcessStartInfo(FileToView));
-				if (p != null)
+				using (var p = Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + FileToView + "\"") : new ProcessStartInfo(FileToView)))
 				{
-					if (!p.HasExited)
+					if (p != null)
 					{
-						p.WaitForExit(); // Waits here for the process to exit.
+						if (!p.HasExited)
+						{
+							p.WaitForExit(); // Waits here for the process to exit.
+						}
 					}
 				}
 			}
@@ -576,6 +585,7 @@ public sealed class AttachmentPanel : UserControl
 		if (disposing && components != null)
 		{
 			components.Dispose();
+			query.Dispose();
 		}
 		base.Dispose(disposing);
 	}

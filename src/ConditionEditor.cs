@@ -127,6 +127,8 @@ public sealed class ConditionEditor : UserControl
 		chcCriteriaValue.ChoiceIndex = -1;
 		lkpCriteriaValue.KeyIndex = -1;
 
+		if (cmbGetConditions.SelectedItem == null)
+			return;
 		string dataType = ((ColumnOption)cmbGetConditions.SelectedItem).DataType;
 		string columnName = ((ColumnOption)cmbGetConditions.SelectedItem).ColumnName;
 		string tableName = DataAccess.ObtainTableName(columnName);
@@ -146,26 +148,28 @@ public sealed class ConditionEditor : UserControl
 			chcCriteriaValue.Visible = false;
 			lkpCriteriaValue.Visible = false;
 
-			SQLiteCommand theFinCommand = new SQLiteCommand();
-			theFinCommand.Connection = ActiveMode.DesignEnvironment.Connection;
-			theFinCommand.CommandText = 
-				"SELECT " + columnName +
-				(FilterSql != string.Empty ? FilterSql : " FROM " + tableName) +
-				ResourceStrings.GetString(2118639251) + tableName +
-				ResourceStrings.GetString(2118639261) + AppState.CurrentId.ToString() +
-				ResourceStrings.GetString(2118639283) + columnName +
-				ResourceStrings.GetString(2118639266) + columnName;
-			SQLiteDataReader theFinReader = theFinCommand.ExecuteReader();
-			if (theFinReader.HasRows)
+			using (SQLiteCommand theFinCommand = new SQLiteCommand())
 			{
-				while (theFinReader.Read())
+				theFinCommand.Connection = ActiveMode.DesignEnvironment.Connection;
+				theFinCommand.CommandText = 
+					"SELECT " + columnName +
+					(FilterSql != string.Empty ? FilterSql : " FROM " + tableName) +
+					ResourceStrings.GetString(2118639251) + tableName +
+					ResourceStrings.GetString(2118639261) + AppState.CurrentId.ToString() +
+					ResourceStrings.GetString(2118639283) + columnName +
+					ResourceStrings.GetString(2118639266) + columnName;
+				using (SQLiteDataReader theFinReader = theFinCommand.ExecuteReader())
 				{
-					if (theFinReader[0] != DBNull.Value)
-						cmbCriteriaValue.Items.Add(theFinReader[0].ToString());
+					if (theFinReader.HasRows)
+					{
+						while (theFinReader.Read())
+						{
+							if (theFinReader[0] != DBNull.Value)
+								cmbCriteriaValue.Items.Add(theFinReader[0].ToString());
+						}
+					}
 				}
 			}
-			theFinReader.Close();
-			theFinCommand.Dispose();
 		}
 		else if (dataType == dtpCriteriaValue.Name)
 		{
@@ -251,13 +255,13 @@ public sealed class ConditionEditor : UserControl
 	
 	private void theGetConditionsSave(object sender, EventArgs e)
 	{
-		if (lstGetConditions.SelectedItems.Count > 0)
+		if (lstGetConditions.SelectedItems.Count > 0 && cmbGetConditions.SelectedItem != null)
 		{
 			btnGetConditionsSave.Enabled = false;
 
 			ConditionRow item = (ConditionRow)lstGetConditions.SelectedItem;
 
-			item.Joiner = (lstGetConditions.Items.Count > 0 ? (cmbGetConditionCriteria.Text ?? string.Empty) : string.Empty);
+			item.Joiner = (lstGetConditions.SelectedIndex > 0 ? (cmbGetConditionCriteria.Text ?? string.Empty) : string.Empty);
 			item.ColumnId = ((ColumnOption)cmbGetConditions.SelectedItem).Id;
 			item.Operator = cmbGetConditionOperator.Text;
 			item.Value = getCriteriaValue();
@@ -567,6 +571,8 @@ public sealed class ConditionEditor : UserControl
 
 	private void setCriteriaValue(string theCriteriaValue)
 	{
+		if (cmbGetConditions.SelectedItem == null)
+			return;
 		string theDataType = ((ColumnOption)cmbGetConditions.SelectedItem).DataType;
 		
 		if (theDataType == cmbCriteriaValue.Name)
@@ -629,17 +635,19 @@ public sealed class ConditionEditor : UserControl
 			Rectangle rect = new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width, e.Bounds.Height);
 
 			//Paints the gradient
-			e.Graphics.FillRectangle(new LinearGradientBrush(rect, ColorHelper.LighterColor(Color.SteelBlue, 100),
-				ColorHelper.LighterColor(Color.SteelBlue, 50), LinearGradientMode.Vertical), rect);
+			using (LinearGradientBrush brush = new LinearGradientBrush(rect, ColorHelper.LighterColor(Color.SteelBlue, 100),
+				ColorHelper.LighterColor(Color.SteelBlue, 50), LinearGradientMode.Vertical))
+				e.Graphics.FillRectangle(brush, rect);
 		}
 		else
 		{
 			//Paints the background
-			e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+			e.Graphics.FillRectangle(Brushes.White, e.Bounds);
 		}
 		
 		//Now draw the text
 		if (lstGetConditions.Items.Count > 0)
+		using (Font boldFont = new Font("Microsoft Sans Serif", 9, FontStyle.Bold), italicFont = new Font("Microsoft Sans Serif", 9, FontStyle.Italic))
 		{
 			int ColumnNameWidth = ((e.Bounds.Width - 50 - 60) / 2);
 
@@ -647,7 +655,7 @@ public sealed class ConditionEditor : UserControl
 			{
 				GraphicsHelper.DrawTextX(e.Graphics,
 					((ConditionRow)lstGetConditions.Items[e.Index]).Joiner,
-					new Font("Microsoft Sans Serif", 9, FontStyle.Bold),
+					boldFont,
 					Color.Black,
 					Color.FromArgb(20, 0, 0, 0), 1,
 					new Rectangle(0, e.Bounds.Top, 40, e.Bounds.Height),
@@ -658,7 +666,7 @@ public sealed class ConditionEditor : UserControl
 
 			GraphicsHelper.DrawTextX(e.Graphics,
 				getConditionCaption(cmbGetConditions, ((ConditionRow)lstGetConditions.Items[e.Index]).ColumnId),
-				new Font("Microsoft Sans Serif", 9, FontStyle.Bold),
+				boldFont,
 				Color.Navy,
 				Color.FromArgb(20, 0, 0, 0), 1,
 				new Rectangle(50, e.Bounds.Top, ColumnNameWidth, e.Bounds.Height),
@@ -668,7 +676,7 @@ public sealed class ConditionEditor : UserControl
 		
 			GraphicsHelper.DrawTextX(e.Graphics,
 				((ConditionRow)lstGetConditions.Items[e.Index]).Operator,
-				new Font("Microsoft Sans Serif", 9, FontStyle.Bold),
+				boldFont,
 				Color.Black,
 				Color.FromArgb(20, 0, 0, 0), 1,
 				new Rectangle(ColumnNameWidth + 50, e.Bounds.Top, 60, e.Bounds.Height),
@@ -678,7 +686,7 @@ public sealed class ConditionEditor : UserControl
 		
 			GraphicsHelper.DrawTextX(e.Graphics,
 				((ConditionRow)lstGetConditions.Items[e.Index]).Value,
-				new Font("Microsoft Sans Serif", 9, FontStyle.Italic),
+				italicFont,
 				Color.Green,
 				Color.FromArgb(20, 0, 0, 0), 1,
 				new Rectangle(ColumnNameWidth + 50 + 60, e.Bounds.Top, ColumnNameWidth, e.Bounds.Height),
@@ -752,6 +760,7 @@ public sealed class ConditionEditor : UserControl
 		this.numCriteriaValue.ValueChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
 		this.dtpCriteriaValue.CalendarForeColor = Color.Maroon;
 		this.dtpCriteriaValue.CustomFormat = "dd-MM-yyyy";
+		this.dtpCriteriaValue.Format = DateTimePickerFormat.Custom;
 		this.dtpCriteriaValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 		this.dtpCriteriaValue.Location = new System.Drawing.Point(410, 15);
 		this.dtpCriteriaValue.Margin = new System.Windows.Forms.Padding(0);

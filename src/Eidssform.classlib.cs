@@ -87,7 +87,7 @@ public sealed partial class FileExchange
 	}
 	public static bool RunExport(string _strFileName, bool _blnAskFileName)
 	{
-		bool blnResult = true;
+		bool blnResult = false;
 		System.Windows.Forms.SaveFileDialog dlgSaveFile = new System.Windows.Forms.SaveFileDialog();
 		dlgSaveFile.Title = ResourceStrings.GetString(2118621706);
 		dlgSaveFile.Filter = "EIDSS Archives (*.eidss)|*.eidss";
@@ -189,6 +189,7 @@ public sealed partial class FileExchange
 		}
 		if (blnUpdate)
 		{
+			ProgressForm frmProg = null;
 			try
 			{
 				switch (ActiveMode.Current)
@@ -207,7 +208,7 @@ public sealed partial class FileExchange
 				}
 				DirectoryHelper.MakeFolder(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812));
 				String[] arrSourceFile = CollectDataFiles(AppPaths.GetSourceDirectory(), true);
-				ProgressForm frmProg = new ProgressForm();
+				frmProg = new ProgressForm();
 				frmProg.Text = "Recovering...";
 				frmProg.pnlProgress.Visible = true;
 				frmProg.lblCompleted.Visible = true;
@@ -345,6 +346,7 @@ public sealed partial class FileExchange
 			}
 			catch (Exception ex)
 			{
+				blnUpdate = false;
 				System.Windows.Forms.MessageBox.Show(ex.Message, ResourceStrings.GetString(2118646383), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 			finally
@@ -362,6 +364,10 @@ public sealed partial class FileExchange
 							break;
 						}
 
+				}
+				if (frmProg != null)
+				{
+					frmProg.Dispose();
 				}
 				GarbageCollectorHelper.ForceCollect();
 				if (blnUpdate)

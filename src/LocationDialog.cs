@@ -97,11 +97,7 @@ public sealed class LocationDialog : Form
         }
         if (this.locationComboBox.SelectedIndex == 2)
         {
-            if (this.directoryWritable)
-            {
-                this.applyButton.Enabled = true;
-            }
-            else
+            if (!this.directoryWritable)
             {
                 this.applyButton.Enabled = false;
                 message = ResourceStrings.GetString(2118588665);

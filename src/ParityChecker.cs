@@ -15,9 +15,9 @@ public sealed class ParityChecker
 	{
 		bool result = false;
 		decimal num = e;
-		decimal num2 = new decimal(Convert.ToInt32(e));
+		decimal num2 = Math.Truncate(e / 2) * 2;
 		decimal num3 = num - num2;
-		if (num3 != 0)
+		if (num3 == 0)
 		{
 			result = true;
 		}

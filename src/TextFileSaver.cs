@@ -27,5 +27,6 @@ public sealed class TextFileSaver
                 System.IO.File.WriteAllText(saveFileDialog1.FileName, contentCSV, Encoding.UTF8);
             }
         }
+        saveFileDialog1.Dispose();
     }
 }

@@ -152,9 +152,13 @@ public class ArchiveTests : IDisposable
 		{
 			Assert.True(ZipHelper.CompressFile(this.dir + "Attachments/sheet.xls", AppPaths.GetUpdateDirectory() + "EIDSS_Archives_yyyymmdd.eidss", 5, false));
 			Assert.False(FileExchange.RunImport());
+			Assert.True(File.Exists(this.dir + "Attachments/notes.docx"));
+			Assert.True(File.Exists(this.dir + "Database/calendar.db"));
+			Assert.Equal("Recover Not Completed", this.messages.Last());
+			// nor is a restore that stops on an error before it extracts the archive (here the attachments folder is gone)
+			Directory.Delete(this.dir + "Attachments", true);
+			Assert.False(FileExchange.RunImport());
 		}
-		Assert.True(File.Exists(this.dir + "Attachments/notes.docx"));
-		Assert.True(File.Exists(this.dir + "Database/calendar.db"));
 		Assert.Equal("Recover Not Completed", this.messages.Last());
 		Assert.False(File.Exists(this.dir + "activity.log"));
 	}

@@ -131,6 +131,12 @@ public class ConditionEditorTests
 
 		editor.BuildItemsXml();
 		Assert.Equal(added, Conditions(HostEditor(editor.ItemsXml)));
+		// loaded again while a field is chosen, and with a stored condition on a field the list does not offer (none is chosen)
+		editor.LoadData();
+		Assert.Equal(added, Conditions(editor));
+		ConditionEditor other = HostEditor(editor.ItemsXml.Replace("<Column>1</Column>", "<Column>4</Column>"));
+		Assert.Equal("|4|=|Jakarta <&> 'x' 50%", Conditions(other)[0]);
+		Assert.Equal(-1, Get<ComboBox>(other, "cmbGetConditions").SelectedIndex);
 	}
 
 	[Fact]

@@ -39,12 +39,13 @@ public class UtilityTests
 	}
 
 	[Fact]
-	public void IsEvenAsTheFirstCommitWritesIt()
+	public void IsEvenTellsTheEvenWholeNumbers()
 	{
 		Assert.True(ParityChecker.IsEven(-4));
 		Assert.False(ParityChecker.IsEven(7));
-		// the decimal overload is true for a value with a fraction and false for a whole number
-		Assert.True(ParityChecker.IsEven(2.5m));
+		Assert.True(ParityChecker.IsEven(2m));
 		Assert.False(ParityChecker.IsEven(3m));
+		Assert.False(ParityChecker.IsEven(2.5m));
+		Assert.True(ParityChecker.IsEven(10000000000m));
 	}
 }
