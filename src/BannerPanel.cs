@@ -59,6 +59,7 @@ using zs = System.IO.Compression;
 		public Color GetBackColor() => backColor;
 		public void SetBackColor(Color value){
 			backColor = value;
+			this.BackColor = value;
 			this.Refresh();
 		}
 		public Bitmap GetLogoImage() => logoImage;
@@ -135,16 +136,20 @@ using zs = System.IO.Compression;
 
 			#region 关于
 
-			e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-			e.Graphics.DrawString(this.GetTitleText(), FontHelper.GetScaledFont(e.Graphics, this.GetTitleFont()), new SolidBrush(Color.FromArgb(50, ColorHelper.ChangeBrightness(this.GetTitleColor(), -155))), this.GetTitleLocation().X + 2, this.GetTitleLocation().Y + 2);
-			e.Graphics.DrawString(this.GetTitleText(), FontHelper.GetScaledFont(e.Graphics, this.GetTitleFont()), new SolidBrush(this.GetTitleColor()), this.GetTitleLocation().X, this.GetTitleLocation().Y);
+			using (Font title = FontHelper.GetScaledFont(e.Graphics, this.GetTitleFont()), subtitle = FontHelper.GetScaledFont(e.Graphics, this.GetSubtitleFont()), footer = FontHelper.GetScaledFont(e.Graphics, this.GetFooterFont()))
+			using (SolidBrush titleShadow = new SolidBrush(Color.FromArgb(50, ColorHelper.ChangeBrightness(this.GetTitleColor(), -155))), titleBrush = new SolidBrush(this.GetTitleColor()),
+				subtitleShadow = new SolidBrush(Color.FromArgb(50, ColorHelper.ChangeBrightness(this.GetSubtitleColor(), -155))), subtitleBrush = new SolidBrush(this.GetSubtitleColor()), footerBrush = new SolidBrush(this.GetFooterColor())){
+				e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
+				e.Graphics.DrawString(this.GetTitleText(), title, titleShadow, this.GetTitleLocation().X + 2, this.GetTitleLocation().Y + 2);
+				e.Graphics.DrawString(this.GetTitleText(), title, titleBrush, this.GetTitleLocation().X, this.GetTitleLocation().Y);
 
-			e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-			e.Graphics.DrawString(this.GetSubtitleText(), FontHelper.GetScaledFont(e.Graphics, this.GetSubtitleFont()), new SolidBrush(Color.FromArgb(50, ColorHelper.ChangeBrightness(this.GetTitleColor(), -155))), this.GetSubtitleLocation().X + 1, this.GetSubtitleLocation().Y + 1);
-			e.Graphics.DrawString(this.GetSubtitleText(), FontHelper.GetScaledFont(e.Graphics, this.GetSubtitleFont()), new SolidBrush(this.GetSubtitleColor()), this.GetSubtitleLocation().X, this.GetSubtitleLocation().Y);
+				e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+				e.Graphics.DrawString(this.GetSubtitleText(), subtitle, subtitleShadow, this.GetSubtitleLocation().X + 1, this.GetSubtitleLocation().Y + 1);
+				e.Graphics.DrawString(this.GetSubtitleText(), subtitle, subtitleBrush, this.GetSubtitleLocation().X, this.GetSubtitleLocation().Y);
 
-			e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-			e.Graphics.DrawString(AppConstants2.GetCopyrightText(), FontHelper.GetScaledFont(e.Graphics, this.GetFooterFont()), new SolidBrush(this.GetFooterColor()), this.GetFooterLocation().X, this.GetFooterLocation().Y);
+				e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
+				e.Graphics.DrawString(AppConstants2.GetCopyrightText(), footer, footerBrush, this.GetFooterLocation().X, this.GetFooterLocation().Y);
+			}
 
 			if (this.GetLogoImage() != null)
 				e.Graphics.DrawImage(this.GetLogoImage(), new Rectangle(this.GetLogoLocation().X, this.GetLogoLocation().Y, this.GetLogoImage().Width, this.GetLogoImage().Height));

@@ -20,7 +20,7 @@ using zs = System.IO.Compression;
 		public Boolean GetExplorerStyle() => explorerStyle;
 		public void SetExplorerStyle(Boolean value) {
 			explorerStyle = value;
-			this.Refresh();
+			this.RecreateHandle();
 		}
 		protected override CreateParams CreateParams{
 			get{

@@ -18,21 +18,23 @@ public static partial class GridCellPainter
 		Rectangle rect = new Rectangle(e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width, e.CellBounds.Height);
 		if (GridCellPainter.CurrentShading == GridCellPainter.ShadingStyle.Linear2)
 		{
-			LinearGradientBrush brush = new LinearGradientBrush(rect, topColor, bottomColor, LinearGradientMode.Vertical);
-			e.Graphics.FillRectangle(brush, rect);
+			using (LinearGradientBrush brush = new LinearGradientBrush(rect, topColor, bottomColor, LinearGradientMode.Vertical))
+				e.Graphics.FillRectangle(brush, rect);
 		}
 		else
 		{
-			SolidBrush brush2 = new SolidBrush(topColor);
-			e.Graphics.FillRectangle(brush2, rect);
+			using (SolidBrush brush2 = new SolidBrush(topColor))
+				e.Graphics.FillRectangle(brush2, rect);
 		}
 		if (grid.SelectedRows.Count != 0)
 		{
 			if ((e.RowIndex != grid.SelectedRows[0].Index || !exceptRow) && drawSelectionColor)
 			{
-				Pen pen = new Pen(Color.Gainsboro, 1f);
-				pen.DashStyle = DashStyle.DashDot;
-				e.Graphics.DrawLine(pen, new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top), new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top + e.CellBounds.Height - 1));
+				using (Pen pen = new Pen(Color.Gainsboro, 1f))
+				{
+					pen.DashStyle = DashStyle.DashDot;
+					e.Graphics.DrawLine(pen, new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top), new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top + e.CellBounds.Height - 1));
+				}
 			}
 		}
 	}
@@ -80,7 +82,7 @@ public static partial class GridCellPainter
 		Color color2 = Color.FromArgb(255, 230, 100);
 		Color color3 = Color.FromArgb(70, color2);
 		Rectangle rect = new Rectangle(e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width, e.CellBounds.Height);
-		e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 255, 255)), rect);
+		e.Graphics.FillRectangle(Brushes.White, rect);
 		Color color4 = color;
 		if (e.RowIndex % 2 != 0)
 		{
@@ -90,8 +92,9 @@ public static partial class GridCellPainter
 		{
 			color4 = color2;
 		}
-		e.Graphics.FillRectangle(new SolidBrush(color4), rect);
-		Pen pen = new Pen(Color.FromArgb(20, 0, 0, 0), 1f);
-		e.Graphics.DrawLine(pen, new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top), new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top + e.CellBounds.Height - 1));
+		using (SolidBrush brush = new SolidBrush(color4))
+			e.Graphics.FillRectangle(brush, rect);
+		using (Pen pen = new Pen(Color.FromArgb(20, 0, 0, 0), 1f))
+			e.Graphics.DrawLine(pen, new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top), new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top + e.CellBounds.Height - 1));
 	}
 }

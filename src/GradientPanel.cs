@@ -97,7 +97,8 @@ using zs = System.IO.Compression;
 
 			Rectangle bounds = new Rectangle(x, y, width, height);
 			if (this.GetGradientStyle() == GradientPanel.GradientStyle.Solid)
-				e.Graphics.FillRectangle(new SolidBrush(this.GetStartColor()), bounds);
+				using (SolidBrush brush = new SolidBrush(this.GetStartColor()))
+					e.Graphics.FillRectangle(brush, bounds);
 			else{
 				if (this.GetGradientStyle() == GradientPanel.GradientStyle.Radial)
 					using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath()){
@@ -122,7 +123,8 @@ using zs = System.IO.Compression;
 							mode = System.Drawing.Drawing2D.LinearGradientMode.BackwardDiagonal;
 							break;
 					}
-					e.Graphics.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(bounds, this.GetStartColor(), this.GetEndColor(), mode), bounds);
+					using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(bounds, this.GetStartColor(), this.GetEndColor(), mode))
+						e.Graphics.FillRectangle(brush, bounds);
 				}
 			}
 

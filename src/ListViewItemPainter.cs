@@ -8,10 +8,10 @@ public static class ListViewItemPainter
 	public static void PaintListItemBackground(DrawListViewItemEventArgs e, ThemedListView listView, Color topColor, Color bottomColor, Color rectColor)
 	{
 		Rectangle bounds = new Rectangle(e.Bounds.Left + 3, e.Bounds.Top, e.Bounds.Width - 3, e.Bounds.Height + 15);
-		LinearGradientBrush brush = new LinearGradientBrush(bounds, topColor, bottomColor, LinearGradientMode.Vertical);
-		GraphicsHelper.ckm(e.Graphics, bounds, 5, brush, CornerStyle.In);
-		Pen pen = new Pen(rectColor);
-		GraphicsHelper.ckm(e.Graphics, bounds, 5, pen, CornerStyle.In);
+		using (LinearGradientBrush brush = new LinearGradientBrush(bounds, topColor, bottomColor, LinearGradientMode.Vertical))
+			GraphicsHelper.ckm(e.Graphics, bounds, 5, brush, CornerStyle.In);
+		using (Pen pen = new Pen(rectColor))
+			GraphicsHelper.ckm(e.Graphics, bounds, 5, pen, CornerStyle.In);
 	}
 
 	public static void PaintListItem(DrawListViewItemEventArgs e, ThemedListView listView)

@@ -41,7 +41,8 @@ using zs = System.IO.Compression;
 						using (SolidBrush brush = new SolidBrush(Color.FromArgb(16, color.R, color.G, color.B))){
 							frameGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 							frameGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
-							frameGraphics.DrawRectangle(new Pen(brush.Color, offset.Width), 0, 0, width, height);
+							using (Pen pen = new Pen(brush.Color, offset.Width))
+								frameGraphics.DrawRectangle(pen, 0, 0, width, height);
 							result = new Bitmap(frame.Width + offset.Width, frame.Height + offset.Height);
 							using (Graphics resultGraphics = Graphics.FromImage(result)){
 								resultGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -58,9 +59,11 @@ using zs = System.IO.Compression;
 			e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-			using (Image shadow = ShadowPanel.CreateShadowImage(shadowColor, new Size(this.GetShadowSize(), this.GetShadowSize()), this.Width - this.GetShadowSize(), this.Height - this.GetShadowSize()))
-				e.Graphics.DrawImage(shadow, 0, 0);
+			if (this.Width > this.GetShadowSize() && this.Height > this.GetShadowSize())
+				using (Image shadow = ShadowPanel.CreateShadowImage(shadowColor, new Size(this.GetShadowSize(), this.GetShadowSize()), this.Width - this.GetShadowSize(), this.Height - this.GetShadowSize()))
+					e.Graphics.DrawImage(shadow, 0, 0);
 			this.ResumeLayout(true);
+			base.OnPaint(e);
 		}
 		protected override void Dispose(bool disposing){
 			if (disposing && (components != null))

@@ -109,8 +109,8 @@ public sealed partial class StyledDataGridView : DataGridView
 				textColor = this.alternateRowTextColor;
 			}
 		}
-		Font font = new Font(e.CellStyle.Font.Name, e.CellStyle.Font.Size + ((e.CellStyle.Font.Size == 8f) ? 0.5f : 0f), e.CellStyle.Font.Style);
-		GraphicsHelper.DrawTextX(e.Graphics, s, font, textColor, Color.FromArgb(20, 0, 0, 0), 1, new Rectangle(e.CellBounds.Left, e.CellBounds.Top + 2, e.CellBounds.Width - 2, e.CellBounds.Height - 4), this.ToContentAlignment(e.CellStyle.Alignment), this.textRenderingHint, this.stringTrimming);
+		using (Font font = new Font(e.CellStyle.Font.Name, e.CellStyle.Font.Size + ((e.CellStyle.Font.Size == 8f) ? 0.5f : 0f), e.CellStyle.Font.Style))
+			GraphicsHelper.DrawTextX(e.Graphics, s, font, textColor, Color.FromArgb(20, 0, 0, 0), 1, new Rectangle(e.CellBounds.Left, e.CellBounds.Top + 2, e.CellBounds.Width - 2, e.CellBounds.Height - 4), this.ToContentAlignment(e.CellStyle.Alignment), this.textRenderingHint, this.stringTrimming);
 	}
 
 	private ContentAlignment ToContentAlignment(DataGridViewContentAlignment align)

@@ -23,9 +23,11 @@ public sealed class ThemedListView : ListView
 		Rectangle textBounds = new Rectangle(e.Bounds.Left + 3, e.Bounds.Top, e.Bounds.Width - 3, e.Bounds.Height);
 		if (e.Item.ImageList != null && e.Item.ImageIndex >= 0)
 		{
-			Image image = e.Item.ImageList.Images[e.Item.ImageIndex];
-			e.Graphics.DrawImage(image, textBounds.Left, e.Bounds.Top + (e.Bounds.Height - image.Height) / 2);
-			textBounds = new Rectangle(textBounds.Left + image.Width + 4, textBounds.Top, textBounds.Width - image.Width - 4, textBounds.Height);
+			using (Image image = e.Item.ImageList.Images[e.Item.ImageIndex])
+			{
+				e.Graphics.DrawImage(image, textBounds.Left, e.Bounds.Top + (e.Bounds.Height - image.Height) / 2);
+				textBounds = new Rectangle(textBounds.Left + image.Width + 4, textBounds.Top, textBounds.Width - image.Width - 4, textBounds.Height);
+			}
 		}
 		GraphicsHelper.DrawTextX(e.Graphics, e.Item.Text, e.Item.Font, e.Item.ForeColor, Color.FromArgb(20, 0, 0, 0), 1, textBounds, ContentAlignment.MiddleLeft, TextRenderingHint.ClearTypeGridFit, StringTrimming.EllipsisCharacter);
 		base.OnDrawItem(e);

@@ -83,6 +83,9 @@ public class DrawingTests
 			Bitmap b = Shot(panel);
 			Assert.True(b.GetPixel(2, 30).R < 230);
 			Assert.Equal(Color.White.ToArgb(), b.GetPixel(50, 30).ToArgb());
+			// no larger than its shadow: nothing to draw
+			panel.Size = new Size(5, 40);
+			Assert.Equal(Color.White.ToArgb(), Shot(panel).GetPixel(2, 20).ToArgb());
 		}
 	}
 
