@@ -63,49 +63,49 @@ public class ActionLink : Control
 	}
 
 	// The normal look: image, brightness, offset, shadow brightness, shadow depth.
-	public void ikx(Bitmap value) { normal.Image = value; Invalidate(); }
-	public void ikz(int value) { normal.Brightness = value; Invalidate(); }
-	public void ikx(Point value) { normal.Offset = value; Invalidate(); }
-	public void iky(int value) { normal.ShadowBrightness = value; Invalidate(); }
-	public void ikx(int value) { normal.ShadowDepth = value; Invalidate(); }
+	public void SetNormalImage(Bitmap value) { normal.Image = value; Invalidate(); }
+	public void SetNormalBrightness(int value) { normal.Brightness = value; Invalidate(); }
+	public void SetNormalOffset(Point value) { normal.Offset = value; Invalidate(); }
+	public void SetNormalShadowBrightness(int value) { normal.ShadowBrightness = value; Invalidate(); }
+	public void SetNormalShadowDepth(int value) { normal.ShadowDepth = value; Invalidate(); }
 	// The hover look, the same five.
-	public void iky(Bitmap value) { hover.Image = value; Invalidate(); }
-	public void ild(int value) { hover.Brightness = value; Invalidate(); }
-	public void iky(Point value) { hover.Offset = value; Invalidate(); }
-	public void ilc(int value) { hover.ShadowBrightness = value; Invalidate(); }
-	public void ilb(int value) { hover.ShadowDepth = value; Invalidate(); }
+	public void SetHoverImage(Bitmap value) { hover.Image = value; Invalidate(); }
+	public void SetHoverBrightness(int value) { hover.Brightness = value; Invalidate(); }
+	public void SetHoverOffset(Point value) { hover.Offset = value; Invalidate(); }
+	public void SetHoverShadowBrightness(int value) { hover.ShadowBrightness = value; Invalidate(); }
+	public void SetHoverShadowDepth(int value) { hover.ShadowDepth = value; Invalidate(); }
 	// The pressed look, the same five.
-	public void ikz(Bitmap value) { pressed.Image = value; Invalidate(); }
-	public void ilg(int value) { pressed.Brightness = value; Invalidate(); }
-	public void ikz(Point value) { pressed.Offset = value; Invalidate(); }
-	public void ilf(int value) { pressed.ShadowBrightness = value; Invalidate(); }
-	public void ile(int value) { pressed.ShadowDepth = value; Invalidate(); }
+	public void SetPressedImage(Bitmap value) { pressed.Image = value; Invalidate(); }
+	public void SetPressedBrightness(int value) { pressed.Brightness = value; Invalidate(); }
+	public void SetPressedOffset(Point value) { pressed.Offset = value; Invalidate(); }
+	public void SetPressedShadowBrightness(int value) { pressed.ShadowBrightness = value; Invalidate(); }
+	public void SetPressedShadowDepth(int value) { pressed.ShadowDepth = value; Invalidate(); }
 	// The disabled image and brightness; image fade on/off and its interval (ms); image shadow on/off.
-	public void ila(Bitmap value) { disabledImage = value; Invalidate(); }
-	public void ili(int value) { disabledBrightness = value; Invalidate(); }
-	public void ikz(bool value) { imageFade = value; }
-	public void ilh(int value) { imageFadeInterval = value; }
-	public void iky(bool value) { imageShadow = value; Invalidate(); }
+	public void SetDisabledImage(Bitmap value) { disabledImage = value; Invalidate(); }
+	public void SetDisabledBrightness(int value) { disabledBrightness = value; Invalidate(); }
+	public void SetImageFade(bool value) { imageFade = value; }
+	public void SetImageFadeInterval(int value) { imageFadeInterval = value; }
+	public void SetImageShadow(bool value) { imageShadow = value; Invalidate(); }
 
 	/// <summary>The image rectangle and stretch: with stretch on, the image fills the image rectangle (moved by the state's offset) instead of keeping its size.</summary>
-	public void ikx(Rectangle value) { imageRectangle = value; Invalidate(); }
-	public void ila(bool value) { stretchImage = value; Invalidate(); }
+	public void SetImageRectangle(Rectangle value) { imageRectangle = value; Invalidate(); }
+	public void SetStretchImage(bool value) { stretchImage = value; Invalidate(); }
 	// The text: alignment, fade on/off and its interval (ms), colour, font, rectangle, rendering hint, shadow colour and depth.
-	public void ikx(ContentAlignment value) { textAlignment = value; Invalidate(); }
-	public void ilb(bool value) { textFade = value; }
-	public void ilk(int value) { textFadeInterval = value; }
-	public void ikx(Color value) { textColor = value; Invalidate(); }
-	public void ikx(Font value) { textFont = value; Invalidate(); }
-	public void iky(Rectangle value) { textRectangle = value; Invalidate(); }
-	public void ikx(TextRenderingHint value) { textRenderingHint = value; Invalidate(); }
-	public void iky(Color value) { textShadowColor = value; Invalidate(); }
-	public void ilj(int value) { textShadowDepth = value; Invalidate(); }
+	public void SetTextAlignment(ContentAlignment value) { textAlignment = value; Invalidate(); }
+	public void SetTextFade(bool value) { textFade = value; }
+	public void SetTextFadeInterval(int value) { textFadeInterval = value; }
+	public void SetTextColor(Color value) { textColor = value; Invalidate(); }
+	public void SetTextFont(Font value) { textFont = value; Invalidate(); }
+	public void SetTextRectangle(Rectangle value) { textRectangle = value; Invalidate(); }
+	public void SetTextRenderingHint(TextRenderingHint value) { textRenderingHint = value; Invalidate(); }
+	public void SetTextShadowColor(Color value) { textShadowColor = value; Invalidate(); }
+	public void SetTextShadowDepth(int value) { textShadowDepth = value; Invalidate(); }
 	// The hover text: on/off, colour, shadow colour and depth; then the trimming of all text.
-	public void ilc(bool value) { hoverTextEnabled = value; Invalidate(); }
-	public void ikz(Color value) { hoverTextColor = value; Invalidate(); }
-	public void ila(Color value) { hoverTextShadowColor = value; Invalidate(); }
-	public void ill(int value) { hoverTextShadowDepth = value; Invalidate(); }
-	public void ikx(StringTrimming value) { trimming = value; Invalidate(); }
+	public void SetHoverTextEnabled(bool value) { hoverTextEnabled = value; Invalidate(); }
+	public void SetHoverTextColor(Color value) { hoverTextColor = value; Invalidate(); }
+	public void SetHoverTextShadowColor(Color value) { hoverTextShadowColor = value; Invalidate(); }
+	public void SetHoverTextShadowDepth(int value) { hoverTextShadowDepth = value; Invalidate(); }
+	public void SetTrimming(StringTrimming value) { trimming = value; Invalidate(); }
 
 	// A disabled link does not click, whatever sends it the mouse messages.
 	protected override void OnClick(EventArgs e) { if (Enabled) base.OnClick(e); }

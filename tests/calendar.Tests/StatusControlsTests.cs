@@ -52,9 +52,9 @@ public class StatusControlsTests
 		{
 			using (Graphics g = Graphics.FromImage(image))
 				g.Clear(Color.White);
-			link.ikx(image);
-			link.ikx(new Point(1, 3));
-			link.ili(-100);
+			link.SetNormalImage(image);
+			link.SetNormalOffset(new Point(1, 3));
+			link.SetDisabledBrightness(-100);
 			using (Bitmap shown = Paint(link))
 				AssertNear(Color.White, shown.GetPixel(8, 10));
 			link.Enabled = false;
