@@ -32,29 +32,29 @@ public class ActionBar : Panel
 	}
 
 	// The gradient background; the border and inner border colours; the quality settings of the painting.
-	public GradientBackground mtu() => background;
-	public void jkt(Color value) { borderColor = value; Invalidate(); }
-	public void jks(Color value) { innerBorderColor = value; Invalidate(); }
-	public void jks(CompositingQuality value) { compositingQuality = value; Invalidate(); }
-	public void jks(SmoothingMode value) { smoothingMode = value; Invalidate(); }
+	public GradientBackground GetBackground() => background;
+	public void SetBorderColor(Color value) { borderColor = value; Invalidate(); }
+	public void SetInnerBorderColor(Color value) { innerBorderColor = value; Invalidate(); }
+	public void SetCompositingQuality(CompositingQuality value) { compositingQuality = value; Invalidate(); }
+	public void SetSmoothingMode(SmoothingMode value) { smoothingMode = value; Invalidate(); }
 	// The skin's thickness at the top, bottom, left and right.
-	public void jks(int value) { topHeight = value; Invalidate(); }
-	public void jkt(int value) { bottomHeight = value; Invalidate(); }
-	public void jku(int value) { leftWidth = value; Invalidate(); }
-	public void jkv(int value) { rightWidth = value; Invalidate(); }
+	public void SetTopHeight(int value) { topHeight = value; Invalidate(); }
+	public void SetBottomHeight(int value) { bottomHeight = value; Invalidate(); }
+	public void SetLeftWidth(int value) { leftWidth = value; Invalidate(); }
+	public void SetRightWidth(int value) { rightWidth = value; Invalidate(); }
 	// The skin's images, three a side (start, middle, end): top, bottom, left, right.
-	public void jkt(Bitmap value) { topLeftImage = value; Invalidate(); }
-	public void jks(Bitmap value) { topImage = value; Invalidate(); }
-	public void jku(Bitmap value) { topRightImage = value; Invalidate(); }
-	public void jkw(Bitmap value) { bottomLeftImage = value; Invalidate(); }
-	public void jkv(Bitmap value) { bottomImage = value; Invalidate(); }
-	public void jkx(Bitmap value) { bottomRightImage = value; Invalidate(); }
-	public void jkz(Bitmap value) { leftTopImage = value; Invalidate(); }
-	public void jky(Bitmap value) { leftImage = value; Invalidate(); }
-	public void jla(Bitmap value) { leftBottomImage = value; Invalidate(); }
-	public void jlc(Bitmap value) { rightTopImage = value; Invalidate(); }
-	public void jlb(Bitmap value) { rightImage = value; Invalidate(); }
-	public void jld(Bitmap value) { rightBottomImage = value; Invalidate(); }
+	public void SetTopLeftImage(Bitmap value) { topLeftImage = value; Invalidate(); }
+	public void SetTopImage(Bitmap value) { topImage = value; Invalidate(); }
+	public void SetTopRightImage(Bitmap value) { topRightImage = value; Invalidate(); }
+	public void SetBottomLeftImage(Bitmap value) { bottomLeftImage = value; Invalidate(); }
+	public void SetBottomImage(Bitmap value) { bottomImage = value; Invalidate(); }
+	public void SetBottomRightImage(Bitmap value) { bottomRightImage = value; Invalidate(); }
+	public void SetLeftTopImage(Bitmap value) { leftTopImage = value; Invalidate(); }
+	public void SetLeftImage(Bitmap value) { leftImage = value; Invalidate(); }
+	public void SetLeftBottomImage(Bitmap value) { leftBottomImage = value; Invalidate(); }
+	public void SetRightTopImage(Bitmap value) { rightTopImage = value; Invalidate(); }
+	public void SetRightImage(Bitmap value) { rightImage = value; Invalidate(); }
+	public void SetRightBottomImage(Bitmap value) { rightBottomImage = value; Invalidate(); }
 
 	// Painted as background, so that the transparent links and title on the bar show it.
 	protected override void OnPaintBackground(PaintEventArgs e)

@@ -763,7 +763,7 @@ public sealed class AttachmentPanel : UserControl
 		// group1
 		// 
 		this.group1.BackColor = System.Drawing.SystemColors.Control;
-		this.group1.fdl(15);
+		this.group1.SetStripWidth(15);
 		this.group1.Dock = System.Windows.Forms.DockStyle.Left;
 		this.group1.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.group1.ForeColor = System.Drawing.Color.White;
@@ -771,7 +771,7 @@ public sealed class AttachmentPanel : UserControl
 		this.group1.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
 		this.group1.Name = ResourceStrings.GetString(2118542441);
 		this.group1.Size = new System.Drawing.Size(22, 278);
-		this.group1.fdl(System.Drawing.Color.Silver);
+		this.group1.SetStripColor(System.Drawing.Color.Silver);
 		this.group1.TabIndex = 125;
 		this.group1.TabStop = false;
 		this.group1.Text = ResourceStrings.GetString(2118542468);
@@ -1113,8 +1113,8 @@ public sealed class AttachmentPanel : UserControl
 		// mnuToolStrip
 		// 
 		this.mnuToolStrip.BackColor = System.Drawing.Color.FromArgb(107, 173, 246);
-		this.mnuToolStrip.jkt(System.Drawing.Color.Silver);
-		this.mnuToolStrip.jks(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
+		this.mnuToolStrip.SetBorderColor(System.Drawing.Color.Silver);
+		this.mnuToolStrip.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.mnuToolStrip.Controls.Add(this.lnkDelete);
 		this.mnuToolStrip.Controls.Add(this.lnkInsert);
 		this.mnuToolStrip.Controls.Add(this.lnkOpen);
@@ -1123,34 +1123,34 @@ public sealed class AttachmentPanel : UserControl
 		this.mnuToolStrip.Controls.Add(this.title);
 		this.mnuToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
 		this.mnuToolStrip.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.mnuToolStrip.mtu().kmn(System.Drawing.Color.WhiteSmoke);
-		this.mnuToolStrip.mtu().kmo(System.Drawing.Color.Silver);
-		this.mnuToolStrip.mtu().kmn(true);
-		this.mnuToolStrip.mtu().kmn(Ctrls.Properties.GradientBackground.Mode.CenterHorizontal);
-		this.mnuToolStrip.mtu().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.mnuToolStrip.GetBackground().SetStartColor(System.Drawing.Color.WhiteSmoke);
+		this.mnuToolStrip.GetBackground().SetEndColor(System.Drawing.Color.Silver);
+		this.mnuToolStrip.GetBackground().SetEnabled(true);
+		this.mnuToolStrip.GetBackground().SetMode(Ctrls.Properties.GradientBackground.Mode.CenterHorizontal);
+		this.mnuToolStrip.GetBackground().SetInflate(new System.Drawing.Rectangle(-1, -1, 2, 2));
 		this.mnuToolStrip.Location = new System.Drawing.Point(0, 0);
 		this.mnuToolStrip.Name = ResourceStrings.GetString(2118593938);
 		this.mnuToolStrip.Padding = new System.Windows.Forms.Padding(5, 0, 0, 0);
-		this.mnuToolStrip.jkv((Bitmap)null);
-		this.mnuToolStrip.jkt(0);
-		this.mnuToolStrip.jkw((Bitmap)null);
-		this.mnuToolStrip.jkx((Bitmap)null);
-		this.mnuToolStrip.jla((Bitmap)null);
-		this.mnuToolStrip.jky((Bitmap)null);
-		this.mnuToolStrip.jku(0);
-		this.mnuToolStrip.jkz((Bitmap)null);
-		this.mnuToolStrip.jld((Bitmap)null);
-		this.mnuToolStrip.jlb((Bitmap)null);
-		this.mnuToolStrip.jkv(0);
-		this.mnuToolStrip.jlc((Bitmap)null);
-		this.mnuToolStrip.jks((Bitmap)null);
-		this.mnuToolStrip.jks(0);
-		this.mnuToolStrip.jkt((Bitmap)null);
-		this.mnuToolStrip.jku((Bitmap)null);
+		this.mnuToolStrip.SetBottomImage(null);
+		this.mnuToolStrip.SetBottomHeight(0);
+		this.mnuToolStrip.SetBottomLeftImage(null);
+		this.mnuToolStrip.SetBottomRightImage(null);
+		this.mnuToolStrip.SetLeftBottomImage(null);
+		this.mnuToolStrip.SetLeftImage(null);
+		this.mnuToolStrip.SetLeftWidth(0);
+		this.mnuToolStrip.SetLeftTopImage(null);
+		this.mnuToolStrip.SetRightBottomImage(null);
+		this.mnuToolStrip.SetRightImage(null);
+		this.mnuToolStrip.SetRightWidth(0);
+		this.mnuToolStrip.SetRightTopImage(null);
+		this.mnuToolStrip.SetTopImage(null);
+		this.mnuToolStrip.SetTopHeight(0);
+		this.mnuToolStrip.SetTopLeftImage(null);
+		this.mnuToolStrip.SetTopRightImage(null);
 		this.mnuToolStrip.Size = new System.Drawing.Size(500, 22);
-		this.mnuToolStrip.jks(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
+		this.mnuToolStrip.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
 		this.mnuToolStrip.TabIndex = 155;
-		this.mnuToolStrip.jks(System.Drawing.Color.White);
+		this.mnuToolStrip.SetInnerBorderColor(System.Drawing.Color.White);
 		// 
 		// lnkDelete
 		// 
@@ -1408,20 +1408,20 @@ public sealed class AttachmentPanel : UserControl
 		// 
 		// title
 		// 
-		this.title.alh(false);
-		this.title.alf(200);
-		this.title.alg(10);
+		this.title.SetScrollText(false);
+		this.title.SetScrollInterval(200);
+		this.title.SetScrollStep(10);
 		this.title.BackColor = System.Drawing.Color.Transparent;
 		this.title.SetBorderColor(System.Drawing.Color.FromArgb(107, 173, 246));
 		this.title.SetBorderWidth(1);
 		this.title.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.title.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.title.ForeColor = System.Drawing.Color.White;
-		this.title.kob().kmn(System.Drawing.Color.Blue);
-		this.title.kob().kmo(System.Drawing.Color.White);
-		this.title.kob().kmn(false);
-		this.title.kob().kmn(Ctrls.Properties.GradientBackground.Mode.Horizontal);
-		this.title.kob().kmn(new System.Drawing.Rectangle(-1, -1, 2, 2));
+		this.title.GetBackground().SetStartColor(System.Drawing.Color.Blue);
+		this.title.GetBackground().SetEndColor(System.Drawing.Color.White);
+		this.title.GetBackground().SetEnabled(false);
+		this.title.GetBackground().SetMode(Ctrls.Properties.GradientBackground.Mode.Horizontal);
+		this.title.GetBackground().SetInflate(new System.Drawing.Rectangle(-1, -1, 2, 2));
 		this.title.SetHoverEnabled(false);
 		this.title.SetHoverFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
 		this.title.SetHoverForeColor(System.Drawing.Color.Gold);

@@ -29,13 +29,13 @@ namespace Ctrls.Properties
 		}
 
 		// The start colour, the end colour, the fill on/off and the mode.
-		public void kmn(Color value) { startColor = value; owner.Invalidate(); }
-		public void kmo(Color value) { endColor = value; owner.Invalidate(); }
-		public void kmn(bool value) { enabled = value; owner.Invalidate(); }
-		public void kmn(Mode value) { mode = value; owner.Invalidate(); }
+		public void SetStartColor(Color value) { startColor = value; owner.Invalidate(); }
+		public void SetEndColor(Color value) { endColor = value; owner.Invalidate(); }
+		public void SetEnabled(bool value) { enabled = value; owner.Invalidate(); }
+		public void SetMode(Mode value) { mode = value; owner.Invalidate(); }
 
 		/// <summary>Added to the filled rectangle: X/Y move it, Width/Height enlarge it ((-1,-1,2,2) = one pixel on every side).</summary>
-		public void kmn(Rectangle value) { inflate = value; owner.Invalidate(); }
+		public void SetInflate(Rectangle value) { inflate = value; owner.Invalidate(); }
 
 		/// <summary>Fills bounds from the start colour (left) to the end colour (right); CenterHorizontal mirrors it, the end colour in the middle.</summary>
 		internal void Fill(Graphics g, Rectangle bounds)

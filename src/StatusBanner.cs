@@ -54,7 +54,7 @@ public class StatusBanner : Control
 	}
 
 	// The gradient background.
-	public GradientBackground kob() => background;
+	public GradientBackground GetBackground() => background;
 	public void SetBorderColor(Color value) { borderColor = value; Invalidate(); }
 	public void SetBorderWidth(int value) { borderWidth = value; Invalidate(); }
 	public void SetHoverEnabled(bool value) { hoverEnabled = value; Invalidate(); }
@@ -75,9 +75,9 @@ public class StatusBanner : Control
 	public void SetAnimationInterval(int value) { animationInterval = value; }
 
 	/// <summary>Scrolling on/off, interval and step: when on, the text moves left by the step (pixels) every interval (ms), re-entering from the right.</summary>
-	public void alh(bool value) { scrollTimer.Enabled = value; scrollOffset = 0; Invalidate(); }
-	public void alf(int value) { scrollTimer.Interval = value; }
-	public void alg(int value) { scrollStep = value; }
+	public void SetScrollText(bool value) { scrollTimer.Enabled = value; scrollOffset = 0; Invalidate(); }
+	public void SetScrollInterval(int value) { scrollTimer.Interval = value; }
+	public void SetScrollStep(int value) { scrollStep = value; }
 
 	protected override void OnTextChanged(EventArgs e)
 	{

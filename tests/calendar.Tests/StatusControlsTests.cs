@@ -68,9 +68,9 @@ public class StatusControlsTests
 	{
 		using (StatusBanner banner = new StatusBanner { Size = new Size(100, 20), Text = "Status" })
 		{
-			banner.kob().kmn(Color.Red);
-			banner.kob().kmo(Color.Blue);
-			banner.kob().kmn(true);
+			banner.GetBackground().SetStartColor(Color.Red);
+			banner.GetBackground().SetEndColor(Color.Blue);
+			banner.GetBackground().SetEnabled(true);
 			using (Bitmap shown = Paint(banner))
 			{
 				AssertNear(Color.Red, shown.GetPixel(1, 10));
@@ -84,11 +84,11 @@ public class StatusControlsTests
 	{
 		using (ActionBar bar = new ActionBar { Size = new Size(200, 22) })
 		{
-			bar.mtu().kmn(Color.Red);
-			bar.mtu().kmo(Color.Blue);
-			bar.mtu().kmn(true);
-			bar.mtu().kmn(GradientBackground.Mode.CenterHorizontal);
-			bar.mtu().kmn(new Rectangle(-1, -1, 2, 2));
+			bar.GetBackground().SetStartColor(Color.Red);
+			bar.GetBackground().SetEndColor(Color.Blue);
+			bar.GetBackground().SetEnabled(true);
+			bar.GetBackground().SetMode(GradientBackground.Mode.CenterHorizontal);
+			bar.GetBackground().SetInflate(new Rectangle(-1, -1, 2, 2));
 			using (Bitmap shown = Paint(bar))
 			{
 				AssertNear(Color.Red, shown.GetPixel(2, 11));
