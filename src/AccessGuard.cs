@@ -12,7 +12,7 @@ public static class AccessGuard
 	}
 
 	// Asks where to save a file; "" when the user cancels.
-	public static string fdx(string title, string filter, string initialDirectory, string fileName)
+	public static string AskSaveFileName(string title, string filter, string initialDirectory, string fileName)
 	{
 		using (SaveFileDialog dialog = new SaveFileDialog())
 		{

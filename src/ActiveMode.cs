@@ -213,7 +213,7 @@ public static class ActiveMode
 			string file = AppInfo.GetDataFolder(AppState.DataLocation, AppState.DataDirectory) + AppInfo.GetDatabaseFolderName() + AppConstants2.DatabaseFileName;
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			Directory.CreateDirectory(AppPaths.GetAttachmentDirectory());
-			Directory.CreateDirectory(AppPaths.jds());
+			Directory.CreateDirectory(AppPaths.GetArchiveDirectory());
 			connection.ConnectionString = "Data Source=" + file;
 			connection.Open();
 			Execute(Schema);

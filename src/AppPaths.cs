@@ -29,7 +29,7 @@ public static class AppPaths
 	}
 
 	// The zip archives of the attachment panel's files.
-	public static string jds()
+	public static string GetArchiveDirectory()
 	{
 		return GetSourceDirectory() + "Archive" + Path.DirectorySeparatorChar;
 	}

@@ -177,7 +177,7 @@ public sealed class AttachmentPanel : UserControl
 		{
 			do
 			{
-				FileAttributeHelper.luh(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
+				FileAttributeHelper.DeleteFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
 				u.jfh();
 			} while (!u.jet);
 		}
@@ -197,7 +197,7 @@ public sealed class AttachmentPanel : UserControl
 			{
 				i = ActiveMode.SequenceStore.jgc(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.msk(ResourceStrings.GetString(2118611159))));
 				ActiveMode.ValueStore.jer(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
-				FileAttributeHelper.fek(AppPaths.jds() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.jds() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
+				FileAttributeHelper.CopyFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
 				u.jfh();
 			} while (!u.jet);
 		}
@@ -257,7 +257,7 @@ public sealed class AttachmentPanel : UserControl
 			query.jex.gfe.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
 			query.jfb();
 			grdData.DataSource = query.jey.Tables[0];
-			GridHelper.iia(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
+			GridHelper.ApplyStyle(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
 			// Colonna 1
 			grdData.Columns[ResourceStrings.GetString(2118544325)].HeaderText = string.Empty;
 			grdData.Columns[ResourceStrings.GetString(2118544325)].Width = 20;
@@ -274,7 +274,7 @@ public sealed class AttachmentPanel : UserControl
 			// Sort
 			grdData.Sort(grdData.Columns[ResourceStrings.GetString(2118544359)], ListSortDirection.Ascending);
 			grdData.RowTemplate.Height = 20;
-			GridHelper.iia(grdData, new[]
+			GridHelper.ShowColumns(grdData, new[]
 					{
 						ResourceStrings.GetString(2118544325),
 						ResourceStrings.GetString(2118544374),
@@ -299,7 +299,7 @@ public sealed class AttachmentPanel : UserControl
 				grdData.Visible = false;
 				query.jfb(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
 				query.jfd();
-				GridHelper.iia(grdData, attachment);
+				GridHelper.SelectRow(grdData, attachment);
 				grdData.Visible = true;
 			}
 		}
@@ -308,7 +308,7 @@ public sealed class AttachmentPanel : UserControl
 
 	public int GetSelectedId()
 	{
-		return GridHelper.iia(grdData);
+		return GridHelper.GetSelectedId(grdData);
 	}
 
 	/// <summary>
@@ -376,7 +376,7 @@ public sealed class AttachmentPanel : UserControl
 				{
 					using (Bitmap iconBitmap = iconForFile.ToBitmap())
 					{
-						img = ThumbnailFactory.cov(Color.White, 21, 21, string.Empty, iconBitmap);
+						img = ThumbnailFactory.Create(Color.White, 21, 21, string.Empty, iconBitmap);
 					}
 					iconForFile.Dispose();
 				}
@@ -385,13 +385,13 @@ public sealed class AttachmentPanel : UserControl
 					var msPhoto = new MemoryStream();
 					img.Save(msPhoto, System.Drawing.Imaging.ImageFormat.Bmp);
 					byte[] pictureData = msPhoto.ToArray();
-					using (var command = new SQLiteCommand(ResourceStrings.GetString(2118543847) + PathFormatter.gfa(str) + ResourceStrings.GetString(2118542975) + PathFormatter.gfa(description) + ResourceStrings.GetString(2118542975) + kind + ResourceStrings.GetString(2118544681) + this.Tag.ToString() + ResourceStrings.GetString(2118582448) + selectedFileId + ResourceStrings.GetString(2118582448) + ownerId + ResourceStrings.GetString(2118605731), this.connection))
+					using (var command = new SQLiteCommand(ResourceStrings.GetString(2118543847) + PathFormatter.EscapeQuotes(str) + ResourceStrings.GetString(2118542975) + PathFormatter.EscapeQuotes(description) + ResourceStrings.GetString(2118542975) + kind + ResourceStrings.GetString(2118544681) + this.Tag.ToString() + ResourceStrings.GetString(2118582448) + selectedFileId + ResourceStrings.GetString(2118582448) + ownerId + ResourceStrings.GetString(2118605731), this.connection))
 					{
 						command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
 						command.ExecuteNonQuery();
 					}
 					int a = ActiveMode.AttachmentStore.jee(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
-					ZipHelper.CompressFile(o.FileName, AppPaths.jds() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
+					ZipHelper.CompressFile(o.FileName, AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
 				}
 				finally
 				{
@@ -414,7 +414,7 @@ public sealed class AttachmentPanel : UserControl
 			if (MessageBox.Show(ResourceStrings.GetString(2118542996), ResourceStrings.GetString(2118605098), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), GetSelectedId());
-				string FileToDel = AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
+				string FileToDel = AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
 				if (File.Exists(FileToDel))
 				{
 					File.Delete(FileToDel);
@@ -441,7 +441,7 @@ public sealed class AttachmentPanel : UserControl
 					File.SetAttributes(FileToView, FileAttributes.Normal);
 					File.Delete(FileToView);
 				}
-				ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), FileToView, true);
+				ZipHelper.ExtractArchive(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), FileToView, true);
 				File.SetAttributes(FileToView, FileAttributes.ReadOnly);
 			}
 			if (File.Exists(FileToView))
@@ -466,10 +466,10 @@ public sealed class AttachmentPanel : UserControl
 	private void miSaveAsClick(object sender, EventArgs e)
 	{
 		string DestinationFileName = GetSelectedFileName();
-		DestinationFileName = AccessGuard.fdx(ResourceStrings.GetString(2118543009), ResourceStrings.GetString(2118543043), Environment.GetFolderPath(Environment.SpecialFolder.Personal), DestinationFileName);
+		DestinationFileName = AccessGuard.AskSaveFileName(ResourceStrings.GetString(2118543009), ResourceStrings.GetString(2118543043), Environment.GetFolderPath(Environment.SpecialFolder.Personal), DestinationFileName);
 		if (DestinationFileName != string.Empty)
 		{
-			ZipHelper.ExtractArchive(AppPaths.jds() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), DestinationFileName, true);
+			ZipHelper.ExtractArchive(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452), DestinationFileName, true);
 		}
 	}
 

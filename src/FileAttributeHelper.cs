@@ -7,12 +7,12 @@ public static class FileAttributeHelper
 	{
 		foreach (string file in Directory.GetFiles(dir, pattern))
 		{
-			luh(file);
+			DeleteFile(file);
 		}
 	}
 
 	// Deletes a file, if there is one.
-	public static void luh(string file)
+	public static void DeleteFile(string file)
 	{
 		if (File.Exists(file))
 		{
@@ -22,7 +22,7 @@ public static class FileAttributeHelper
 	}
 
 	// Copies a file, over a read-only destination too.
-	public static void fek(string src, string dst, bool overwrite)
+	public static void CopyFile(string src, string dst, bool overwrite)
 	{
 		if (File.Exists(dst))
 		{

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 public static class GridHelper
 {
 	// Sets the font of the cells and headers, and read-only.
-	public static void iia(DataGridView grid, Font font, bool readOnly)
+	public static void ApplyStyle(DataGridView grid, Font font, bool readOnly)
 	{
 		grid.DefaultCellStyle.Font = font;
 		grid.ColumnHeadersDefaultCellStyle.Font = font;
@@ -14,7 +14,7 @@ public static class GridHelper
 	}
 
 	// Shows the named columns and hides all others.
-	public static void iia(DataGridView grid, string[] columns)
+	public static void ShowColumns(DataGridView grid, string[] columns)
 	{
 		foreach (DataGridViewColumn column in grid.Columns)
 		{
@@ -23,7 +23,7 @@ public static class GridHelper
 	}
 
 	// Selects the row with this id, if there is one.
-	public static void iia(DataGridView grid, int id)
+	public static void SelectRow(DataGridView grid, int id)
 	{
 		foreach (DataGridViewRow row in grid.Rows)
 		{
@@ -35,7 +35,7 @@ public static class GridHelper
 	}
 
 	// The id of the selected row, -1 when none is selected.
-	public static int iia(DataGridView grid)
+	public static int GetSelectedId(DataGridView grid)
 	{
 		return grid.SelectedRows.Count > 0 ? Convert.ToInt32(grid.SelectedRows[0].Cells[0].Value) : -1;
 	}

@@ -7,7 +7,7 @@ public static class PathFormatter
 	private const string InvalidChars = "<>:\"|?*";
 
 	// A text for a quoted SQL literal: its quotes doubled.
-	public static string gfa(string text)
+	public static string EscapeQuotes(string text)
 	{
 		return text.Replace("'", "''");
 	}

@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 public static class ThumbnailFactory
 {
 	// An image of the given size: the back colour, the icon scaled down to fit and centred, the text centred over it.
-	public static Image cov(Color back, int w, int h, string text, Bitmap icon)
+	public static Image Create(Color back, int w, int h, string text, Bitmap icon)
 	{
 		var image = new Bitmap(w, h);
 		using (Graphics g = Graphics.FromImage(image))

@@ -59,7 +59,7 @@ public class AttachmentTests
 
 	static string Zip(int id)
 	{
-		return AppPaths.jds() + "attachment" + id + ".zip";
+		return AppPaths.GetArchiveDirectory() + "attachment" + id + ".zip";
 	}
 
 	[Fact]
