@@ -34,19 +34,19 @@ public static class ActiveMode
 	}
 
 	// A recordset over a SELECT: either the text given to the constructor or the fragments
-	// of jex.gfe joined by spaces (SELECT ..., FROM ..., WHERE ... in this order).
+	// of Statement.Fragments joined by spaces (SELECT ..., FROM ..., WHERE ... in this order).
 	public sealed class QueryRunner : IDisposable
 	{
 		public sealed class SelectStatement
 		{
-			public readonly List<string> gfe = new List<string>();
+			public readonly List<string> Fragments = new List<string>();
 		}
 
 		private readonly string sql;
 		private int position;
-		public readonly SelectStatement jex = new SelectStatement();
+		public readonly SelectStatement Statement = new SelectStatement();
 		// The result; its first table is the one a grid binds to.
-		public readonly DataSet jey = new DataSet();
+		public readonly DataSet Result = new DataSet();
 
 		public QueryRunner()
 		{
@@ -59,69 +59,69 @@ public static class ActiveMode
 
 		private DataRowCollection Rows
 		{
-			get { return jey.Tables[0].Rows; }
+			get { return Result.Tables[0].Rows; }
 		}
 
 		// True past the last row.
-		public bool jet
+		public bool Eof
 		{
 			get { return position >= Rows.Count; }
 		}
 
 		// Runs the query and stands on its first row.
-		public void jfb()
+		public void Open()
 		{
-			jfd();
+			Requery();
 			position = 0;
 		}
 
-		// Runs the query with another WHERE fragment (the third fragment of jex.gfe).
-		public void jfb(string where)
+		// Runs the query with another WHERE fragment (the third fragment of Statement.Fragments).
+		public void Open(string where)
 		{
-			jex.gfe[2] = where;
-			jfb();
+			Statement.Fragments[2] = where;
+			Open();
 		}
 
-		// Fills the first table of jey again (the same DataTable, so a grid bound to it follows).
-		public void jfd()
+		// Fills the first table of Result again (the same DataTable, so a grid bound to it follows).
+		public void Requery()
 		{
-			if (jey.Tables.Count > 0)
+			if (Result.Tables.Count > 0)
 			{
-				jey.Tables[0].Clear();
+				Result.Tables[0].Clear();
 			}
-			using (var adapter = new SQLiteDataAdapter(jex.gfe.Count > 0 ? string.Join(" ", jex.gfe) : sql, DesignEnvironment.Connection))
+			using (var adapter = new SQLiteDataAdapter(Statement.Fragments.Count > 0 ? string.Join(" ", Statement.Fragments) : sql, DesignEnvironment.Connection))
 			{
-				adapter.Fill(jey);
+				adapter.Fill(Result);
 			}
 		}
 
 		// True when the query found no rows.
-		public bool msd()
+		public bool IsEmpty()
 		{
 			return Rows.Count == 0;
 		}
 
 		// The value of a column in the current row.
-		public object msk(string column)
+		public object GetValue(string column)
 		{
 			return Rows[position][column];
 		}
 
 		// Moves to the next row.
-		public void jfh()
+		public void MoveNext()
 		{
 			position++;
 		}
 
 		// Closes the recordset: its rows are dropped.
-		public void jfc()
+		public void Close()
 		{
-			jey.Clear();
+			Result.Clear();
 		}
 
 		public void Dispose()
 		{
-			jey.Dispose();
+			Result.Dispose();
 		}
 	}
 
@@ -129,18 +129,18 @@ public static class ActiveMode
 	public static class AttachmentStore
 	{
 		// Deletes the rows that match.
-		public static void jed(string table, string where)
+		public static void Delete(string table, string where)
 		{
 			Execute("DELETE FROM " + table + " WHERE " + where);
 		}
 
-		public static void jed(string table, int id)
+		public static void Delete(string table, int id)
 		{
-			jed(table, "rowid=" + id);
+			Delete(table, "rowid=" + id);
 		}
 
 		// The id of the newest row that matches, -1 when none does.
-		public static int jee(string table, string where)
+		public static int LastId(string table, string where)
 		{
 			return Convert.ToInt32(Scalar("SELECT IFNULL(MAX(rowid), -1) FROM " + table + " WHERE " + where));
 		}
@@ -155,7 +155,7 @@ public static class ActiveMode
 	public static class SequenceStore
 	{
 		// Copies a row under a new id and returns that id.
-		public static int jgc(string table, int id)
+		public static int CopyRow(string table, int id)
 		{
 			string columns = Scalar("SELECT group_concat(name, ', ') FROM pragma_table_info('" + table + "') WHERE pk = 0").ToString();
 			Execute("INSERT INTO " + table + " (" + columns + ") SELECT " + columns + " FROM " + table + " WHERE rowid=" + id);
@@ -166,13 +166,13 @@ public static class ActiveMode
 	public static class ValueStore
 	{
 		// Sets a column of a row.
-		public static void jer(string table, string column, int id, int value)
+		public static void SetValue(string table, string column, int id, int value)
 		{
 			Execute("UPDATE " + table + " SET " + column + "=" + value + " WHERE rowid=" + id);
 		}
 
 		// The image stored in a blob column; null when the row or the blob is missing.
-		public static Image msb(string table, string column, int id)
+		public static Image GetImage(string table, string column, int id)
 		{
 			var data = Scalar("SELECT " + column + " FROM " + table + " WHERE rowid=" + id) as byte[];
 			return data == null ? null : Image.FromStream(new MemoryStream(data));
@@ -199,7 +199,7 @@ public static class ActiveMode
 		}
 
 		// True when the library runs in its SQLite mode.
-		public static bool mrz()
+		public static bool IsActive()
 		{
 			return Current == ModeKind.Design;
 		}
@@ -217,11 +217,6 @@ public static class ActiveMode
 			connection.ConnectionString = "Data Source=" + file;
 			connection.Open();
 			Execute(Schema);
-		}
-
-		public static void ClosePrimaryLinkConnections()
-		{
-			Close();
 		}
 
 		public static void Close()

@@ -172,36 +172,36 @@ public sealed class AttachmentPanel : UserControl
 	public static void DeleteAttachmentFiles(int recordId, int ownerId)
 	{
 		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
-		u.jfb();
-		if (!u.msd())
+		u.Open();
+		if (!u.IsEmpty())
 		{
 			do
 			{
-				FileAttributeHelper.DeleteFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
-				u.jfh();
-			} while (!u.jet);
+				FileAttributeHelper.DeleteFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.GetValue(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
+				u.MoveNext();
+			} while (!u.Eof);
 		}
-		u.jfc();
+		u.Close();
 		u.Dispose();
-		ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
+		ActiveMode.AttachmentStore.Delete(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
 	}
 
 	public static void CopyAttachmentFiles(int sourceId, int targetId, int ownerId)
 	{
 		int i = -1;
 		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118544548) + sourceId.ToString());
-		u.jfb();
-		if (!u.msd())
+		u.Open();
+		if (!u.IsEmpty())
 		{
 			do
 			{
-				i = ActiveMode.SequenceStore.jgc(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.msk(ResourceStrings.GetString(2118611159))));
-				ActiveMode.ValueStore.jer(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
-				FileAttributeHelper.CopyFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.msk(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
-				u.jfh();
-			} while (!u.jet);
+				i = ActiveMode.SequenceStore.CopyRow(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.GetValue(ResourceStrings.GetString(2118611159))));
+				ActiveMode.ValueStore.SetValue(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
+				FileAttributeHelper.CopyFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.GetValue(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
+				u.MoveNext();
+			} while (!u.Eof);
 		}
-		u.jfc();
+		u.Close();
 		u.Dispose();
 	}
 
@@ -212,7 +212,7 @@ public sealed class AttachmentPanel : UserControl
 
 	private void grdData_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 	{
-		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.IsActive())
 		{
 			if (grdData.Visible && e.RowIndex >= 0)
 			{
@@ -228,7 +228,7 @@ public sealed class AttachmentPanel : UserControl
 				if (grdData.Columns[ResourceStrings.GetString(2118544325)].Index == e.ColumnIndex)
 				{
 					e.Handled = false;
-					Image icon = ActiveMode.ValueStore.msb(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118544325), fileId);
+					Image icon = ActiveMode.ValueStore.GetImage(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118544325), fileId);
 					if (icon != null)
 					{
 						e.Graphics.DrawImage(icon, e.CellBounds.Left, e.CellBounds.Top);
@@ -249,14 +249,14 @@ public sealed class AttachmentPanel : UserControl
 	/// </summary>
 	public void InitializeGrid()
 	{
-		if (query.jex.gfe.Count == 0)
+		if (query.Statement.Fragments.Count == 0)
 		{
 			grdData.Visible = false;
-			query.jex.gfe.Add(ResourceStrings.GetString(2118543472));
-			query.jex.gfe.Add(ResourceStrings.GetString(2118543614));
-			query.jex.gfe.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
-			query.jfb();
-			grdData.DataSource = query.jey.Tables[0];
+			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543472));
+			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543614));
+			query.Statement.Fragments.Add(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+			query.Open();
+			grdData.DataSource = query.Result.Tables[0];
 			GridHelper.ApplyStyle(grdData, new Font(ResourceStrings.GetString(2118602519), 8, FontStyle.Regular), true);
 			// Colonna 1
 			grdData.Columns[ResourceStrings.GetString(2118544325)].HeaderText = string.Empty;
@@ -288,17 +288,17 @@ public sealed class AttachmentPanel : UserControl
 
 	public void ReloadGrid(int attachment)
 	{
-		if (!this.DesignMode && ActiveMode.DesignEnvironment.mrz())
+		if (!this.DesignMode && ActiveMode.DesignEnvironment.IsActive())
 		{
-			if (query.jey.Tables.Count == 0)
+			if (query.Result.Tables.Count == 0)
 			{
 				InitializeGrid();
 			}
-			if (query.jey.Tables.Count > 0)
+			if (query.Result.Tables.Count > 0)
 			{
 				grdData.Visible = false;
-				query.jfb(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
-				query.jfd();
+				query.Open(ResourceStrings.GetString(2118543636) + ownerId + (GetIncludeUnassigned() && selectedFileId == -1 ? string.Empty : ResourceStrings.GetString(2118543678) + selectedFileId) + ResourceStrings.GetString(2118543682) + this.Tag.ToString());
+				query.Requery();
 				GridHelper.SelectRow(grdData, attachment);
 				grdData.Visible = true;
 			}
@@ -390,7 +390,7 @@ public sealed class AttachmentPanel : UserControl
 						command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
 						command.ExecuteNonQuery();
 					}
-					int a = ActiveMode.AttachmentStore.jee(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
+					int a = ActiveMode.AttachmentStore.LastId(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
 					ZipHelper.CompressFile(o.FileName, AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
 				}
 				finally
@@ -413,7 +413,7 @@ public sealed class AttachmentPanel : UserControl
 		{
 			if (MessageBox.Show(ResourceStrings.GetString(2118542996), ResourceStrings.GetString(2118605098), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				ActiveMode.AttachmentStore.jed(ResourceStrings.GetString(2118615354), GetSelectedId());
+				ActiveMode.AttachmentStore.Delete(ResourceStrings.GetString(2118615354), GetSelectedId());
 				string FileToDel = AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + GetSelectedId() + ResourceStrings.GetString(2118543452);
 				if (File.Exists(FileToDel))
 				{

@@ -116,7 +116,7 @@ public sealed partial class FileExchange
 
 					case ModeKind.Design:
 						{
-							ActiveMode.DesignEnvironment.ClosePrimaryLinkConnections();
+							ActiveMode.DesignEnvironment.Close();
 							break;
 						}
 
@@ -201,7 +201,7 @@ public sealed partial class FileExchange
 
 					case ModeKind.Design:
 						{
-							ActiveMode.DesignEnvironment.ClosePrimaryLinkConnections();
+							ActiveMode.DesignEnvironment.Close();
 							break;
 						}
 

@@ -106,7 +106,7 @@ public class AttachmentTests
 		panel.Refresh(-1);
 		Assert.Empty(Rows(grid));
 		Assert.False(File.Exists(Zip(copyId)) || File.Exists(Zip(notesCopyId)));
-		Assert.Equal(-1, ActiveMode.AttachmentStore.jee("attachments", "owner_id=7 AND record_id=4"));
+		Assert.Equal(-1, ActiveMode.AttachmentStore.LastId("attachments", "owner_id=7 AND record_id=4"));
 		Assert.True(File.Exists(Zip(dataId)));
 
 		panel.selectedFileId = 3;
