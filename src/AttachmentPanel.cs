@@ -161,48 +161,48 @@ public sealed class AttachmentPanel : UserControl
 	/// <returns></returns>
 	public string GetSelectedFileName()
 	{
-		string str = string.Empty;
+		string fileName = string.Empty;
 		if (grdData.SelectedRows.Count > 0)
 		{
-			str = grdData.SelectedRows[0].Cells[ResourceStrings.GetString(2118635366)].Value.ToString();
+			fileName = grdData.SelectedRows[0].Cells[ResourceStrings.GetString(2118635366)].Value.ToString();
 		}
-		return str;
+		return fileName;
 	}
 
 	public static void DeleteAttachmentFiles(int recordId, int ownerId)
 	{
-		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
-		u.Open();
-		if (!u.IsEmpty())
+		var recordset = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
+		recordset.Open();
+		if (!recordset.IsEmpty())
 		{
 			do
 			{
-				FileAttributeHelper.DeleteFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.GetValue(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
-				u.MoveNext();
-			} while (!u.Eof);
+				FileAttributeHelper.DeleteFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + recordset.GetValue(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452));
+				recordset.MoveNext();
+			} while (!recordset.Eof);
 		}
-		u.Close();
-		u.Dispose();
+		recordset.Close();
+		recordset.Dispose();
 		ActiveMode.AttachmentStore.Delete(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118543435) + ownerId.ToString() + ResourceStrings.GetString(2118543395) + recordId.ToString());
 	}
 
 	public static void CopyAttachmentFiles(int sourceId, int targetId, int ownerId)
 	{
-		int i = -1;
-		var u = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118544548) + sourceId.ToString());
-		u.Open();
-		if (!u.IsEmpty())
+		int copyId = -1;
+		var recordset = new ActiveMode.QueryRunner(ResourceStrings.GetString(2118543376) + ownerId.ToString() + ResourceStrings.GetString(2118544548) + sourceId.ToString());
+		recordset.Open();
+		if (!recordset.IsEmpty())
 		{
 			do
 			{
-				i = ActiveMode.SequenceStore.CopyRow(ResourceStrings.GetString(2118615354), Convert.ToInt32(u.GetValue(ResourceStrings.GetString(2118611159))));
-				ActiveMode.ValueStore.SetValue(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), i, targetId);
-				FileAttributeHelper.CopyFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + u.GetValue(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + i.ToString() + ResourceStrings.GetString(2118543452), true);
-				u.MoveNext();
-			} while (!u.Eof);
+				copyId = ActiveMode.SequenceStore.CopyRow(ResourceStrings.GetString(2118615354), Convert.ToInt32(recordset.GetValue(ResourceStrings.GetString(2118611159))));
+				ActiveMode.ValueStore.SetValue(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118597317), copyId, targetId);
+				FileAttributeHelper.CopyFile(AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + recordset.GetValue(ResourceStrings.GetString(2118611159)).ToString() + ResourceStrings.GetString(2118543452), AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + copyId.ToString() + ResourceStrings.GetString(2118543452), true);
+				recordset.MoveNext();
+			} while (!recordset.Eof);
 		}
-		u.Close();
-		u.Dispose();
+		recordset.Close();
+		recordset.Dispose();
 	}
 
 	public void Refresh(int attachment)
@@ -318,29 +318,28 @@ public sealed class AttachmentPanel : UserControl
 	{
 		if (!__readOnly)
 		{
-			var o = new OpenFileDialog();
-			o.Title = ResourceStrings.GetString(2118543755);
-			o.Filter = ResourceStrings.GetString(2118640136);
-			o.FileName = ResourceStrings.GetString(2118618312);
-			o.FilterIndex = 1;
-			o.RestoreDirectory = true;
-			if (o.ShowDialog() == DialogResult.OK)
+			var dialog = new OpenFileDialog();
+			dialog.Title = ResourceStrings.GetString(2118543755);
+			dialog.Filter = ResourceStrings.GetString(2118640136);
+			dialog.FileName = ResourceStrings.GetString(2118618312);
+			dialog.FilterIndex = 1;
+			dialog.RestoreDirectory = true;
+			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				string str = Path.GetFileName(o.FileName);
+				string fileName = Path.GetFileName(dialog.FileName);
 				string description = ResourceStrings.GetString(2118543785);
-				string kind = ResourceStrings.GetString(2118605928);
-				var fi = new FileInfo(o.FileName);
+				string size = ResourceStrings.GetString(2118605928);
+				var fi = new FileInfo(dialog.FileName);
 				if (fi != null)
 				{
-					string Extension = fi.Extension;
-					RegistryKey rk = Registry.ClassesRoot.OpenSubKey(Extension);
+					RegistryKey rk = Registry.ClassesRoot.OpenSubKey(fi.Extension);
 					if (rk != null)
 					{
-						object s = rk.GetValue(string.Empty);
+						object progId = rk.GetValue(string.Empty);
 						rk.Close();
-						if (s != null)
+						if (progId != null)
 						{
-							rk = Registry.ClassesRoot.OpenSubKey(s.ToString());
+							rk = Registry.ClassesRoot.OpenSubKey(progId.ToString());
 							if (rk != null)
 							{
 								if (rk.GetValue(string.Empty) != null)
@@ -353,25 +352,25 @@ public sealed class AttachmentPanel : UserControl
 					}
 					string format = string.Empty;
 					float len = fi.Length;
-					const int flag = 1024;
-					if (len < flag)
+					const int kilobyte = 1024;
+					if (len < kilobyte)
 					{
 						format = ResourceStrings.GetString(2118543835);
 					}
-					else if ((len / flag) < 1000f)
+					else if ((len / kilobyte) < 1000f)
 					{
 						format = ResourceStrings.GetString(2118543812);
-						len /= flag;
+						len /= kilobyte;
 					}
-					else if ((len / flag) >= 1000f)
+					else if ((len / kilobyte) >= 1000f)
 					{
 						format = ResourceStrings.GetString(2118543862);
-						len /= (float)flag * flag;
+						len /= kilobyte * kilobyte;
 					}
-					kind = len.ToString(format);
+					size = len.ToString(format);
 				}
 				Image img = multiplePictureBox.Image;
-				Icon iconForFile = Icon.ExtractAssociatedIcon(o.FileName);
+				Icon iconForFile = Icon.ExtractAssociatedIcon(dialog.FileName);
 				if (iconForFile != null)
 				{
 					using (Bitmap iconBitmap = iconForFile.ToBitmap())
@@ -385,13 +384,13 @@ public sealed class AttachmentPanel : UserControl
 					var msPhoto = new MemoryStream();
 					img.Save(msPhoto, System.Drawing.Imaging.ImageFormat.Bmp);
 					byte[] pictureData = msPhoto.ToArray();
-					using (var command = new SQLiteCommand(ResourceStrings.GetString(2118543847) + PathFormatter.EscapeQuotes(str) + ResourceStrings.GetString(2118542975) + PathFormatter.EscapeQuotes(description) + ResourceStrings.GetString(2118542975) + kind + ResourceStrings.GetString(2118544681) + this.Tag.ToString() + ResourceStrings.GetString(2118582448) + selectedFileId + ResourceStrings.GetString(2118582448) + ownerId + ResourceStrings.GetString(2118605731), this.connection))
+					using (var command = new SQLiteCommand(ResourceStrings.GetString(2118543847) + PathFormatter.EscapeQuotes(fileName) + ResourceStrings.GetString(2118542975) + PathFormatter.EscapeQuotes(description) + ResourceStrings.GetString(2118542975) + size + ResourceStrings.GetString(2118544681) + this.Tag.ToString() + ResourceStrings.GetString(2118582448) + selectedFileId + ResourceStrings.GetString(2118582448) + ownerId + ResourceStrings.GetString(2118605731), this.connection))
 					{
 						command.Parameters.Add(new SQLiteParameter(ResourceStrings.GetString(2118544325), System.Data.DbType.Binary, pictureData.Length, System.Data.ParameterDirection.Input, false, 0, 0, null, System.Data.DataRowVersion.Current, pictureData));
 						command.ExecuteNonQuery();
 					}
-					int a = ActiveMode.AttachmentStore.LastId(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
-					ZipHelper.CompressFile(o.FileName, AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + a.ToString() + ResourceStrings.GetString(2118543452), 5, true);
+					int attachmentId = ActiveMode.AttachmentStore.LastId(ResourceStrings.GetString(2118615354), ResourceStrings.GetString(2118622323) + ownerId + ResourceStrings.GetString(2118544548) + selectedFileId + ResourceStrings.GetString(2118542948) + this.Tag.ToString());
+					ZipHelper.CompressFile(dialog.FileName, AppPaths.GetArchiveDirectory() + ResourceStrings.GetString(2118543447) + attachmentId.ToString() + ResourceStrings.GetString(2118543452), 5, true);
 				}
 				finally
 				{
@@ -399,7 +398,7 @@ public sealed class AttachmentPanel : UserControl
 				}
 				RaiseSaved(new EventArgs());
 			}
-			o.Dispose();
+			dialog.Dispose();
 			RaiseAttached(e);
 		}
 	}
