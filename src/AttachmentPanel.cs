@@ -800,7 +800,7 @@ public sealed class AttachmentPanel : UserControl
 		this.pnlControlsStack.SetGradientAngle(0);
 		this.pnlControlsStack.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.pnlControlsStack.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.pnlControlsStack.SetImage((Bitmap)null);
+		this.pnlControlsStack.SetImage(null);
 		this.pnlControlsStack.SetImagePadding(0);
 		this.pnlControlsStack.SetStretchImage(false);
 		this.pnlControlsStack.SetFadeInDuration(700);
@@ -845,7 +845,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnMulti.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.btnMulti.SetGradientAngle(0);
 		this.btnMulti.SetCursorStyle(CursorStyle.Hand);
-		this.btnMulti.SetHoverImage((Bitmap)null);
+		this.btnMulti.SetHoverImage(null);
 		this.btnMulti.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnMulti.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.btnMulti.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
@@ -878,7 +878,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnMulti.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
 		this.btnMulti.SetGrayWhenDisabled(true);
 		this.btnMulti.SetPressedText(string.Empty);
-		this.btnMulti.SetPressedImage((Bitmap)null);
+		this.btnMulti.SetPressedImage(null);
 		// 
 		// btnSaveAs
 		// 
@@ -899,7 +899,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnSaveAs.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.btnSaveAs.SetGradientAngle(0);
 		this.btnSaveAs.SetCursorStyle(CursorStyle.Hand);
-		this.btnSaveAs.SetHoverImage((Bitmap)null);
+		this.btnSaveAs.SetHoverImage(null);
 		this.btnSaveAs.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnSaveAs.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.btnSaveAs.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
@@ -932,7 +932,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnSaveAs.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
 		this.btnSaveAs.SetGrayWhenDisabled(true);
 		this.btnSaveAs.SetPressedText(string.Empty);
-		this.btnSaveAs.SetPressedImage((Bitmap)null);
+		this.btnSaveAs.SetPressedImage(null);
 		this.btnSaveAs.Click += new System.EventHandler(this.miSaveAsClick);
 		// 
 		// btnModify
@@ -954,7 +954,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnModify.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.btnModify.SetGradientAngle(0);
 		this.btnModify.SetCursorStyle(CursorStyle.Hand);
-		this.btnModify.SetHoverImage((Bitmap)null);
+		this.btnModify.SetHoverImage(null);
 		this.btnModify.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnModify.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.btnModify.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
@@ -987,7 +987,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnModify.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
 		this.btnModify.SetGrayWhenDisabled(true);
 		this.btnModify.SetPressedText(string.Empty);
-		this.btnModify.SetPressedImage((Bitmap)null);
+		this.btnModify.SetPressedImage(null);
 		this.btnModify.Click += new System.EventHandler(this.miModifyClick);
 		// 
 		// pnlMultiple
@@ -1018,7 +1018,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnDelete.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.btnDelete.SetGradientAngle(0);
 		this.btnDelete.SetCursorStyle(CursorStyle.Hand);
-		this.btnDelete.SetHoverImage((Bitmap)null);
+		this.btnDelete.SetHoverImage(null);
 		this.btnDelete.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnDelete.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.btnDelete.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
@@ -1051,7 +1051,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnDelete.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
 		this.btnDelete.SetGrayWhenDisabled(true);
 		this.btnDelete.SetPressedText(string.Empty);
-		this.btnDelete.SetPressedImage((Bitmap)null);
+		this.btnDelete.SetPressedImage(null);
 		this.btnDelete.Click += new System.EventHandler(this.miDeleteClick);
 		// 
 		// btnInsert
@@ -1073,7 +1073,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnInsert.SetCompositingQuality(System.Drawing.Drawing2D.CompositingQuality.HighQuality);
 		this.btnInsert.SetGradientAngle(0);
 		this.btnInsert.SetCursorStyle(CursorStyle.Hand);
-		this.btnInsert.SetHoverImage((Bitmap)null);
+		this.btnInsert.SetHoverImage(null);
 		this.btnInsert.Dock = System.Windows.Forms.DockStyle.Top;
 		this.btnInsert.Font = new System.Drawing.Font(ResourceStrings.GetString(2118602519), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.btnInsert.SetHoverColor(System.Drawing.Color.FromArgb(255, 255, 220));
@@ -1106,7 +1106,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnInsert.SetDisabledBorderColor(System.Drawing.Color.FromArgb(229, 242, 250));
 		this.btnInsert.SetGrayWhenDisabled(true);
 		this.btnInsert.SetPressedText(string.Empty);
-		this.btnInsert.SetPressedImage((Bitmap)null);
+		this.btnInsert.SetPressedImage(null);
 		this.btnInsert.Click += new System.EventHandler(this.miInsertClick);
 		// 
 		// mnuToolStrip

@@ -291,7 +291,7 @@ public sealed class YearPickerDialog : Form
         lblInfo.Dock = DockStyle.Fill;
         lblInfo.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Bold);
         lblInfo.ForeColor = Color.Red;
-        lblInfo.SetImage((Bitmap) null);
+        lblInfo.SetImage(null);
         lblInfo.SetImagePadding(0);
         lblInfo.SetStretchImage(false);
         lblInfo.SetFadeInDuration(700);
@@ -338,7 +338,7 @@ public sealed class YearPickerDialog : Form
         btnIncreaseYear.SetGradientAngle(0);
         btnIncreaseYear.Cursor = Cursors.Hand;
         btnIncreaseYear.SetCursorStyle(CursorStyle.Hand);
-        btnIncreaseYear.SetHoverImage((Bitmap) null);
+        btnIncreaseYear.SetHoverImage(null);
         btnIncreaseYear.Dock = DockStyle.Left;
         btnIncreaseYear.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
         btnIncreaseYear.SetHoverColor(Color.AliceBlue);
@@ -374,7 +374,7 @@ public sealed class YearPickerDialog : Form
         btnIncreaseYear.SetDisabledBorderColor(Color.LightGray);
         btnIncreaseYear.SetGrayWhenDisabled(true);
         btnIncreaseYear.SetPressedText(string.Empty);
-        btnIncreaseYear.SetPressedImage((Bitmap) null);
+        btnIncreaseYear.SetPressedImage(null);
         btnIncreaseYear.Click += new EventHandler(btnIncreaseYear_Click);
         // 
         // lblYear
@@ -396,7 +396,7 @@ public sealed class YearPickerDialog : Form
         lblYear.Dock = DockStyle.Left;
         lblYear.Font = new Font(ResourceStrings.GetString(2118602519), 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte) (0)));
         lblYear.ForeColor = Color.SteelBlue;
-        lblYear.SetImage((Bitmap) null);
+        lblYear.SetImage(null);
         lblYear.SetImagePadding(0);
         lblYear.SetStretchImage(false);
         lblYear.SetFadeInDuration(700);
@@ -444,7 +444,7 @@ public sealed class YearPickerDialog : Form
         btnDecreaseYear.SetGradientAngle(0);
         btnDecreaseYear.Cursor = Cursors.Hand;
         btnDecreaseYear.SetCursorStyle(CursorStyle.Hand);
-        btnDecreaseYear.SetHoverImage((Bitmap) null);
+        btnDecreaseYear.SetHoverImage(null);
         btnDecreaseYear.Dock = DockStyle.Left;
         btnDecreaseYear.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
         btnDecreaseYear.SetHoverColor(Color.AliceBlue);
@@ -480,7 +480,7 @@ public sealed class YearPickerDialog : Form
         btnDecreaseYear.SetDisabledBorderColor(Color.LightGray);
         btnDecreaseYear.SetGrayWhenDisabled(true);
         btnDecreaseYear.SetPressedText(string.Empty);
-        btnDecreaseYear.SetPressedImage((Bitmap) null);
+        btnDecreaseYear.SetPressedImage(null);
         btnDecreaseYear.Click += new EventHandler(btnDecreaseYear_Click);
         // 
         // btnClose
@@ -503,7 +503,7 @@ public sealed class YearPickerDialog : Form
         btnClose.SetGradientAngle(0);
         btnClose.Cursor = Cursors.Hand;
         btnClose.SetCursorStyle(CursorStyle.Hand);
-        btnClose.SetHoverImage((Bitmap) null);
+        btnClose.SetHoverImage(null);
         btnClose.Dock = DockStyle.Right;
         btnClose.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
         btnClose.SetHoverColor(Color.AliceBlue);
@@ -539,7 +539,7 @@ public sealed class YearPickerDialog : Form
         btnClose.SetDisabledBorderColor(Color.LightGray);
         btnClose.SetGrayWhenDisabled(true);
         btnClose.SetPressedText(string.Empty);
-        btnClose.SetPressedImage((Bitmap) null);
+        btnClose.SetPressedImage(null);
         btnClose.Visible = false;
         btnClose.Click += new EventHandler(btnClose_Click);
         // 
@@ -563,7 +563,7 @@ public sealed class YearPickerDialog : Form
         btnOk.SetGradientAngle(0);
         btnOk.Cursor = Cursors.Hand;
         btnOk.SetCursorStyle(CursorStyle.Hand);
-        btnOk.SetHoverImage((Bitmap) null);
+        btnOk.SetHoverImage(null);
         btnOk.Dock = DockStyle.Right;
         btnOk.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
         btnOk.SetHoverColor(Color.AliceBlue);
@@ -599,7 +599,7 @@ public sealed class YearPickerDialog : Form
         btnOk.SetDisabledBorderColor(Color.LightGray);
         btnOk.SetGrayWhenDisabled(true);
         btnOk.SetPressedText(string.Empty);
-        btnOk.SetPressedImage((Bitmap) null);
+        btnOk.SetPressedImage(null);
         btnOk.Click += new EventHandler(btnOk_Click);
         // 
         // btnCancel
@@ -622,7 +622,7 @@ public sealed class YearPickerDialog : Form
         btnCancel.SetGradientAngle(0);
         btnCancel.Cursor = Cursors.Hand;
         btnCancel.SetCursorStyle(CursorStyle.Hand);
-        btnCancel.SetHoverImage((Bitmap) null);
+        btnCancel.SetHoverImage(null);
         btnCancel.Dock = DockStyle.Right;
         btnCancel.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
         btnCancel.SetHoverColor(Color.AliceBlue);
@@ -658,7 +658,7 @@ public sealed class YearPickerDialog : Form
         btnCancel.SetDisabledBorderColor(Color.LightGray);
         btnCancel.SetGrayWhenDisabled(true);
         btnCancel.SetPressedText(string.Empty);
-        btnCancel.SetPressedImage((Bitmap) null);
+        btnCancel.SetPressedImage(null);
         btnCancel.Click += new EventHandler(btnCancel_Click);
         // 
         // lblNotice
@@ -680,7 +680,7 @@ public sealed class YearPickerDialog : Form
         lblNotice.Dock = DockStyle.Left;
         lblNotice.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Bold);
         lblNotice.ForeColor = Color.Red;
-        lblNotice.SetImage((Bitmap) null);
+        lblNotice.SetImage(null);
         lblNotice.SetImagePadding(0);
         lblNotice.SetStretchImage(false);
         lblNotice.SetFadeInDuration(700);
@@ -727,7 +727,7 @@ public sealed class YearPickerDialog : Form
         btnReset.SetGradientAngle(0);
         btnReset.Cursor = Cursors.Hand;
         btnReset.SetCursorStyle(CursorStyle.Hand);
-        btnReset.SetHoverImage((Bitmap) null);
+        btnReset.SetHoverImage(null);
         btnReset.Dock = DockStyle.Left;
         btnReset.Font = new Font(ResourceStrings.GetString(2118602519), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
         btnReset.SetHoverColor(Color.AliceBlue);
@@ -763,7 +763,7 @@ public sealed class YearPickerDialog : Form
         btnReset.SetDisabledBorderColor(Color.LightGray);
         btnReset.SetGrayWhenDisabled(true);
         btnReset.SetPressedText(string.Empty);
-        btnReset.SetPressedImage((Bitmap) null);
+        btnReset.SetPressedImage(null);
         btnReset.Click += new EventHandler(btnReset_Click);
         // 
         // YearPickerDialog
