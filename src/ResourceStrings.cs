@@ -200,7 +200,7 @@ internal static class ResourceStrings
                     }
                     entryKey = ResourceStrings.callerSeed;
                     ResourceStrings.callerSeed = 0;
-                    long checksum = aal.iop();
+                    long checksum = StringsKey.GetValue();
                     entryKey ^= (int)((uint)checksum);
                     entryKey ^= -1539131864 + baseKey + offsetKey;
                     entryKey ^= (baseKey ^ 1815083323 ^ offsetKey);
@@ -268,7 +268,7 @@ internal static class ResourceStrings
             bool skipCache = (header & (baseKey ^ 1536968452 ^ offsetKey)) != 0;
             bool singleByte = (header & (baseKey ^ -73644284 ^ offsetKey)) != 0;
             header &= 1788099843 - baseKey + offsetKey;
-            byte[] data = aai.inx(key, ResourceStrings.reader.ReadBytes(header));
+            byte[] data = RecordCipher.Decrypt(key, ResourceStrings.reader.ReadBytes(header));
             if ((ResourceStrings.publicKeyToken == null) != (ResourceStrings.state == (baseKey ^ 2072301442 ^ offsetKey)))
             {
                 for (int i = 0; i < header; i++)

@@ -1,7 +1,7 @@
 // Decrypts one record of the strings resource: every byte is xored with the key byte at its place, the key repeating.
-internal static class aai
+internal static class RecordCipher
 {
-	internal static byte[] inx(byte[] key, byte[] data)
+	internal static byte[] Decrypt(byte[] key, byte[] data)
 	{
 		if (key != null && key.Length > 0)
 		{
