@@ -809,7 +809,7 @@ public sealed class AttachmentPanel : UserControl
 		this.pnlControlsStack.SetInnerBorderStyle(FrameStyle.None);
 		this.pnlControlsStack.Size = new System.Drawing.Size(25, 278);
 		this.pnlControlsStack.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.pnlControlsStack.SetOuterFrameStyle(FrameStyle2.None);
+		this.pnlControlsStack.SetOuterFrameStyle(OuterFrameStyle.None);
 		this.pnlControlsStack.SetToolTipTitle(string.Empty);
 		this.pnlControlsStack.SetToolTipTitleColor(System.Drawing.Color.Black);
 		this.pnlControlsStack.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
@@ -859,7 +859,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnMulti.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnMulti.Size = new System.Drawing.Size(25, 30);
 		this.btnMulti.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnMulti.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnMulti.SetOuterFrameStyle(OuterFrameStyle.None);
 		this.btnMulti.SetToolTipTitle(string.Empty);
 		this.btnMulti.SetToolTipTitleColor(System.Drawing.Color.Black);
 		this.btnMulti.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
@@ -913,7 +913,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnSaveAs.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnSaveAs.Size = new System.Drawing.Size(25, 30);
 		this.btnSaveAs.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnSaveAs.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnSaveAs.SetOuterFrameStyle(OuterFrameStyle.None);
 		this.btnSaveAs.SetToolTipTitle(string.Empty);
 		this.btnSaveAs.SetToolTipTitleColor(System.Drawing.Color.Black);
 		this.btnSaveAs.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
@@ -968,7 +968,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnModify.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnModify.Size = new System.Drawing.Size(25, 30);
 		this.btnModify.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnModify.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnModify.SetOuterFrameStyle(OuterFrameStyle.None);
 		this.btnModify.SetToolTipTitle(string.Empty);
 		this.btnModify.SetToolTipTitleColor(System.Drawing.Color.Black);
 		this.btnModify.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
@@ -1032,7 +1032,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnDelete.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnDelete.Size = new System.Drawing.Size(25, 30);
 		this.btnDelete.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnDelete.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnDelete.SetOuterFrameStyle(OuterFrameStyle.None);
 		this.btnDelete.SetToolTipTitle(string.Empty);
 		this.btnDelete.SetToolTipTitleColor(System.Drawing.Color.Black);
 		this.btnDelete.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));
@@ -1087,7 +1087,7 @@ public sealed class AttachmentPanel : UserControl
 		this.btnInsert.SetBorderStyle(BorderStyleOption.Flat);
 		this.btnInsert.Size = new System.Drawing.Size(25, 30);
 		this.btnInsert.SetSmoothingMode(System.Drawing.Drawing2D.SmoothingMode.AntiAlias);
-		this.btnInsert.SetOuterFrameStyle(FrameStyle2.None);
+		this.btnInsert.SetOuterFrameStyle(OuterFrameStyle.None);
 		this.btnInsert.SetToolTipTitle(string.Empty);
 		this.btnInsert.SetToolTipTitleColor(System.Drawing.Color.Black);
 		this.btnInsert.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10F));

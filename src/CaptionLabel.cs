@@ -28,7 +28,7 @@ public class CaptionLabel : Control
 	int fadeInDuration;
 	FrameStyle innerBorderStyle;
 	SmoothingMode smoothingMode;
-	FrameStyle2 outerFrameStyle;
+	OuterFrameStyle outerFrameStyle;
 	string toolTipTitle;
 	Color toolTipTitleColor;
 	Font toolTipTitleFont;
@@ -77,8 +77,8 @@ public class CaptionLabel : Control
 	public void SetFadeInDuration(int value) { fadeInDuration = value; }
 	public void SetInnerBorderStyle(FrameStyle value) { innerBorderStyle = value; Invalidate(); }
 	public void SetSmoothingMode(SmoothingMode value) { smoothingMode = value; Invalidate(); }
-	// FrameStyle2 has only None, so no outer frame is ever drawn.
-	public void SetOuterFrameStyle(FrameStyle2 value) { outerFrameStyle = value; }
+	// OuterFrameStyle has only None, so no outer frame is ever drawn.
+	public void SetOuterFrameStyle(OuterFrameStyle value) { outerFrameStyle = value; }
 	public void SetToolTipTitle(string value) { toolTipTitle = value; toolTip.SetToolTip(this, value); }
 	public void SetToolTipTitleColor(Color value) { toolTipTitleColor = value; }
 	public void SetToolTipTitleFont(Font value) { toolTipTitleFont = value; }
@@ -174,7 +174,7 @@ public class CaptionLabel : Control
 		Color start = !Enabled ? disabledBackColor : (pressed ? gradientEndColor : gradientStartColor);
 		Color end = !Enabled ? disabledBackColor : (pressed ? gradientStartColor : gradientEndColor);
 		using (LinearGradientBrush brush = new LinearGradientBrush(bounds, start, end, 90f + gradientAngle))
-			GraphicsHelper.ckm(g, bounds, radius, brush, CornerStyle.In);
+			GraphicsHelper.FillRoundedRectangle(g, bounds, radius, brush, CornerStyle.In);
 		PaintHover(g, bounds, radius);
 
 		// gloss over the upper half, inset from the outline
@@ -182,15 +182,15 @@ public class CaptionLabel : Control
 		gloss.Height /= 2;
 		if (showGloss && gloss.Width > 0 && gloss.Height > 0)
 			using (LinearGradientBrush brush = new LinearGradientBrush(gloss, glossStartColor, glossEndColor, 90f))
-				GraphicsHelper.ckm(g, gloss, Math.Max(0, radius - glossInset), brush, CornerStyle.In);
+				GraphicsHelper.FillRoundedRectangle(g, gloss, Math.Max(0, radius - glossInset), brush, CornerStyle.In);
 
 		if (borderWidth > 0 && BorderShown)
 			using (Pen pen = new Pen(Enabled ? borderColor : disabledBorderColor, borderWidth))
-				GraphicsHelper.ckm(g, bounds, radius, pen, CornerStyle.In);
+				GraphicsHelper.DrawRoundedRectangle(g, bounds, radius, pen, CornerStyle.In);
 		int inset = Math.Max(1, borderWidth);
 		if (innerBorderStyle != FrameStyle.None)
 			using (Pen pen = new Pen(Enabled ? innerBorderColor : disabledBorderColor))
-				GraphicsHelper.ckm(g, Rectangle.Inflate(bounds, -inset, -inset), innerBorderStyle == FrameStyle.Rounded ? cornerRadius : Math.Max(0, radius - inset), pen, CornerStyle.In);
+				GraphicsHelper.DrawRoundedRectangle(g, Rectangle.Inflate(bounds, -inset, -inset), innerBorderStyle == FrameStyle.Rounded ? cornerRadius : Math.Max(0, radius - inset), pen, CornerStyle.In);
 
 		// image and text, laid out by the text-image relation; pressed content moves by one pixel
 		Rectangle content = Rectangle.Inflate(bounds, -inset, -inset);

@@ -47,7 +47,7 @@ public class FlatImageButton : CaptionLabel
 		Rectangle shadow = bounds;
 		shadow.Offset(shadowDepth, shadowDepth);
 		using (SolidBrush brush = new SolidBrush(shadowColor))
-			GraphicsHelper.ckm(g, shadow, radius, brush, CornerStyle.In);
+			GraphicsHelper.FillRoundedRectangle(g, shadow, radius, brush, CornerStyle.In);
 		return bounds;
 	}
 
@@ -55,7 +55,7 @@ public class FlatImageButton : CaptionLabel
 	{
 		if (hoverAlpha > 0)
 			using (SolidBrush brush = new SolidBrush(Color.FromArgb(hoverColor.A * hoverAlpha / 255, hoverColor)))
-				GraphicsHelper.ckm(g, bounds, radius, brush, CornerStyle.In);
+				GraphicsHelper.FillRoundedRectangle(g, bounds, radius, brush, CornerStyle.In);
 	}
 
 	protected override bool Fade()

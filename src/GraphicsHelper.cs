@@ -22,7 +22,7 @@ public static class GraphicsHelper
 		return path;
 	}
 
-	public static void ckm(Graphics g, Rectangle bounds, int radius, Brush brush, CornerStyle style)
+	public static void FillRoundedRectangle(Graphics g, Rectangle bounds, int radius, Brush brush, CornerStyle style)
 	{
 		using (GraphicsPath path = GraphicsHelper.RoundedPath(bounds, radius))
 		{
@@ -30,7 +30,7 @@ public static class GraphicsHelper
 		}
 	}
 
-	public static void ckm(Graphics g, Rectangle bounds, int radius, Pen pen, CornerStyle style)
+	public static void DrawRoundedRectangle(Graphics g, Rectangle bounds, int radius, Pen pen, CornerStyle style)
 	{
 		using (GraphicsPath path = GraphicsHelper.RoundedPath(bounds, radius))
 		{

@@ -28,11 +28,11 @@ public sealed class ListItemStyling {
 
     [System.Reflection.DefaultMember("Item")]
     public sealed class ItemCollection : System.Collections.CollectionBase {
-        private ListItem Class;
+        private ListItem owner;
 
         #region Constructor
-        public ItemCollection (ListItem e){
-            Class = e;
+        public ItemCollection (ListItem owner){
+            this.owner = owner;
         }
         #endregion
     }

@@ -9,9 +9,9 @@ public static class ListViewItemPainter
 	{
 		Rectangle bounds = new Rectangle(e.Bounds.Left + 3, e.Bounds.Top, e.Bounds.Width - 3, e.Bounds.Height + 15);
 		using (LinearGradientBrush brush = new LinearGradientBrush(bounds, topColor, bottomColor, LinearGradientMode.Vertical))
-			GraphicsHelper.ckm(e.Graphics, bounds, 5, brush, CornerStyle.In);
+			GraphicsHelper.FillRoundedRectangle(e.Graphics, bounds, 5, brush, CornerStyle.In);
 		using (Pen pen = new Pen(rectColor))
-			GraphicsHelper.ckm(e.Graphics, bounds, 5, pen, CornerStyle.In);
+			GraphicsHelper.DrawRoundedRectangle(e.Graphics, bounds, 5, pen, CornerStyle.In);
 	}
 
 	public static void PaintListItem(DrawListViewItemEventArgs e, ThemedListView listView)
@@ -21,9 +21,9 @@ public static class ListViewItemPainter
 		Color rectColor = Color.WhiteSmoke;
 		if (listView.SelectedItems.Count > 0 && e.ItemIndex == listView.SelectedItems[0].Index)
 		{
-			topColor = listView.hnb;
-			bottomColor = listView.hnc;
-			rectColor = listView.hnd;
+			topColor = listView.SelectedItemTopColor;
+			bottomColor = listView.SelectedItemBottomColor;
+			rectColor = listView.SelectedItemBorderColor;
 		}
 		ListViewItemPainter.PaintListItemBackground(e, listView, topColor, bottomColor, rectColor);
 	}

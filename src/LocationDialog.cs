@@ -277,7 +277,7 @@ public sealed class LocationDialog : Form
         this.captionLabel.SetInnerBorderStyle(FrameStyle.Rounded);
         this.captionLabel.Size = new Size(0x163, 20);
         this.captionLabel.SetSmoothingMode(SmoothingMode.AntiAlias);
-        this.captionLabel.SetOuterFrameStyle(FrameStyle2.None);
+        this.captionLabel.SetOuterFrameStyle(OuterFrameStyle.None);
         this.captionLabel.SetToolTipTitle(string.Empty);
         this.captionLabel.SetToolTipTitleColor(Color.Black);
         this.captionLabel.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10f));
@@ -326,7 +326,7 @@ public sealed class LocationDialog : Form
         this.closeButton.SetBorderStyle(BorderStyleOption.None);
         this.closeButton.Size = new Size(0x56, 20);
         this.closeButton.SetSmoothingMode(SmoothingMode.AntiAlias);
-        this.closeButton.SetOuterFrameStyle(FrameStyle2.None);
+        this.closeButton.SetOuterFrameStyle(OuterFrameStyle.None);
         this.closeButton.SetToolTipTitle(string.Empty);
         this.closeButton.SetToolTipTitleColor(Color.Black);
         this.closeButton.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10f));
@@ -382,7 +382,7 @@ public sealed class LocationDialog : Form
         this.okButton.SetBorderStyle(BorderStyleOption.None);
         this.okButton.Size = new Size(0x56, 20);
         this.okButton.SetSmoothingMode(SmoothingMode.AntiAlias);
-        this.okButton.SetOuterFrameStyle(FrameStyle2.None);
+        this.okButton.SetOuterFrameStyle(OuterFrameStyle.None);
         this.okButton.SetToolTipTitle(string.Empty);
         this.okButton.SetToolTipTitleColor(Color.Black);
         this.okButton.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10f));
@@ -439,7 +439,7 @@ public sealed class LocationDialog : Form
         this.cancelButton.SetBorderStyle(BorderStyleOption.None);
         this.cancelButton.Size = new Size(0x56, 20);
         this.cancelButton.SetSmoothingMode(SmoothingMode.AntiAlias);
-        this.cancelButton.SetOuterFrameStyle(FrameStyle2.None);
+        this.cancelButton.SetOuterFrameStyle(OuterFrameStyle.None);
         this.cancelButton.SetToolTipTitle(string.Empty);
         this.cancelButton.SetToolTipTitleColor(Color.Black);
         this.cancelButton.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10f));
@@ -537,7 +537,7 @@ public sealed class LocationDialog : Form
         this.applyButton.SetBorderStyle(BorderStyleOption.None);
         this.applyButton.Size = new Size(0x189, 50);
         this.applyButton.SetSmoothingMode(SmoothingMode.AntiAlias);
-        this.applyButton.SetOuterFrameStyle(FrameStyle2.None);
+        this.applyButton.SetOuterFrameStyle(OuterFrameStyle.None);
         this.applyButton.SetToolTipTitle(ResourceStrings.GetString(2118588310));
         this.applyButton.SetToolTipTitleColor(Color.SteelBlue);
         this.applyButton.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0));
@@ -618,7 +618,7 @@ public sealed class LocationDialog : Form
         this.browseButton.SetBorderStyle(BorderStyleOption.None);
         this.browseButton.Size = new Size(0x20, 0x16);
         this.browseButton.SetSmoothingMode(SmoothingMode.AntiAlias);
-        this.browseButton.SetOuterFrameStyle(FrameStyle2.None);
+        this.browseButton.SetOuterFrameStyle(OuterFrameStyle.None);
         this.browseButton.SetToolTipTitle(string.Empty);
         this.browseButton.SetToolTipTitleColor(Color.SteelBlue);
         this.browseButton.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0));

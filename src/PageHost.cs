@@ -165,7 +165,7 @@ public class PageHost : Control
 			headers.Add(header);
 			Color color = headers.Count - 1 == selectedIndex ? HeaderColor : ColorHelper.LighterColor(HeaderColor, 40);
 			using (SolidBrush brush = new SolidBrush(color))
-				GraphicsHelper.ckm(e.Graphics, new Rectangle(header.X, 0, header.Width, headerHeight + HeaderRadius), HeaderRadius, brush, CornerStyle.In);
+				GraphicsHelper.FillRoundedRectangle(e.Graphics, new Rectangle(header.X, 0, header.Width, headerHeight + HeaderRadius), HeaderRadius, brush, CornerStyle.In);
 			GraphicsHelper.DrawTextX(e.Graphics, page.Caption, Font, HeaderTextColor, ShadowColor, ShadowDepth, header,
 				ContentAlignment.MiddleCenter, TextRenderingHint, TextTrimming);
 			left = header.Right + HeaderSpacing;

@@ -394,7 +394,7 @@ public sealed class SettingsDialog : Form
 		statusLabel.SetInnerBorderStyle(FrameStyle.Single);
 		statusLabel.Size = new System.Drawing.Size(625, 20);
 		statusLabel.SetSmoothingMode(SmoothingMode.AntiAlias);
-		statusLabel.SetOuterFrameStyle(FrameStyle2.None);
+		statusLabel.SetOuterFrameStyle(OuterFrameStyle.None);
 		statusLabel.SetToolTipTitle(string.Empty);
 		statusLabel.SetToolTipTitleColor(Color.Black);
 		statusLabel.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10f));
@@ -446,7 +446,7 @@ public sealed class SettingsDialog : Form
 		okButton.SetBorderStyle(BorderStyleOption.Solid);
 		okButton.Size = new System.Drawing.Size(86, 20);
 		okButton.SetSmoothingMode(SmoothingMode.AntiAlias);
-		okButton.SetOuterFrameStyle(FrameStyle2.None);
+		okButton.SetOuterFrameStyle(OuterFrameStyle.None);
 		okButton.SetToolTipTitle(string.Empty);
 		okButton.SetToolTipTitleColor(Color.Black);
 		okButton.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10f));
@@ -505,7 +505,7 @@ public sealed class SettingsDialog : Form
 		cancelButton.SetBorderStyle(BorderStyleOption.Solid);
 		cancelButton.Size = new System.Drawing.Size(86, 20);
 		cancelButton.SetSmoothingMode(SmoothingMode.AntiAlias);
-		cancelButton.SetOuterFrameStyle(FrameStyle2.None);
+		cancelButton.SetOuterFrameStyle(OuterFrameStyle.None);
 		cancelButton.SetToolTipTitle(string.Empty);
 		cancelButton.SetToolTipTitleColor(Color.Black);
 		cancelButton.SetToolTipTitleFont(new System.Drawing.Font(ResourceStrings.GetString(2118602519), 10f));

@@ -6,11 +6,11 @@ using System.Windows.Forms;
 public sealed class ThemedListView : ListView
 {
 	// The selected item's gradient top and bottom colours and its border colour.
-	public Color hnb = Color.FromArgb(241, 248, 255);
+	public Color SelectedItemTopColor = Color.FromArgb(241, 248, 255);
 
-	public Color hnc = Color.FromArgb(204, 232, 255);
+	public Color SelectedItemBottomColor = Color.FromArgb(204, 232, 255);
 
-	public Color hnd = Color.FromArgb(153, 209, 255);
+	public Color SelectedItemBorderColor = Color.FromArgb(153, 209, 255);
 
 	public ThemedListView()
 	{

@@ -301,7 +301,7 @@ public sealed class YearPickerDialog : Form
         lblInfo.SetInnerBorderStyle(FrameStyle.Single);
         lblInfo.Size = new Size(149, 20);
         lblInfo.SetSmoothingMode(SmoothingMode.AntiAlias);
-        lblInfo.SetOuterFrameStyle(FrameStyle2.None);
+        lblInfo.SetOuterFrameStyle(OuterFrameStyle.None);
         lblInfo.SetToolTipTitle(string.Empty);
         lblInfo.SetToolTipTitleColor(Color.Black);
         lblInfo.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -353,7 +353,7 @@ public sealed class YearPickerDialog : Form
         btnIncreaseYear.SetBorderStyle(BorderStyleOption.Solid);
         btnIncreaseYear.Size = new Size(20, 20);
         btnIncreaseYear.SetSmoothingMode(SmoothingMode.AntiAlias);
-        btnIncreaseYear.SetOuterFrameStyle(FrameStyle2.None);
+        btnIncreaseYear.SetOuterFrameStyle(OuterFrameStyle.None);
         btnIncreaseYear.SetToolTipTitle(string.Empty);
         btnIncreaseYear.SetToolTipTitleColor(Color.Black);
         btnIncreaseYear.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -406,7 +406,7 @@ public sealed class YearPickerDialog : Form
         lblYear.SetInnerBorderStyle(FrameStyle.Single);
         lblYear.Size = new Size(86, 20);
         lblYear.SetSmoothingMode(SmoothingMode.AntiAlias);
-        lblYear.SetOuterFrameStyle(FrameStyle2.None);
+        lblYear.SetOuterFrameStyle(OuterFrameStyle.None);
         lblYear.SetToolTipTitle(string.Empty);
         lblYear.SetToolTipTitleColor(Color.SteelBlue);
         lblYear.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -459,7 +459,7 @@ public sealed class YearPickerDialog : Form
         btnDecreaseYear.SetBorderStyle(BorderStyleOption.Solid);
         btnDecreaseYear.Size = new Size(20, 20);
         btnDecreaseYear.SetSmoothingMode(SmoothingMode.AntiAlias);
-        btnDecreaseYear.SetOuterFrameStyle(FrameStyle2.None);
+        btnDecreaseYear.SetOuterFrameStyle(OuterFrameStyle.None);
         btnDecreaseYear.SetToolTipTitle(string.Empty);
         btnDecreaseYear.SetToolTipTitleColor(Color.Black);
         btnDecreaseYear.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -518,7 +518,7 @@ public sealed class YearPickerDialog : Form
         btnClose.SetBorderStyle(BorderStyleOption.Solid);
         btnClose.Size = new Size(86, 20);
         btnClose.SetSmoothingMode(SmoothingMode.AntiAlias);
-        btnClose.SetOuterFrameStyle(FrameStyle2.None);
+        btnClose.SetOuterFrameStyle(OuterFrameStyle.None);
         btnClose.SetToolTipTitle(string.Empty);
         btnClose.SetToolTipTitleColor(Color.Black);
         btnClose.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -578,7 +578,7 @@ public sealed class YearPickerDialog : Form
         btnOk.SetBorderStyle(BorderStyleOption.Solid);
         btnOk.Size = new Size(86, 20);
         btnOk.SetSmoothingMode(SmoothingMode.AntiAlias);
-        btnOk.SetOuterFrameStyle(FrameStyle2.None);
+        btnOk.SetOuterFrameStyle(OuterFrameStyle.None);
         btnOk.SetToolTipTitle(string.Empty);
         btnOk.SetToolTipTitleColor(Color.Black);
         btnOk.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -637,7 +637,7 @@ public sealed class YearPickerDialog : Form
         btnCancel.SetBorderStyle(BorderStyleOption.Solid);
         btnCancel.Size = new Size(86, 20);
         btnCancel.SetSmoothingMode(SmoothingMode.AntiAlias);
-        btnCancel.SetOuterFrameStyle(FrameStyle2.None);
+        btnCancel.SetOuterFrameStyle(OuterFrameStyle.None);
         btnCancel.SetToolTipTitle(string.Empty);
         btnCancel.SetToolTipTitleColor(Color.Black);
         btnCancel.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -690,7 +690,7 @@ public sealed class YearPickerDialog : Form
         lblNotice.SetInnerBorderStyle(FrameStyle.Single);
         lblNotice.Size = new Size(146, 20);
         lblNotice.SetSmoothingMode(SmoothingMode.AntiAlias);
-        lblNotice.SetOuterFrameStyle(FrameStyle2.None);
+        lblNotice.SetOuterFrameStyle(OuterFrameStyle.None);
         lblNotice.SetToolTipTitle(string.Empty);
         lblNotice.SetToolTipTitleColor(Color.Black);
         lblNotice.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));
@@ -742,7 +742,7 @@ public sealed class YearPickerDialog : Form
         btnReset.SetBorderStyle(BorderStyleOption.Solid);
         btnReset.Size = new Size(30, 20);
         btnReset.SetSmoothingMode(SmoothingMode.AntiAlias);
-        btnReset.SetOuterFrameStyle(FrameStyle2.None);
+        btnReset.SetOuterFrameStyle(OuterFrameStyle.None);
         btnReset.SetToolTipTitle(string.Empty);
         btnReset.SetToolTipTitleColor(Color.Black);
         btnReset.SetToolTipTitleFont(new Font(ResourceStrings.GetString(2118602519), 10F));

@@ -128,7 +128,7 @@ public class DrawingTests
 		list.Columns.Add("Name", 250);
 		list.Items.Add("First");
 		list.Items.Add("Second");
-		list.hnb = list.hnc = Color.FromArgb(255, 200, 0);
+		list.SelectedItemTopColor = list.SelectedItemBottomColor = Color.FromArgb(255, 200, 0);
 		using (Form form = Host(list))
 		{
 			list.Items[1].Selected = true;

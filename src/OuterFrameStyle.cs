@@ -1,5 +1,5 @@
 // A frame drawn outside the border of a CaptionLabel or FlatImageButton; every caller uses None (no such frame).
-public enum FrameStyle2
+public enum OuterFrameStyle
 {
 	None
 }
