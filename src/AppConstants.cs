@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ftx = System.Text;
 
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -11,7 +10,6 @@ using System.Management;
 using System.Net.Sockets;
 using System.Security.Principal;
 
-using zs = System.IO.Compression;
 
     public sealed class AppConstants{
         public AppConstants() { }

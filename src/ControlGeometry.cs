@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ftx = System.Text;
 
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -11,7 +10,6 @@ using System.Management;
 using System.Net.Sockets;
 using System.Security.Principal;
 
-using zs = System.IO.Compression;
 
     public sealed class ControlGeometry{
 		public ControlGeometry() { }

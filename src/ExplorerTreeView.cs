@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-using ftx = System.Text;
 
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -12,7 +11,6 @@ using System.Management;
 using System.Net.Sockets;
 using System.Security.Principal;
 
-using zs = System.IO.Compression;
 
     public sealed class ExplorerTreeView : TreeView{
         private Boolean explorerStyle = true;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using ftx = System.Text;
 
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -13,7 +12,6 @@ using System.Management;
 using System.Net.Sockets;
 using System.Security.Principal;
 
-using zs = System.IO.Compression;
 
     public sealed partial class GradientPanel : UserControl{
         Color startColor = Color.Black;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using ftx = System.Text;
 
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -17,7 +16,6 @@ using System.Management;
 using System.Net.Sockets;
 using System.Security.Principal;
 
-using zs = System.IO.Compression;
 
     public sealed class ScannerSettingsForm : Form{
         private Twain32 twain;
