@@ -42,7 +42,7 @@ public sealed partial class FileExchange
 		{
 			foreach (string MyFileElement in arrMappedFilesPath)
 			{
-				if (System.IO.Path.GetFileName(MyFileElement).IndexOf((char)(' ')) == -1)
+				if (System.IO.Path.GetFileName(MyFileElement).IndexOf(' ') == -1)
 				{
 					strcolFiles.Add(MyFileElement);
 				}
@@ -82,8 +82,7 @@ public sealed partial class FileExchange
 	}
 	public static bool ExportData(string _strFileName)
 	{
-		bool result = RunExport(_strFileName, true);
-		return result;
+		return RunExport(_strFileName, true);
 	}
 	public static bool RunExport(string _strFileName, bool _blnAskFileName)
 	{
@@ -126,8 +125,7 @@ public sealed partial class FileExchange
 				FileAttributeHelper.FileClear(strTempPath, ResourceStrings.GetString(2118618312));
 				// get all data, doc and xls files from source path
 				String[] arrSourceFile = CollectDataFiles(AppPaths.GetSourceDirectory(), true);
-				String[] MyArrFile = arrSourceFile;
-				foreach (String MyFileElement in MyArrFile)
+				foreach (String MyFileElement in arrSourceFile)
 				{
 					Application.DoEvents();
 					if (File.Exists(MyFileElement))
@@ -137,8 +135,8 @@ public sealed partial class FileExchange
 					Application.DoEvents();
 				}
 				// make archive file
-				string[] mapAllFile = Directory.GetFiles(strTempPath, ResourceStrings.GetString(2118618312), SearchOption.TopDirectoryOnly);
-				blnResult = ZipHelper.CompressFiles(mapAllFile, 5, dlgSaveFile.FileName, true);
+				string[] arrArchiveFiles = Directory.GetFiles(strTempPath, ResourceStrings.GetString(2118618312), SearchOption.TopDirectoryOnly);
+				blnResult = ZipHelper.CompressFiles(arrArchiveFiles, 5, dlgSaveFile.FileName, true);
 			}
 			finally
 			{
@@ -181,8 +179,8 @@ public sealed partial class FileExchange
 		dlgOpenFile.InitialDirectory = AppPaths.GetUpdateDirectory();
 		if (dlgOpenFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 		{
-			System.IO.FileInfo fiBuild = new System.IO.FileInfo(dlgOpenFile.FileName);
-			if (AccessGuard.Confirm("EID001", "Backup Date: " + fiBuild.CreationTime.ToString("dd/MM/yyyy hh:mm:ss tt") + "\r\n\r\nPlease check the Backup Date be accurate!", true))
+			System.IO.FileInfo fiArchive = new System.IO.FileInfo(dlgOpenFile.FileName);
+			if (AccessGuard.Confirm("EID001", "Backup Date: " + fiArchive.CreationTime.ToString("dd/MM/yyyy hh:mm:ss tt") + "\r\n\r\nPlease check the Backup Date be accurate!", true))
 			{
 				blnUpdate = true;
 			}
@@ -243,8 +241,7 @@ public sealed partial class FileExchange
 
 				DirectoryHelper.MakeFolder(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118622076));
 				DirectoryHelper.MakeFolder(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118622096));
-				String[] MyArrFile = arrSourceFile;
-				foreach (String MyFileElement in MyArrFile)
+				foreach (String MyFileElement in arrSourceFile)
 				{
 					if (frmProg.prgLoading.Value < frmProg.prgLoading.Maximum)
 					{
@@ -389,8 +386,7 @@ public sealed partial class FileExchange
 		{
 			System.Windows.Forms.MessageBox.Show("Recovered Canceled!", "EIDSS", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 		}
-		bool result = blnUpdate;
-		return result;
+		return blnUpdate;
 	}
 	public sealed partial class ActivityLog
 	{

@@ -7,7 +7,7 @@ public sealed class ZipHelper
 {
 	public static bool CompressFile(string fileName, string zipFileName, int level, bool bShowProgress)
 	{
-		bool flag = true;
+		bool result = true;
 		ProgressForm fprogress = new ProgressForm();
 		try
 		{
@@ -30,28 +30,28 @@ public sealed class ZipHelper
 			using (ZipOutputStream zipOutputStream = new ZipOutputStream(File.Create(zipFileName)))
 			{
 				zipOutputStream.SetLevel(level);
-				byte[] array = new byte[10240];
+				byte[] buffer = new byte[10240];
 				ZipEntry zipEntry = new ZipEntry(Path.GetFileName(fileName));
 				zipEntry.DateTime = DateTime.Now;
 				zipOutputStream.PutNextEntry(zipEntry);
 				using (FileStream fileStream = File.OpenRead(fileName))
 				{
 					fprogress.prgLoading.Minimum = 0;
-					fprogress.prgLoading.Maximum = (int)(fileStream.Length / (long)array.Length) + 1;
+					fprogress.prgLoading.Maximum = (int)(fileStream.Length / buffer.Length) + 1;
 					fprogress.prgLoading.Value = 0;
-					int num;
+					int bytesRead;
 					do
 					{
 						if (fprogress.prgLoading.Value < fprogress.prgLoading.Maximum)
 						{
 							fprogress.prgLoading.Value++;
 						}
-						num = fileStream.Read(array, 0, array.Length);
-						zipOutputStream.Write(array, 0, num);
+						bytesRead = fileStream.Read(buffer, 0, buffer.Length);
+						zipOutputStream.Write(buffer, 0, bytesRead);
 						Application.DoEvents();
 						fprogress.Refresh();
 					}
-					while (num > 0);
+					while (bytesRead > 0);
 				}
 				zipOutputStream.Finish();
 				zipOutputStream.Close();
@@ -59,23 +59,22 @@ public sealed class ZipHelper
 		}
 		catch (Exception ex)
 		{
-			flag = false;
+			result = false;
 			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		finally
 		{
 			fprogress.Dispose();
 		}
-		return flag;
+		return result;
 	}
 
 	public static bool CompressFiles(string[] fileNames, int level, string zipFileName, bool bShowProgress)
 	{
-		bool flag = true;
+		bool result = true;
 		ProgressForm fprogress = new ProgressForm();
 		try
 		{
-			string[] array = fileNames;
 			if (bShowProgress)
 			{
 				fprogress.Text = "Компрессия в архив";
@@ -88,7 +87,7 @@ public sealed class ZipHelper
 				fprogress.lblTextFileName.Visible = true;
 				fprogress.lblStatus.Visible = false;
 				fprogress.prgLoading.Minimum = 0;
-				fprogress.prgLoading.Maximum = array.Length;
+				fprogress.prgLoading.Maximum = fileNames.Length;
 				fprogress.prgLoading.Value = 0;
 				fprogress.Show();
 				fprogress.Refresh();
@@ -96,42 +95,41 @@ public sealed class ZipHelper
 			using (ZipOutputStream zipOutputStream = new ZipOutputStream(File.Create(zipFileName)))
 			{
 				zipOutputStream.SetLevel(level);
-				byte[] array2 = new byte[10240];
-				string[] array3 = array;
+				byte[] buffer = new byte[10240];
 				int i = 0;
-				while (i < array3.Length)
+				while (i < fileNames.Length)
 				{
-					string text = array3[i];
+					string fileName = fileNames[i];
 					if (bShowProgress)
 					{
 						if (fprogress.prgLoading.Value < fprogress.prgLoading.Maximum)
 						{
 							fprogress.prgLoading.Value++;
 						}
-						fprogress.lblTextFileName.Text = "Добавление файла: " + Path.GetFileName(text);
+						fprogress.lblTextFileName.Text = "Добавление файла: " + Path.GetFileName(fileName);
 						Application.DoEvents();
 						fprogress.Refresh();
 					}
-					ZipEntry zipEntry = new ZipEntry(Path.GetFileName(text));
+					ZipEntry zipEntry = new ZipEntry(Path.GetFileName(fileName));
 					zipEntry.DateTime = DateTime.Now;
 					zipOutputStream.PutNextEntry(zipEntry);
-					using (FileStream fileStream = File.OpenRead(text))
+					using (FileStream fileStream = File.OpenRead(fileName))
 					{
 						fprogress.prgFile.Minimum = 0;
-						fprogress.prgFile.Maximum = (int)(fileStream.Length / (long)array2.Length) + 1;
+						fprogress.prgFile.Maximum = (int)(fileStream.Length / buffer.Length) + 1;
 						fprogress.prgFile.Value = 0;
-						int num;
+						int bytesRead;
 						do
 						{
 							if (fprogress.prgFile.Value < fprogress.prgFile.Maximum)
 							{
 								fprogress.prgFile.Value++;
 							}
-							num = fileStream.Read(array2, 0, array2.Length);
-							zipOutputStream.Write(array2, 0, num);
+							bytesRead = fileStream.Read(buffer, 0, buffer.Length);
+							zipOutputStream.Write(buffer, 0, bytesRead);
 							Application.DoEvents();
 						}
-						while (num > 0);
+						while (bytesRead > 0);
 					}
 					i++;
 				}
@@ -141,32 +139,32 @@ public sealed class ZipHelper
 		}
 		catch (Exception ex)
 		{
-			flag = false;
+			result = false;
 			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		finally
 		{
 			fprogress.Dispose();
 		}
-		if (flag)
+		if (result)
 		{
 			MessageBox.Show("Архив успешно создан!", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
-		return flag;
+		return result;
 	}
 
 	public static bool ExtractArchive(string zipFile, string destFileName, bool bShowProgress)
 	{
-		bool flag = true;
+		bool result = true;
 		ProgressForm fprogress = new ProgressForm();
 		try
 		{
-			int num = 0;
+			int entryCount = 0;
 			using (ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(zipFile)))
 			{
 				while (zipInputStream.GetNextEntry() != null)
 				{
-					num++;
+					entryCount++;
 				}
 			}
 			if (bShowProgress)
@@ -181,24 +179,24 @@ public sealed class ZipHelper
 				fprogress.lblTextFileName.Visible = false;
 				fprogress.lblStatus.Visible = false;
 				fprogress.prgLoading.Minimum = 0;
-				fprogress.prgLoading.Maximum = num;
+				fprogress.prgLoading.Maximum = entryCount;
 				fprogress.prgLoading.Value = 0;
 				fprogress.Show();
 				fprogress.Refresh();
 			}
-			using (ZipInputStream zipInputStream2 = new ZipInputStream(File.OpenRead(zipFile)))
+			using (ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(zipFile)))
 			{
 				ZipEntry nextEntry;
-				while ((nextEntry = zipInputStream2.GetNextEntry()) != null)
+				while ((nextEntry = zipInputStream.GetNextEntry()) != null)
 				{
 					if (destFileName != string.Empty)
 					{
 						using (FileStream fileStream = File.Create(destFileName))
 						{
-							int num2 = 10240;
-							byte[] array = new byte[10240];
+							int bytesRead = 10240;
+							byte[] buffer = new byte[10240];
 							fprogress.prgLoading.Minimum = 0;
-							fprogress.prgLoading.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
+							fprogress.prgLoading.Maximum = (int)(nextEntry.Size / buffer.Length) + 1;
 							fprogress.prgLoading.Value = 0;
 							fprogress.prgLoading.Refresh();
 							Application.DoEvents();
@@ -208,12 +206,12 @@ public sealed class ZipHelper
 								{
 									fprogress.prgLoading.Value++;
 								}
-								num2 = zipInputStream2.Read(array, 0, array.Length);
-								if (num2 <= 0)
+								bytesRead = zipInputStream.Read(buffer, 0, buffer.Length);
+								if (bytesRead <= 0)
 								{
 									break;
 								}
-								fileStream.Write(array, 0, num2);
+								fileStream.Write(buffer, 0, bytesRead);
 								Application.DoEvents();
 							}
 						}
@@ -223,14 +221,14 @@ public sealed class ZipHelper
 		}
 		catch (Exception ex)
 		{
-			flag = false;
+			result = false;
 			MessageBox.Show(ex.Message, "Compress", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		finally
 		{
 			fprogress.Dispose();
 		}
-		return flag;
+		return result;
 	}
 
 	public static bool ExtractArchiveToDirectory(string inputPathName, string outputDirName, bool bShowProgress)
@@ -243,12 +241,12 @@ public sealed class ZipHelper
 		ProgressForm fprogress = new ProgressForm();
 		try
 		{
-			int num = 0;
+			int entryCount = 0;
 			using (ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(inputPathName)))
 			{
 				while (zipInputStream.GetNextEntry() != null)
 				{
-					num++;
+					entryCount++;
 				}
 			}
 			if (bShowProgress)
@@ -263,15 +261,15 @@ public sealed class ZipHelper
 				fprogress.lblTextFileName.Visible = true;
 				fprogress.lblStatus.Visible = false;
 				fprogress.prgLoading.Minimum = 0;
-				fprogress.prgLoading.Maximum = num;
+				fprogress.prgLoading.Maximum = entryCount;
 				fprogress.prgLoading.Value = 0;
 				fprogress.Show();
 				fprogress.Refresh();
 			}
-			using (ZipInputStream zipInputStream2 = new ZipInputStream(File.OpenRead(inputPathName)))
+			using (ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(inputPathName)))
 			{
 				ZipEntry nextEntry;
-				while ((nextEntry = zipInputStream2.GetNextEntry()) != null)
+				while ((nextEntry = zipInputStream.GetNextEntry()) != null)
 				{
 					fprogress.prgFile.Value = 0;
 					if (fprogress.prgLoading.Value < fprogress.prgLoading.Maximum)
@@ -295,10 +293,10 @@ public sealed class ZipHelper
 					{
 						using (FileStream fileStream = File.Create(outputDirName + nextEntry.Name))
 						{
-							int num2 = 10240;
-							byte[] array = new byte[10240];
+							int bytesRead = 10240;
+							byte[] buffer = new byte[10240];
 							fprogress.prgFile.Minimum = 0;
-							fprogress.prgFile.Maximum = (int)(nextEntry.Size / (long)array.Length) + 1;
+							fprogress.prgFile.Maximum = (int)(nextEntry.Size / buffer.Length) + 1;
 							fprogress.prgFile.Value = 0;
 							fprogress.prgFile.Refresh();
 							Application.DoEvents();
@@ -308,12 +306,12 @@ public sealed class ZipHelper
 								{
 									fprogress.prgFile.Value++;
 								}
-								num2 = zipInputStream2.Read(array, 0, array.Length);
-								if (num2 <= 0)
+								bytesRead = zipInputStream.Read(buffer, 0, buffer.Length);
+								if (bytesRead <= 0)
 								{
 									break;
 								}
-								fileStream.Write(array, 0, num2);
+								fileStream.Write(buffer, 0, bytesRead);
 								Application.DoEvents();
 							}
 						}
