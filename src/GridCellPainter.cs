@@ -13,7 +13,7 @@ public static partial class GridCellPainter
 		GridCellPainter.PaintCellBackgroundWithSeparator(e, grid, topColor, bottomColor, true, exceptRow);
 	}
 
-	public static void PaintCellBackgroundWithSeparator(DataGridViewCellPaintingEventArgs e, StyledDataGridView grid, Color topColor, Color bottomColor, bool drawSelectionColor, bool exceptRow)
+	public static void PaintCellBackgroundWithSeparator(DataGridViewCellPaintingEventArgs e, StyledDataGridView grid, Color topColor, Color bottomColor, bool drawSeparator, bool exceptRow)
 	{
 		Rectangle rect = new Rectangle(e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width, e.CellBounds.Height);
 		if (GridCellPainter.CurrentShading == GridCellPainter.ShadingStyle.Linear2)
@@ -23,12 +23,12 @@ public static partial class GridCellPainter
 		}
 		else
 		{
-			using (SolidBrush brush2 = new SolidBrush(topColor))
-				e.Graphics.FillRectangle(brush2, rect);
+			using (SolidBrush brush = new SolidBrush(topColor))
+				e.Graphics.FillRectangle(brush, rect);
 		}
 		if (grid.SelectedRows.Count != 0)
 		{
-			if ((e.RowIndex != grid.SelectedRows[0].Index || !exceptRow) && drawSelectionColor)
+			if ((e.RowIndex != grid.SelectedRows[0].Index || !exceptRow) && drawSeparator)
 			{
 				using (Pen pen = new Pen(Color.Gainsboro, 1f))
 				{
@@ -46,53 +46,53 @@ public static partial class GridCellPainter
 
 	public static void PaintCellByRowState(DataGridViewCellPaintingEventArgs e, StyledDataGridView grid, bool drawSelectionColor)
 	{
-		Color color = grid.PrimaryRowColor;
-		Color color2 = grid.PrimaryRowEdgeColor;
+		Color topColor = grid.PrimaryRowColor;
+		Color bottomColor = grid.PrimaryRowEdgeColor;
 		if (grid.SelectedRows.Count != 0)
 		{
 			if (GridCellPainter.CurrentShading != GridCellPainter.ShadingStyle.Linear2)
 			{
-				color = grid.PrimaryRowColor;
+				topColor = grid.PrimaryRowColor;
 				if (drawSelectionColor && e.RowIndex == grid.SelectedRows[0].Index)
 				{
-					color = grid.SelectedRowEdgeColor;
+					topColor = grid.SelectedRowEdgeColor;
 				}
 				else if (e.RowIndex % 2 != 0)
 				{
-					color = grid.PrimaryRowEdgeColor;
+					topColor = grid.PrimaryRowEdgeColor;
 				}
 			}
 			else if (drawSelectionColor && e.RowIndex == grid.SelectedRows[0].Index)
 			{
-				color = grid.SelectedRowColor;
-				color2 = grid.SelectedRowEdgeColor;
+				topColor = grid.SelectedRowColor;
+				bottomColor = grid.SelectedRowEdgeColor;
 			}
 			else if (e.RowIndex % 2 != 0)
 			{
-				color = grid.SecondaryRowColor;
-				color2 = grid.SecondaryRowEdgeColor;
+				topColor = grid.SecondaryRowColor;
+				bottomColor = grid.SecondaryRowEdgeColor;
 			}
 		}
-		GridCellPainter.PaintCellBackground(e, grid, color, color2, drawSelectionColor);
+		GridCellPainter.PaintCellBackground(e, grid, topColor, bottomColor, drawSelectionColor);
 	}
 
 	public static void PaintAlternateCell(DataGridViewCellPaintingEventArgs e, StyledDataGridView grid)
 	{
-		Color color = Color.White;
-		Color color2 = Color.FromArgb(255, 230, 100);
-		Color color3 = Color.FromArgb(70, color2);
+		Color evenRowColor = Color.White;
+		Color selectedRowColor = Color.FromArgb(255, 230, 100);
+		Color oddRowColor = Color.FromArgb(70, selectedRowColor);
 		Rectangle rect = new Rectangle(e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width, e.CellBounds.Height);
 		e.Graphics.FillRectangle(Brushes.White, rect);
-		Color color4 = color;
+		Color fillColor = evenRowColor;
 		if (e.RowIndex % 2 != 0)
 		{
-			color4 = color3;
+			fillColor = oddRowColor;
 		}
 		if (grid.SelectedRows.Count != 0 && e.RowIndex == grid.SelectedRows[0].Index)
 		{
-			color4 = color2;
+			fillColor = selectedRowColor;
 		}
-		using (SolidBrush brush = new SolidBrush(color4))
+		using (SolidBrush brush = new SolidBrush(fillColor))
 			e.Graphics.FillRectangle(brush, rect);
 		using (Pen pen = new Pen(Color.FromArgb(20, 0, 0, 0), 1f))
 			e.Graphics.DrawLine(pen, new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top), new Point(e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top + e.CellBounds.Height - 1));

@@ -8,10 +8,10 @@ public sealed class HiddenPropertiesDesigner : ControlDesigner
 	{
 	}
 
-	protected override void PreFilterProperties(IDictionary e)
+	protected override void PreFilterProperties(IDictionary properties)
 	{
-		e.Remove(ResourceStrings.GetString(2118523570));
-		e.Remove(ResourceStrings.GetString(2118523552));
-		e.Remove(ResourceStrings.GetString(2118523606));
+		properties.Remove(ResourceStrings.GetString(2118523570));
+		properties.Remove(ResourceStrings.GetString(2118523552));
+		properties.Remove(ResourceStrings.GetString(2118523606));
 	}
 }

@@ -6,18 +6,17 @@ public sealed class ParityChecker
 	{
 	}
 
-	public static bool IsEven(int e)
+	public static bool IsEven(int value)
 	{
-		return (e & 1) == 0;
+		return (value & 1) == 0;
 	}
 
-	public static bool IsEven(decimal e)
+	public static bool IsEven(decimal value)
 	{
 		bool result = false;
-		decimal num = e;
-		decimal num2 = Math.Truncate(e / 2) * 2;
-		decimal num3 = num - num2;
-		if (num3 == 0)
+		decimal evenPart = Math.Truncate(value / 2) * 2;
+		decimal remainder = value - evenPart;
+		if (remainder == 0)
 		{
 			result = true;
 		}

@@ -50,15 +50,15 @@ public sealed class XmlBuilder : IDisposable
 
 	~XmlBuilder()
 	{
-		this.Dispose2(false);
+		this.Dispose(false);
 	}
 
 	public void Dispose()
 	{
-		this.Dispose2(true);
+		this.Dispose(true);
 	}
 
-	protected void Dispose2(bool disposing)
+	protected void Dispose(bool disposing)
 	{
 		if (!this.disposed)
 		{
