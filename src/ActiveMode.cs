@@ -5,10 +5,10 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 
-// The storage backend of the library: the SQLite database in the data folder (ModeKind.Design).
+// The storage backend of the library: the SQLite database in the data folder (ModeKind.SQLite).
 public static class ActiveMode
 {
-	public static ModeKind Current { get; } = ModeKind.Design;
+	public static ModeKind Current { get; } = ModeKind.SQLite;
 
 	// Closes the database and opens it again at the current data folder.
 	public static void Reopen()
@@ -201,7 +201,7 @@ public static class ActiveMode
 		// True when the library runs in its SQLite mode.
 		public static bool IsActive()
 		{
-			return Current == ModeKind.Design;
+			return Current == ModeKind.SQLite;
 		}
 
 		public static void OpenPrimaryLinkConnections()

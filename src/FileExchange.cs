@@ -17,14 +17,14 @@ public sealed partial class FileExchange
 		string[] arrAllFiles;
 		switch (ActiveMode.Current)
 		{
-			case ModeKind.Standard:
+			case ModeKind.MDB:
 				{
 					strMappedFileDirectory = ResourceStrings.GetString(2118601696);
 					strMappedFilePattern = ResourceStrings.GetString(2118621713);
 					break;
 				}
 
-			case ModeKind.Design:
+			case ModeKind.SQLite:
 				{
 					strMappedFileDirectory = ResourceStrings.GetString(2118600728);
 					strMappedFilePattern = ResourceStrings.GetString(2118621725);
@@ -108,12 +108,12 @@ public sealed partial class FileExchange
 			{
 				switch (ActiveMode.Current)
 				{
-					case ModeKind.Standard:
+					case ModeKind.MDB:
 						{
 							break;
 						}
 
-					case ModeKind.Design:
+					case ModeKind.SQLite:
 						{
 							ActiveMode.DesignEnvironment.Close();
 							break;
@@ -142,12 +142,12 @@ public sealed partial class FileExchange
 			{
 				switch (ActiveMode.Current)
 				{
-					case ModeKind.Standard:
+					case ModeKind.MDB:
 						{
 							break;
 						}
 
-					case ModeKind.Design:
+					case ModeKind.SQLite:
 						{
 							ActiveMode.DesignEnvironment.OpenPrimaryLinkConnections();
 							break;
@@ -192,12 +192,12 @@ public sealed partial class FileExchange
 			{
 				switch (ActiveMode.Current)
 				{
-					case ModeKind.Standard:
+					case ModeKind.MDB:
 						{
 							break;
 						}
 
-					case ModeKind.Design:
+					case ModeKind.SQLite:
 						{
 							ActiveMode.DesignEnvironment.Close();
 							break;
@@ -225,13 +225,13 @@ public sealed partial class FileExchange
 				string strDesPath = string.Empty;
 				switch (ActiveMode.Current)
 				{
-					case ModeKind.Standard:
+					case ModeKind.MDB:
 						{
 							DirectoryHelper.MakeFolder(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118622036));
 							break;
 						}
 
-					case ModeKind.Design:
+					case ModeKind.SQLite:
 						{
 							DirectoryHelper.MakeFolder(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118622024));
 							break;
@@ -350,12 +350,12 @@ public sealed partial class FileExchange
 			{
 				switch (ActiveMode.Current)
 				{
-					case ModeKind.Standard:
+					case ModeKind.MDB:
 						{
 							break;
 						}
 
-					case ModeKind.Design:
+					case ModeKind.SQLite:
 						{
 							ActiveMode.DesignEnvironment.OpenPrimaryLinkConnections();
 							break;

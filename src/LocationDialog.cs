@@ -172,11 +172,11 @@ public sealed class LocationDialog : Form
                 this.closeButton.Enabled = false;
                 switch (ActiveMode.Current)
                 {
-                    case ModeKind.Standard:
+                    case ModeKind.MDB:
                         LegacySession.Current.Close();
                         break;
 
-                    case ModeKind.Design:
+                    case ModeKind.SQLite:
                         ActiveMode.DesignEnvironment.Close();
                         break;
                 }

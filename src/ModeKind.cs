@@ -1,5 +1,5 @@
 public enum ModeKind
 {
-	Standard,
-	Design
+	MDB,
+	SQLite
 }
