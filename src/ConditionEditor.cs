@@ -36,7 +36,7 @@ public sealed class ConditionEditor : UserControl
 	private NumericTextBox					txtCriteriaSpecialValue;
 	private LookupBox						lkpCriteriaValue;
 	private ChoiceBox						chcCriteriaValue;
-	private ToolTip							flbGetConditions;
+	private ToolTip							tipGetConditions;
 	private string							m_ItemsXml						= string.Empty;
 	private string							m_FieldsXml						= string.Empty;
 	private string							m_FilterSql						= string.Empty;
@@ -148,24 +148,24 @@ public sealed class ConditionEditor : UserControl
 			chcCriteriaValue.Visible = false;
 			lkpCriteriaValue.Visible = false;
 
-			using (SQLiteCommand theFinCommand = new SQLiteCommand())
+			using (SQLiteCommand theCommand = new SQLiteCommand())
 			{
-				theFinCommand.Connection = ActiveMode.DesignEnvironment.Connection;
-				theFinCommand.CommandText = 
+				theCommand.Connection = ActiveMode.DesignEnvironment.Connection;
+				theCommand.CommandText = 
 					"SELECT " + columnName +
 					(FilterSql != string.Empty ? FilterSql : " FROM " + tableName) +
 					ResourceStrings.GetString(2118639251) + tableName +
 					ResourceStrings.GetString(2118639261) + AppState.CurrentId.ToString() +
 					ResourceStrings.GetString(2118639283) + columnName +
 					ResourceStrings.GetString(2118639266) + columnName;
-				using (SQLiteDataReader theFinReader = theFinCommand.ExecuteReader())
+				using (SQLiteDataReader theReader = theCommand.ExecuteReader())
 				{
-					if (theFinReader.HasRows)
+					if (theReader.HasRows)
 					{
-						while (theFinReader.Read())
+						while (theReader.Read())
 						{
-							if (theFinReader[0] != DBNull.Value)
-								cmbCriteriaValue.Items.Add(theFinReader[0].ToString());
+							if (theReader[0] != DBNull.Value)
+								cmbCriteriaValue.Items.Add(theReader[0].ToString());
 						}
 					}
 				}
@@ -241,7 +241,7 @@ public sealed class ConditionEditor : UserControl
 		criteriaValidationEntry();
 	}
 
-	private void theGetConditionsSelectedIndexChanged(object sender, EventArgs e)
+	private void theCriteriaChanged(object sender, EventArgs e)
 	{
 		btnGetConditionsSave.Enabled = true;
 		
@@ -294,7 +294,7 @@ public sealed class ConditionEditor : UserControl
 		}
 	}
 
-	private void theGetConditionsDeleteChanged(object sender, EventArgs e)
+	private void theGetConditionsDeleteAll(object sender, EventArgs e)
 	{
 		if (System.Windows.Forms.MessageBox.Show(ResourceStrings.GetString(2118639464),
 			ResourceStrings.GetString(2118605098),
@@ -378,13 +378,13 @@ public sealed class ConditionEditor : UserControl
 	{
 		cmbGetConditions.Items.Clear();
 		
-		DataSet theGetConditions = new DataSet();
+		DataSet theFields = new DataSet();
 		XmlTextReader theFieldsReader = new XmlTextReader(new System.IO.StringReader(this.FieldsXml));
 		theFieldsReader.XmlResolver = null;
-		theGetConditions.ReadXml(theFieldsReader);
-		for (int theField = 0; theField <= theGetConditions.Tables[ResourceStrings.GetString(2118589456)].Rows.Count - 1; theField ++)
+		theFields.ReadXml(theFieldsReader);
+		for (int theFieldIndex = 0; theFieldIndex <= theFields.Tables[ResourceStrings.GetString(2118589456)].Rows.Count - 1; theFieldIndex ++)
 		{
-			DataRow theRow = theGetConditions.Tables[ResourceStrings.GetString(2118589456)].Rows[theField];
+			DataRow theRow = theFields.Tables[ResourceStrings.GetString(2118589456)].Rows[theFieldIndex];
 			if (!Convert.ToBoolean(theRow[ResourceStrings.GetString(2118587552)]))
 				cmbGetConditions.Items.Add(new ColumnOption(theRow[ResourceStrings.GetString(2118614651)].ToString(),
 															theRow[ResourceStrings.GetString(2118582463)].ToString(),
@@ -392,7 +392,7 @@ public sealed class ConditionEditor : UserControl
 															theRow[ResourceStrings.GetString(2118643889)].ToString(),
 															theRow[ResourceStrings.GetString(2118537427)].ToString()));
 		}
-		theGetConditions.Dispose();
+		theFields.Dispose();
 
 		if (cmbGetConditions.Items.Count > 0)
 			cmbGetConditions.SelectedIndex = 0;
@@ -445,14 +445,14 @@ public sealed class ConditionEditor : UserControl
 			theLetter = ((ConditionRow)lstGetConditions.Items[theIndex]).Joiner == ResourceStrings.GetString(2118639117) ?
 				ResourceStrings.GetString(2118631908) : ResourceStrings.GetString(2118639128);
 			
-			string theColumnName = ((ConditionRow)lstGetConditions.Items[theIndex]).ColumnId;
+			string theColumnId = ((ConditionRow)lstGetConditions.Items[theIndex]).ColumnId;
 			string theOperator = TextCodec.Encode(((ConditionRow)lstGetConditions.Items[theIndex]).Operator);
 			string theCriteria = TextCodec.Encode(((ConditionRow)lstGetConditions.Items[theIndex]).Value);
 			
 			ItemsXml = ItemsXml + 
 				ResourceStrings.GetString(2118537421) + (theIndex + 1).ToString() +
 				ResourceStrings.GetString(2118537442) + theLetter +
-				ResourceStrings.GetString(2118537493) + theColumnName +
+				ResourceStrings.GetString(2118537493) + theColumnId +
 				ResourceStrings.GetString(2118537526) + theOperator +
 				ResourceStrings.GetString(2118537552) + theCriteria +
 				ResourceStrings.GetString(2118537551);
@@ -733,7 +733,7 @@ public sealed class ConditionEditor : UserControl
 		this.chcCriteriaValue = new ChoiceBox();
 		this.txtCriteriaValue = new NumericTextBox();
 		this.txtCriteriaSpecialValue = new NumericTextBox();
-		this.flbGetConditions = new ToolTip(this.components);
+		this.tipGetConditions = new ToolTip(this.components);
 		((System.ComponentModel.ISupportInitialize)(this.numCriteriaValue)).BeginInit();
 		this.SuspendLayout();
 		this.numCriteriaValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
@@ -757,7 +757,7 @@ public sealed class ConditionEditor : UserControl
 															0,
 															0,
 															0});
-		this.numCriteriaValue.ValueChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
+		this.numCriteriaValue.ValueChanged += new System.EventHandler(this.theCriteriaChanged);
 		this.dtpCriteriaValue.CalendarForeColor = Color.Maroon;
 		this.dtpCriteriaValue.CustomFormat = "dd-MM-yyyy";
 		this.dtpCriteriaValue.Format = DateTimePickerFormat.Custom;
@@ -767,21 +767,21 @@ public sealed class ConditionEditor : UserControl
 		this.dtpCriteriaValue.Name = "dtpCriteriaValue";
 		this.dtpCriteriaValue.Size = new System.Drawing.Size(300, 22);
 		this.dtpCriteriaValue.TabIndex = 138;
-		this.dtpCriteriaValue.ValueChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
+		this.dtpCriteriaValue.ValueChanged += new System.EventHandler(this.theCriteriaChanged);
 		this.btnGetConditionsDeleteAll.Image = ((System.Drawing.Image)(theResources.GetObject("btnGetConditionsDeleteAll.Image")));
 		this.btnGetConditionsDeleteAll.Location = new System.Drawing.Point(715, 124);
 		this.btnGetConditionsDeleteAll.Name = "btnGetConditionsDeleteAll";
 		this.btnGetConditionsDeleteAll.Size = new System.Drawing.Size(30, 22);
 		this.btnGetConditionsDeleteAll.TabIndex = 146;
-		this.flbGetConditions.SetToolTip(this.btnGetConditionsDeleteAll, "Hapus semua");
+		this.tipGetConditions.SetToolTip(this.btnGetConditionsDeleteAll, "Hapus semua");
 		this.btnGetConditionsDeleteAll.UseVisualStyleBackColor = true;
-		this.btnGetConditionsDeleteAll.Click += new System.EventHandler(this.theGetConditionsDeleteChanged);
+		this.btnGetConditionsDeleteAll.Click += new System.EventHandler(this.theGetConditionsDeleteAll);
 		this.btnGetConditionsDelete.Image = ((System.Drawing.Image)(theResources.GetObject("btnGetConditionsDelete.Image")));
 		this.btnGetConditionsDelete.Location = new System.Drawing.Point(715, 96);
 		this.btnGetConditionsDelete.Name = "btnGetConditionsDelete";
 		this.btnGetConditionsDelete.Size = new System.Drawing.Size(30, 22);
 		this.btnGetConditionsDelete.TabIndex = 145;
-		this.flbGetConditions.SetToolTip(this.btnGetConditionsDelete, "Hapus");
+		this.tipGetConditions.SetToolTip(this.btnGetConditionsDelete, "Hapus");
 		this.btnGetConditionsDelete.UseVisualStyleBackColor = true;
 		this.btnGetConditionsDelete.Click += new System.EventHandler(this.theGetConditionsDelete);
 		this.btnGetConditionsSave.Image = ((System.Drawing.Image)(theResources.GetObject("btnGetConditionsSave.Image")));
@@ -789,7 +789,7 @@ public sealed class ConditionEditor : UserControl
 		this.btnGetConditionsSave.Name = "btnGetConditionsSave";
 		this.btnGetConditionsSave.Size = new System.Drawing.Size(30, 22);
 		this.btnGetConditionsSave.TabIndex = 144;
-		this.flbGetConditions.SetToolTip(this.btnGetConditionsSave, "Ubah");
+		this.tipGetConditions.SetToolTip(this.btnGetConditionsSave, "Ubah");
 		this.btnGetConditionsSave.UseVisualStyleBackColor = true;
 		this.btnGetConditionsSave.Click += new System.EventHandler(this.theGetConditionsSave);
 		this.cmbGetConditionCriteria.BackColor = System.Drawing.Color.White;
@@ -807,7 +807,7 @@ public sealed class ConditionEditor : UserControl
 		this.cmbGetConditionCriteria.Name = "cmbGetConditionCriteria";
 		this.cmbGetConditionCriteria.Size = new System.Drawing.Size(40, 22);
 		this.cmbGetConditionCriteria.TabIndex = 133;
-		this.cmbGetConditionCriteria.TextChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
+		this.cmbGetConditionCriteria.TextChanged += new System.EventHandler(this.theCriteriaChanged);
 		this.lblCriteriaValue.AccessibleRole = AccessibleRole.None;
 		this.lblCriteriaValue.AutoSize = true;
 		this.lblCriteriaValue.FlatStyle = FlatStyle.System;
@@ -831,7 +831,7 @@ public sealed class ConditionEditor : UserControl
 		this.cmbCriteriaValue.Name = "cmbCriteriaValue";
 		this.cmbCriteriaValue.Size = new System.Drawing.Size(300, 22);
 		this.cmbCriteriaValue.TabIndex = 137;
-		this.cmbCriteriaValue.TextChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
+		this.cmbCriteriaValue.TextChanged += new System.EventHandler(this.theCriteriaChanged);
 		this.cmbGetConditionOperator.BackColor = System.Drawing.Color.White;
 		this.cmbGetConditionOperator.DropDownStyle = ComboBoxStyle.DropDownList;
 		this.cmbGetConditionOperator.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -847,13 +847,13 @@ public sealed class ConditionEditor : UserControl
 		this.cmbGetConditionOperator.Name = "cmbGetConditionOperator";
 		this.cmbGetConditionOperator.Size = new System.Drawing.Size(40, 22);
 		this.cmbGetConditionOperator.TabIndex = 135;
-		this.cmbGetConditionOperator.TextChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
+		this.cmbGetConditionOperator.TextChanged += new System.EventHandler(this.theCriteriaChanged);
 		this.btnGetConditionsAddNew.Image = ((System.Drawing.Image)(theResources.GetObject("btnGetConditionsAddNew.Image")));
 		this.btnGetConditionsAddNew.Location = new System.Drawing.Point(715, 34);
 		this.btnGetConditionsAddNew.Name = "btnGetConditionsAddNew";
 		this.btnGetConditionsAddNew.Size = new System.Drawing.Size(30, 22);
 		this.btnGetConditionsAddNew.TabIndex = 142;
-		this.flbGetConditions.SetToolTip(this.btnGetConditionsAddNew, "Tambah");
+		this.tipGetConditions.SetToolTip(this.btnGetConditionsAddNew, "Tambah");
 		this.btnGetConditionsAddNew.UseVisualStyleBackColor = true;
 		this.btnGetConditionsAddNew.Click += new System.EventHandler(this.theGetConditionsAddNew);
 		this.lblGetConditions.AutoSize = true;
@@ -903,7 +903,7 @@ public sealed class ConditionEditor : UserControl
 		this.lkpCriteriaValue.Name = ResourceStrings.GetString(2118537604);
 		this.lkpCriteriaValue.Size = new System.Drawing.Size(299, 20);
 		this.lkpCriteriaValue.TabIndex = 232;
-		this.lkpCriteriaValue.ValueChangedCallback = new LookupBox.ValueChangeCallback(this.theGetConditionsSelectedIndexChanged);
+		this.lkpCriteriaValue.ValueChangedCallback = new LookupBox.ValueChangeCallback(this.theCriteriaChanged);
 		this.chcCriteriaValue.BackColor = System.Drawing.Color.Transparent;
 		this.chcCriteriaValue.Choice = string.Empty;
 		this.chcCriteriaValue.ChoiceIndex = -1;
@@ -911,7 +911,7 @@ public sealed class ConditionEditor : UserControl
 		this.chcCriteriaValue.Name = ResourceStrings.GetString(2118537635);
 		this.chcCriteriaValue.Size = new System.Drawing.Size(299, 20);
 		this.chcCriteriaValue.TabIndex = 231;
-		this.chcCriteriaValue.ValueChangedCallback = new ChoiceBox.ChoiceChangeCallback(this.theGetConditionsSelectedIndexChanged);
+		this.chcCriteriaValue.ValueChangedCallback = new ChoiceBox.ChoiceChangeCallback(this.theCriteriaChanged);
 		this.txtCriteriaValue.AcceptNegative = false;
 		this.txtCriteriaValue.AcceptsTab = true;
 		this.txtCriteriaValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
@@ -932,7 +932,7 @@ public sealed class ConditionEditor : UserControl
 															0,
 															0,
 															131072});
-		this.txtCriteriaValue.TextChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
+		this.txtCriteriaValue.TextChanged += new System.EventHandler(this.theCriteriaChanged);
 		this.txtCriteriaSpecialValue.AcceptNegative = false;
 		this.txtCriteriaSpecialValue.AcceptsTab = true;
 		this.txtCriteriaSpecialValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
@@ -953,7 +953,7 @@ public sealed class ConditionEditor : UserControl
 															0,
 															0,
 															131072});
-		this.txtCriteriaSpecialValue.TextChanged += new System.EventHandler(this.theGetConditionsSelectedIndexChanged);
+		this.txtCriteriaSpecialValue.TextChanged += new System.EventHandler(this.theCriteriaChanged);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 		this.BackColor = System.Drawing.SystemColors.Control;
 		this.Controls.Add(this.btnGetConditionsDeleteAll);
