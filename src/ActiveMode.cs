@@ -210,7 +210,7 @@ public static class ActiveMode
 			{
 				return;
 			}
-			string file = AppInfo.GetDataFolder(AppState.DataLocation, AppState.DataDirectory) + AppInfo.GetDatabaseFolderName() + AppConstants2.DatabaseFileName;
+			string file = AppInfo.GetDataFolder(AppState.DataLocation, AppState.DataDirectory) + AppInfo.GetDatabaseFolderName() + ProductInfo.DatabaseFileName;
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			Directory.CreateDirectory(AppPaths.GetAttachmentDirectory());
 			Directory.CreateDirectory(AppPaths.GetArchiveDirectory());

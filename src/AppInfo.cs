@@ -24,7 +24,7 @@ public static class AppInfo
 		switch (kind)
 		{
 			case LocationKind.Root:
-				folder = ResourceStrings.GetString(2118588727) + PathFormatter.Clean(AppConstants2.ProductFolder + ResourceStrings.GetString(2118601388));
+				folder = ResourceStrings.GetString(2118588727) + PathFormatter.Clean(ProductInfo.ProductFolder + ResourceStrings.GetString(2118601388));
 				break;
 
 			case LocationKind.Directory:
@@ -32,7 +32,7 @@ public static class AppInfo
 				break;
 
 			default:
-				folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(AppConstants2.ProductFolder + ResourceStrings.GetString(2118601388));
+				folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(ProductInfo.ProductFolder + ResourceStrings.GetString(2118601388));
 				break;
 		}
 		if (!folder.EndsWith(Path.DirectorySeparatorChar.ToString()))

@@ -146,7 +146,7 @@ using System.Security.Principal;
 				e.Graphics.DrawString(this.GetSubtitleText(), subtitle, subtitleBrush, this.GetSubtitleLocation().X, this.GetSubtitleLocation().Y);
 
 				e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-				e.Graphics.DrawString(AppConstants2.GetCopyrightText(), footer, footerBrush, this.GetFooterLocation().X, this.GetFooterLocation().Y);
+				e.Graphics.DrawString(ProductInfo.GetCopyrightText(), footer, footerBrush, this.GetFooterLocation().X, this.GetFooterLocation().Y);
 			}
 
 			if (this.GetLogoImage() != null)

@@ -7,18 +7,18 @@ public sealed partial class ControlContainer
 	public sealed partial class FormThreadHost
 	{
 		// Thread body: shows the hosted form under WindowTitle and runs its message loop until it closes.
-		private void lxq()
+		private void RunForm()
 		{
 			ControlContainer.FormThreadHost.hostedForm.Text = ControlContainer.FormThreadHost.WindowTitle;
 			Application.Run(ControlContainer.FormThreadHost.hostedForm);
 		}
 
-		private void fqc()
+		private void Start()
 		{
 			this.workerThread.Start();
 		}
 
-		private void fqc(bool disposing)
+		private void Dispose(bool disposing)
 		{
 			if (this.disposedValue)
 			{

@@ -21,34 +21,34 @@ public sealed partial class ControlContainer
 		public FormThreadHost()
 		{
 			this.disposedValue = false;
-			this.workerThread = new Thread(lxq);
+			this.workerThread = new Thread(RunForm);
 		}
 
-		public FormThreadHost(string e, Form @as) : this()
+		public FormThreadHost(string title, Form form) : this()
 		{
-			ControlContainer.FormThreadHost.WindowTitle = e;
-			ControlContainer.FormThreadHost.hostedForm = @as;
-			this.fqc();
+			ControlContainer.FormThreadHost.WindowTitle = title;
+			ControlContainer.FormThreadHost.hostedForm = form;
+			this.Start();
 		}
 
-		public FormThreadHost(string e, Form @as, bool by) : this()
+		public FormThreadHost(string title, Form form, bool start) : this()
 		{
-			ControlContainer.FormThreadHost.WindowTitle = e;
-			ControlContainer.FormThreadHost.hostedForm = @as;
-			if (by)
+			ControlContainer.FormThreadHost.WindowTitle = title;
+			ControlContainer.FormThreadHost.hostedForm = form;
+			if (start)
 			{
-				this.fqc();
+				this.Start();
 			}
 		}
 
 		~FormThreadHost()
 		{
-			this.fqc(false);
+			this.Dispose(false);
 		}
 
 		public void Dispose()
 		{
-			this.fqc(true);
+			this.Dispose(true);
 		}
 	}
 }

@@ -279,12 +279,12 @@ public sealed partial class FileExchange
 				if (blnUpdate)
 				{
 					string[] arrExtractedFiles = Directory.GetFiles(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812), ResourceStrings.GetString(2118618312), SearchOption.TopDirectoryOnly);
-					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621205)) > -1 && AppConstants2.DatabaseFileName == "MAPPED FILE")
+					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621205)) > -1 && ProductInfo.DatabaseFileName == "MAPPED FILE")
 					{
 						File.Move(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621205), AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621196));
 						arrExtractedFiles = Directory.GetFiles(AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812), ResourceStrings.GetString(2118618312), SearchOption.TopDirectoryOnly);
 					}
-					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812) + AppConstants2.DatabaseFileName) > -1)
+					if (ArrayHelper.Locate(arrExtractedFiles, AppPaths.GetUpdateDirectory() + ResourceStrings.GetString(2118621812) + ProductInfo.DatabaseFileName) > -1)
 					{
 						FileAttributeHelper.FileClear(AppPaths.GetMappedDirectory(), ResourceStrings.GetString(2118618312));
 						FileAttributeHelper.FileClear(AppPaths.GetAttachmentDirectory(), ResourceStrings.GetString(2118618312));

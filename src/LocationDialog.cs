@@ -119,7 +119,7 @@ public sealed class LocationDialog : Form
             this.selectedDirectory = this.folderBrowserDialog.SelectedPath;
             if (!Directory.Exists(this.selectedDirectory))
             {
-                this.selectedDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(AppConstants2.ProductFolder + ResourceStrings.GetString(2118601388));
+                this.selectedDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(ProductInfo.ProductFolder + ResourceStrings.GetString(2118601388));
             }
             this.pathTextBox.Text = this.selectedDirectory;
             this.directoryWritable = IsDirectoryWritable();
@@ -127,25 +127,25 @@ public sealed class LocationDialog : Form
         }
     }
 
-    private void LocationComboBox_TextChanged(object sender, EventArgs e)
+    private void LocationComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
         switch (this.locationComboBox.SelectedIndex)
         {
             case 0:
                 this.selectedLocation = AppInfo.LocationKind.Root;
-                this.pathTextBox.Text = ResourceStrings.GetString(2118588727) + PathFormatter.Clean(AppConstants2.ProductFolder + ResourceStrings.GetString(2118601388));
+                this.pathTextBox.Text = ResourceStrings.GetString(2118588727) + PathFormatter.Clean(ProductInfo.ProductFolder + ResourceStrings.GetString(2118601388));
                 break;
 
             case 1:
                 this.selectedLocation = AppInfo.LocationKind.Documents;
-                this.pathTextBox.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(AppConstants2.ProductFolder + ResourceStrings.GetString(2118601388));
+                this.pathTextBox.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(ProductInfo.ProductFolder + ResourceStrings.GetString(2118601388));
                 break;
 
             case 2:
                 this.selectedLocation = AppInfo.LocationKind.Directory;
                 if (!Directory.Exists(this.selectedDirectory))
                 {
-                    this.selectedDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(AppConstants2.ProductFolder + ResourceStrings.GetString(2118601388));
+                    this.selectedDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.GetString(2118601428) + PathFormatter.Clean(ProductInfo.ProductFolder + ResourceStrings.GetString(2118601388));
                 }
                 this.pathTextBox.Text = this.selectedDirectory;
                 break;
@@ -185,7 +185,7 @@ public sealed class LocationDialog : Form
                 {
                     AppState.Settings.Save(this.selectedDirectory);
                 }
-                string databaseFile = AppInfo.GetDataFolder(this.selectedLocation, this.selectedDirectory) + AppInfo.GetDatabaseFolderName() + AppConstants2.DatabaseFileName;
+                string databaseFile = AppInfo.GetDataFolder(this.selectedLocation, this.selectedDirectory) + AppInfo.GetDatabaseFolderName() + ProductInfo.DatabaseFileName;
                 if (!File.Exists(databaseFile))
                 {
                     string sourceFolder = AppInfo.GetDataFolder(AppState.DataLocation, AppState.DataDirectory, true);
@@ -471,7 +471,7 @@ public sealed class LocationDialog : Form
         this.locationComboBox.Name = ResourceStrings.GetString(2118587976);
         this.locationComboBox.Size = new Size(0x169, 0x18);
         this.locationComboBox.TabIndex = 0x16;
-        this.locationComboBox.SelectedIndexChanged += new EventHandler(this.LocationComboBox_TextChanged);
+        this.locationComboBox.SelectedIndexChanged += new EventHandler(this.LocationComboBox_SelectedIndexChanged);
         this.pathLabel.AutoSize = true;
         this.pathLabel.FlatStyle = FlatStyle.System;
         this.pathLabel.Font = new Font(ResourceStrings.GetString(2118602519), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -116,40 +116,40 @@ public sealed class SettingsDialog : Form
 	private void LoadKeywordSettings()
 	{
 		keywordPanel.FieldsXml = keywordValue;
-		keywordPanel.ItemsXml = SettingsStore2.ReadValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587529), keywordDefault);
+		keywordPanel.ItemsXml = SettingsTable.ReadValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587529), keywordDefault);
 		keywordPanel.LoadData();
 	}
 
 	private void SaveKeywordSettings()
 	{
 		keywordPanel.BuildItemsXml();
-		SettingsStore2.WriteValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587529), keywordPanel.ItemsXml);
+		SettingsTable.WriteValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587529), keywordPanel.ItemsXml);
 	}
 
 	private void LoadSortSettings()
 	{
 		sortPanel.FieldsXml = keywordValue;
-		sortPanel.ItemsXml = SettingsStore2.ReadValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587579), sortValue);
+		sortPanel.ItemsXml = SettingsTable.ReadValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587579), sortValue);
 		sortPanel.LoadData();
 	}
 
 	private void SaveSortSettings()
 	{
 		sortPanel.BuildItemsXml();
-		SettingsStore2.WriteValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587579), sortPanel.ItemsXml);
+		SettingsTable.WriteValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587579), sortPanel.ItemsXml);
 	}
 	
 	private void LoadQuerySettings()
 	{
 		conditionEditor.FieldsXml = keywordValue;
-		conditionEditor.ItemsXml = SettingsStore2.ReadValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587552), queryValue);
+		conditionEditor.ItemsXml = SettingsTable.ReadValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587552), queryValue);
 		conditionEditor.LoadData();
 	}
 
 	private void SaveQuerySettings()
 	{
 		conditionEditor.BuildItemsXml();
-		SettingsStore2.WriteValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587552), conditionEditor.ItemsXml);
+		SettingsTable.WriteValue(AppState.Connection, settingsKey, ResourceStrings.GetString(2118587552), conditionEditor.ItemsXml);
 	}
 	
 	protected override void Dispose(bool disposing)

@@ -10,7 +10,7 @@ public static class SettingsStore
 
 	private static string FileName
 	{
-		get { return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AppConstants2.ProductFolder), "settings.ini"); }
+		get { return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProductInfo.ProductFolder), "settings.ini"); }
 	}
 
 	public static string Get(string name, string defaultValue)

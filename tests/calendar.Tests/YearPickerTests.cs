@@ -55,7 +55,7 @@ public class YearPickerTests
 		return dialog;
 	}
 
-	static readonly string SettingsFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AppConstants2.ProductFolder), "settings.ini");
+	static readonly string SettingsFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProductInfo.ProductFolder), "settings.ini");
 
 	static int State(Dictionary<int, int> map)
 	{

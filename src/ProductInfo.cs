@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 
-public static class AppConstants2
+public static class ProductInfo
 {
 	public static readonly string DatabaseFileName = "calendar.db";
 
@@ -15,6 +15,6 @@ public static class AppConstants2
 
 	private static T Read<T>() where T : Attribute
 	{
-		return (T)Attribute.GetCustomAttribute(typeof(AppConstants2).Assembly, typeof(T));
+		return (T)Attribute.GetCustomAttribute(typeof(ProductInfo).Assembly, typeof(T));
 	}
 }

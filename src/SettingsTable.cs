@@ -1,7 +1,7 @@
 using System.Data.SQLite;
 
 // Values kept per key and section in the settings table of the database.
-public static class SettingsStore2
+public static class SettingsTable
 {
 	public static string ReadValue(SQLiteConnection conn, string key, string section, string defaultValue)
 	{
