@@ -16,7 +16,6 @@ using System.Security.Principal;
 		public static Rectangle GetControlBounds(Control control, Form form){
 			Int32 left = form.Left + WindowMetrics.GetBorderWidth(form) + control.FindForm().PointToClient(control.Parent.PointToScreen(control.Location)).X;
 			Int32 top = form.Top + WindowMetrics.GetCaptionHeight(form) + control.FindForm().PointToClient(control.Parent.PointToScreen(control.Location)).Y;
-			Rectangle bounds = new Rectangle(left, top, control.Width, control.Height);
-			return bounds;
+			return new Rectangle(left, top, control.Width, control.Height);
 		}
     }

@@ -51,8 +51,7 @@ public sealed class YearPickerDialog : Form
 
     private void UpdateYearButtons()
     {
-        bool isAtLimit = currentYear <= minYear;
-        if (!(isAtLimit))
+        if (currentYear > minYear)
         {
             btnDecreaseYear.Enabled = true;
         }
@@ -61,8 +60,7 @@ public sealed class YearPickerDialog : Form
             btnDecreaseYear.Enabled = false;
         }
 
-        isAtLimit = currentYear >= maxYear;
-        if (!(isAtLimit))
+        if (currentYear < maxYear)
         {
             btnIncreaseYear.Enabled = true;
         }
@@ -79,8 +77,7 @@ public sealed class YearPickerDialog : Form
 
     private void LoadYear()
     {
-        bool isTooEarly = currentYear <= 2000;
-        if (!(isTooEarly))
+        if (currentYear > 2000)
         {
             lblYear.Text = currentYear.ToString();
         }
@@ -140,8 +137,7 @@ public sealed class YearPickerDialog : Form
 
     private void btnDecreaseYear_Click(object sender, EventArgs e)
     {
-        bool isAtLimit = currentYear <= minYear;
-        if (!(isAtLimit))
+        if (currentYear > minYear)
         {
             currentYear--;
             LoadYear();
@@ -150,8 +146,7 @@ public sealed class YearPickerDialog : Form
 
     private void btnIncreaseYear_Click(object sender, EventArgs e)
     {
-        bool isAtLimit = currentYear >= maxYear;
-        if (!(isAtLimit))
+        if (currentYear < maxYear)
         {
             currentYear++;
             LoadYear();
@@ -160,9 +155,7 @@ public sealed class YearPickerDialog : Form
 
     protected override void Dispose(bool disposing)
     {
-        bool skip = !(disposing) ||
-                    (components == null);
-        if (!skip)
+        if (disposing && (components != null))
         {
             components.Dispose();
         }
